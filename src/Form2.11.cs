@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Net.Sockets;
 using System.Windows.Forms;
+using MyDGVCheckBoxCell = w_panel_opr.Form13.MyDGVCheckBoxCell;
 
 
 
@@ -12,10 +13,7 @@ namespace w_panel_opr
 {
     public partial class Form2 : Form
     {
-        public string directorym;
-        public string conString;
         public int eklek = 0;
-        private DataGridView dataGridView1;
         private CheckBox checkBox7;
         private CheckBox checkBox2;
         private TextBox textBox29;
@@ -45,17 +43,9 @@ namespace w_panel_opr
         private TextBox textBox122;
         private TextBox textBox96;
         public TextBox textBox1;
-        public DataGridView dataGridView2;
-        private DataGridViewTextBoxColumn ip_no;
         private RadioButton radioButton2;
         private RadioButton radioButton1;
         private RadioButton radioButton3;
-
-        public byte[] kapidizin;
-
-        string lang15, lang17, lang18, lang19, lang20, lang21, lang22, lang23, lang24, lang25, lang26, lang159, lang166;
-
-        public int kartyuklemedegiskeni=0, fotovarmi=0;
 
         private void button4_Click(object sender, EventArgs e)
         {

@@ -71,22 +71,22 @@ namespace w_panel_opr
 				// 1, not slot 0.
 				this.nbag++;
 				tcpClient[this.nbag] = new TcpClient();
-				w_panel_opr.Form2.tps = Convert.ToString(this.dataGridView28[1, matchIndex].Value);
+				tps = Convert.ToString(this.dataGridView28[1, matchIndex].Value);
 				// Convert.ToInt16 limits the port to 32767. A larger value throws
 				// OverflowException, and this line is outside any try.
-				w_panel_opr.Form2.port = Convert.ToInt16(this.dataGridView28[2, matchIndex].Value);
+				port = Convert.ToInt16(this.dataGridView28[2, matchIndex].Value);
 				try
 				{
 					// The connect waits at most 1000 ms. A timeout or a connect exception shows
 					// the message box and returns, so the closing steps and the tpse reset do not
 					// run on that path.
-					if (!tcpClient[this.nbag].ConnectAsync(w_panel_opr.Form2.tps, w_panel_opr.Form2.port).Wait(1000))
+					if (!tcpClient[this.nbag].ConnectAsync(tps, port).Wait(1000))
 					{
 						MessageBox.Show(string.Concat(new string[]
 						{
 							this.lang33,
 							" ",
-							w_panel_opr.Form2.tps,
+							tps,
 							" ",
 							this.lang34
 						}), this.lang4, MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -100,7 +100,7 @@ namespace w_panel_opr
 					{
 						this.lang33,
 						" ",
-						w_panel_opr.Form2.tps,
+						tps,
 						" ",
 						this.lang34
 					}), this.lang4, MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -287,7 +287,7 @@ namespace w_panel_opr
 			catch
 			{
 			}
-			w_panel_opr.Form2.tpse = "1.1.1.1";
+			tpse = "1.1.1.1";
 		}
 
 		/// <summary>
@@ -336,17 +336,17 @@ namespace w_panel_opr
 				if (Convert.ToString(this.dataGridView1[5, this.nbag].Value) != this.lang165)
 				{
 					tcpClient[this.nbag] = new TcpClient();
-					w_panel_opr.Form2.tps = Convert.ToString(this.dataGridView1[1, this.nbag].Value);
-					w_panel_opr.Form2.port = Convert.ToInt16(this.dataGridView1[2, this.nbag].Value);
+					tps = Convert.ToString(this.dataGridView1[1, this.nbag].Value);
+					port = Convert.ToInt16(this.dataGridView1[2, this.nbag].Value);
 					try
 					{
-						if (!tcpClient[this.nbag].ConnectAsync(w_panel_opr.Form2.tps, w_panel_opr.Form2.port).Wait(1000))
+						if (!tcpClient[this.nbag].ConnectAsync(tps, port).Wait(1000))
 						{
 							MessageBox.Show(string.Concat(new string[]
 							{
 								this.lang33,
 								" ",
-								w_panel_opr.Form2.tps,
+								tps,
 								" ",
 								this.lang34
 							}), this.lang4, MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -360,7 +360,7 @@ namespace w_panel_opr
 						{
 							this.lang33,
 							" ",
-							w_panel_opr.Form2.tps,
+							tps,
 							" ",
 							this.lang34
 						}), this.lang4, MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -454,7 +454,7 @@ namespace w_panel_opr
 			catch
 			{
 			}
-			w_panel_opr.Form2.tpse = "1.1.1.1";
+			tpse = "1.1.1.1";
 		}
 
 		/// <summary>
@@ -497,17 +497,17 @@ namespace w_panel_opr
 					}
 				}
 				tcpClient[this.nbag] = new TcpClient();
-				w_panel_opr.Form2.tps = Convert.ToString(this.dataGridView1[1, this.nbag].Value);
-				w_panel_opr.Form2.port = Convert.ToInt16(this.dataGridView1[2, this.nbag].Value);
+				tps = Convert.ToString(this.dataGridView1[1, this.nbag].Value);
+				port = Convert.ToInt16(this.dataGridView1[2, this.nbag].Value);
 				try
 				{
-					if (!tcpClient[this.nbag].ConnectAsync(w_panel_opr.Form2.tps, w_panel_opr.Form2.port).Wait(1000))
+					if (!tcpClient[this.nbag].ConnectAsync(tps, port).Wait(1000))
 					{
 						MessageBox.Show(string.Concat(new string[]
 						{
 							this.lang33,
 							" ",
-							w_panel_opr.Form2.tps,
+							tps,
 							" ",
 							this.lang34
 						}), this.lang4, MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -521,7 +521,7 @@ namespace w_panel_opr
 					{
 						this.lang33,
 						" ",
-						w_panel_opr.Form2.tps,
+						tps,
 						" ",
 						this.lang34
 					}), this.lang4, MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -596,7 +596,7 @@ namespace w_panel_opr
 			catch
 			{
 			}
-			w_panel_opr.Form2.tpse = "1.1.1.1";
+			tpse = "1.1.1.1";
 		}
 
 		/// <summary>
@@ -622,7 +622,7 @@ namespace w_panel_opr
 				this.listBox1.Items.Add(this.lang143);
 				// This scrolls so the newest line stays visible. With 30 items and visibleItems
 				// 10, TopIndex is 21.
-				this.listBox1.TopIndex = Math.Max(this.listBox1.Items.Count - w_panel_opr.Form2.visibleItems + 1, 0);
+				this.listBox1.TopIndex = Math.Max(this.listBox1.Items.Count - visibleItems + 1, 0);
 			}
 			else
 			{
@@ -644,11 +644,11 @@ namespace w_panel_opr
 					if (found == 0)
 					{
 						this.listBox1.Items.Add(this.lang32 + " " + Convert.ToString(this.dataGridView4[5, this.nbag].Value) + " " + this.lang138);
-						this.listBox1.TopIndex = Math.Max(this.listBox1.Items.Count - w_panel_opr.Form2.visibleItems + 1, 0);
+						this.listBox1.TopIndex = Math.Max(this.listBox1.Items.Count - visibleItems + 1, 0);
 						this.olumsuz1();
 						// These deletion methods only ever clear kartsils, so one failed panel
 						// leaves it at 0 even if others succeed.
-						w_panel_opr.Form2.kartsils = 0;
+						kartsils = 0;
 					}
 					else
 					{
@@ -663,14 +663,14 @@ namespace w_panel_opr
 							}
 						}
 						tcpClient[this.nbag] = new TcpClient();
-						w_panel_opr.Form2.tps = Convert.ToString(this.dataGridView4[5, this.nbag].Value);
-						w_panel_opr.Form2.port = Convert.ToInt16(this.dataGridView4[14, this.nbag].Value);
+						tps = Convert.ToString(this.dataGridView4[5, this.nbag].Value);
+						port = Convert.ToInt16(this.dataGridView4[14, this.nbag].Value);
 						bool connected;
 						try
 						{
 							// A timeout or connect error marks only this panel as failed, and the
 							// loop goes on with the next row.
-							connected = tcpClient[this.nbag].ConnectAsync(w_panel_opr.Form2.tps, w_panel_opr.Form2.port).Wait(1000);
+							connected = tcpClient[this.nbag].ConnectAsync(tps, port).Wait(1000);
 							if (connected)
 							{
 								tcpClient[this.nbag].ReceiveBufferSize = 516;
@@ -682,10 +682,10 @@ namespace w_panel_opr
 						}
 						if (!connected)
 						{
-							this.listBox1.Items.Add(this.lang32 + " " + w_panel_opr.Form2.tps + " " + this.lang138);
-							this.listBox1.TopIndex = Math.Max(this.listBox1.Items.Count - w_panel_opr.Form2.visibleItems + 1, 0);
+							this.listBox1.Items.Add(this.lang32 + " " + tps + " " + this.lang138);
+							this.listBox1.TopIndex = Math.Max(this.listBox1.Items.Count - visibleItems + 1, 0);
 							this.olumsuz1();
-							w_panel_opr.Form2.kartsils = 0;
+							kartsils = 0;
 						}
 						else
 						{
@@ -730,7 +730,7 @@ namespace w_panel_opr
 								this.olumlu1();
 								this.listBox1.Items.Add(string.Concat(new string[]
 								{
-									w_panel_opr.Form2.tps,
+									tps,
 									" ",
 									this.lang166,
 									" ",
@@ -738,15 +738,15 @@ namespace w_panel_opr
 									" ",
 									this.lang153
 								}));
-								this.listBox1.TopIndex = Math.Max(this.listBox1.Items.Count - w_panel_opr.Form2.visibleItems + 1, 0);
+								this.listBox1.TopIndex = Math.Max(this.listBox1.Items.Count - visibleItems + 1, 0);
 							}
 							else
 							{
-								w_panel_opr.Form2.kartsils = 0;
+								kartsils = 0;
 								this.olumsuz1();
 								this.listBox1.Items.Add(string.Concat(new string[]
 								{
-									w_panel_opr.Form2.tps,
+									tps,
 									" ",
 									this.lang166,
 									" ",
@@ -754,7 +754,7 @@ namespace w_panel_opr
 									" ",
 									this.lang154
 								}));
-								this.listBox1.TopIndex = Math.Max(this.listBox1.Items.Count - w_panel_opr.Form2.visibleItems + 1, 0);
+								this.listBox1.TopIndex = Math.Max(this.listBox1.Items.Count - visibleItems + 1, 0);
 							}
 						}
 						try
@@ -775,7 +775,7 @@ namespace w_panel_opr
 			catch
 			{
 			}
-			w_panel_opr.Form2.tpse = "1.1.1.1";
+			tpse = "1.1.1.1";
 		}
 
 		/// <summary>
@@ -796,7 +796,7 @@ namespace w_panel_opr
 			if (this.dataGridView4.Rows.Count < 2)
 			{
 				this.listBox1.Items.Add(this.lang143);
-				this.listBox1.TopIndex = Math.Max(this.listBox1.Items.Count - w_panel_opr.Form2.visibleItems + 1, 0);
+				this.listBox1.TopIndex = Math.Max(this.listBox1.Items.Count - visibleItems + 1, 0);
 			}
 			else
 			{
@@ -814,9 +814,9 @@ namespace w_panel_opr
 					if (found == 0)
 					{
 						this.listBox1.Items.Add(this.lang32 + " " + Convert.ToString(this.dataGridView4[5, this.nbag].Value) + " " + this.lang138);
-						this.listBox1.TopIndex = Math.Max(this.listBox1.Items.Count - w_panel_opr.Form2.visibleItems + 1, 0);
+						this.listBox1.TopIndex = Math.Max(this.listBox1.Items.Count - visibleItems + 1, 0);
 						this.olumsuz1();
-						w_panel_opr.Form2.kartsils = 0;
+						kartsils = 0;
 					}
 					else
 					{
@@ -831,12 +831,12 @@ namespace w_panel_opr
 							}
 						}
 						tcpClient[this.nbag] = new TcpClient();
-						w_panel_opr.Form2.tps = Convert.ToString(this.dataGridView4[5, this.nbag].Value);
-						w_panel_opr.Form2.port = Convert.ToInt16(this.dataGridView4[14, this.nbag].Value);
+						tps = Convert.ToString(this.dataGridView4[5, this.nbag].Value);
+						port = Convert.ToInt16(this.dataGridView4[14, this.nbag].Value);
 						bool connected;
 						try
 						{
-							connected = tcpClient[this.nbag].ConnectAsync(w_panel_opr.Form2.tps, w_panel_opr.Form2.port).Wait(1000);
+							connected = tcpClient[this.nbag].ConnectAsync(tps, port).Wait(1000);
 							if (connected)
 							{
 								tcpClient[this.nbag].ReceiveBufferSize = 516;
@@ -848,10 +848,10 @@ namespace w_panel_opr
 						}
 						if (!connected)
 						{
-							this.listBox1.Items.Add(this.lang32 + " " + w_panel_opr.Form2.tps + " " + this.lang138);
-							this.listBox1.TopIndex = Math.Max(this.listBox1.Items.Count - w_panel_opr.Form2.visibleItems + 1, 0);
+							this.listBox1.Items.Add(this.lang32 + " " + tps + " " + this.lang138);
+							this.listBox1.TopIndex = Math.Max(this.listBox1.Items.Count - visibleItems + 1, 0);
 							this.olumsuz1();
-							w_panel_opr.Form2.kartsils = 0;
+							kartsils = 0;
 						}
 						else
 						{
@@ -889,7 +889,7 @@ namespace w_panel_opr
 								this.olumlu1();
 								this.listBox1.Items.Add(string.Concat(new string[]
 								{
-									w_panel_opr.Form2.tps,
+									tps,
 									" ",
 									this.lang166,
 									" ",
@@ -897,15 +897,15 @@ namespace w_panel_opr
 									" ",
 									this.lang153
 								}));
-								this.listBox1.TopIndex = Math.Max(this.listBox1.Items.Count - w_panel_opr.Form2.visibleItems + 1, 0);
+								this.listBox1.TopIndex = Math.Max(this.listBox1.Items.Count - visibleItems + 1, 0);
 							}
 							else
 							{
-								w_panel_opr.Form2.kartsils = 0;
+								kartsils = 0;
 								this.olumsuz1();
 								this.listBox1.Items.Add(string.Concat(new string[]
 								{
-									w_panel_opr.Form2.tps,
+									tps,
 									" ",
 									this.lang166,
 									" ",
@@ -913,7 +913,7 @@ namespace w_panel_opr
 									" ",
 									this.lang154
 								}));
-								this.listBox1.TopIndex = Math.Max(this.listBox1.Items.Count - w_panel_opr.Form2.visibleItems + 1, 0);
+								this.listBox1.TopIndex = Math.Max(this.listBox1.Items.Count - visibleItems + 1, 0);
 							}
 						}
 						try
@@ -934,7 +934,7 @@ namespace w_panel_opr
 			catch
 			{
 			}
-			w_panel_opr.Form2.tpse = "1.1.1.1";
+			tpse = "1.1.1.1";
 		}
 
 		/// <summary>
@@ -980,7 +980,7 @@ namespace w_panel_opr
 						this.listBox8.Items.Add(this.lang32 + " " + Convert.ToString(this.dataGridView4[5, this.nbag].Value) + " " + this.lang138);
 						this.listBox8.TopIndex = Math.Max(this.listBox8.Items.Count - this.visibleItems8 + 1, 0);
 						this.olumsuz7();
-						w_panel_opr.Form2.kartsils = 0;
+						kartsils = 0;
 					}
 					else
 					{
@@ -995,12 +995,12 @@ namespace w_panel_opr
 							}
 						}
 						tcpClient[this.nbag] = new TcpClient();
-						w_panel_opr.Form2.tps = Convert.ToString(this.dataGridView4[5, this.nbag].Value);
-						w_panel_opr.Form2.port = Convert.ToInt16(this.dataGridView4[14, this.nbag].Value);
+						tps = Convert.ToString(this.dataGridView4[5, this.nbag].Value);
+						port = Convert.ToInt16(this.dataGridView4[14, this.nbag].Value);
 						bool connected;
 						try
 						{
-							connected = tcpClient[this.nbag].ConnectAsync(w_panel_opr.Form2.tps, w_panel_opr.Form2.port).Wait(1000);
+							connected = tcpClient[this.nbag].ConnectAsync(tps, port).Wait(1000);
 							if (connected)
 							{
 								tcpClient[this.nbag].ReceiveBufferSize = 516;
@@ -1012,10 +1012,10 @@ namespace w_panel_opr
 						}
 						if (!connected)
 						{
-							this.listBox8.Items.Add(this.lang32 + " " + w_panel_opr.Form2.tps + " " + this.lang138);
+							this.listBox8.Items.Add(this.lang32 + " " + tps + " " + this.lang138);
 							this.listBox8.TopIndex = Math.Max(this.listBox8.Items.Count - this.visibleItems8 + 1, 0);
 							this.olumsuz7();
-							w_panel_opr.Form2.kartsils = 0;
+							kartsils = 0;
 						}
 						else
 						{
@@ -1053,7 +1053,7 @@ namespace w_panel_opr
 								this.olumlu7();
 								this.listBox8.Items.Add(string.Concat(new string[]
 								{
-									w_panel_opr.Form2.tps,
+									tps,
 									" ",
 									this.lang166,
 									" ",
@@ -1065,11 +1065,11 @@ namespace w_panel_opr
 							}
 							else
 							{
-								w_panel_opr.Form2.kartsils = 0;
+								kartsils = 0;
 								this.olumsuz7();
 								this.listBox8.Items.Add(string.Concat(new string[]
 								{
-									w_panel_opr.Form2.tps,
+									tps,
 									" ",
 									this.lang166,
 									" ",
@@ -1098,7 +1098,7 @@ namespace w_panel_opr
 			catch
 			{
 			}
-			w_panel_opr.Form2.tpse = "1.1.1.1";
+			tpse = "1.1.1.1";
 		}
 
 		/// <summary>
@@ -1144,20 +1144,20 @@ namespace w_panel_opr
 				{
 					if (this.label105.Text == Convert.ToString(this.dataGridView1[1, i].Value))
 					{
-						w_panel_opr.Form2.tps = Convert.ToString(this.dataGridView1[1, i].Value);
-						w_panel_opr.Form2.port = Convert.ToInt16(this.dataGridView1[2, i].Value);
+						tps = Convert.ToString(this.dataGridView1[1, i].Value);
+						port = Convert.ToInt16(this.dataGridView1[2, i].Value);
 						break;
 					}
 				}
 				try
 				{
-					if (!tcpClient[this.nbag].ConnectAsync(w_panel_opr.Form2.tps, w_panel_opr.Form2.port).Wait(1000))
+					if (!tcpClient[this.nbag].ConnectAsync(tps, port).Wait(1000))
 					{
 						MessageBox.Show(string.Concat(new string[]
 						{
 							this.lang33,
 							" ",
-							w_panel_opr.Form2.tps,
+							tps,
 							" ",
 							this.lang34
 						}), this.lang4, MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -1171,7 +1171,7 @@ namespace w_panel_opr
 					{
 						this.lang33,
 						" ",
-						w_panel_opr.Form2.tps,
+						tps,
 						" ",
 						this.lang34
 					}), this.lang4, MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -1214,7 +1214,7 @@ namespace w_panel_opr
 					this.rchmesaj.Text = this.label104.Text + " " + this.lang119;
 					this.timer1.Enabled = true;
 					this.rchmesaj.Visible = true;
-					w_panel_opr.Form2.tools = 0;
+					tools = 0;
 					this.label101.Visible = false;
 					this.label102.Visible = false;
 					this.label103.Visible = false;
@@ -1225,15 +1225,15 @@ namespace w_panel_opr
 					this.label104.Text = "";
 					this.label105.Text = "";
 					this.label106.Text = "";
-					w_panel_opr.Form2.kartsils = 1;
+					kartsils = 1;
 				}
 				else
 				{
 					this.rchmesaj.Text = this.lang111;
 					this.timer1.Enabled = true;
 					this.rchmesaj.Visible = true;
-					w_panel_opr.Form2.tools = 0;
-					w_panel_opr.Form2.kartsils = 0;
+					tools = 0;
+					kartsils = 0;
 				}
 			}
 			try
@@ -1243,7 +1243,7 @@ namespace w_panel_opr
 			catch
 			{
 			}
-			w_panel_opr.Form2.tpse = "1.1.1.1";
+			tpse = "1.1.1.1";
 		}
 	}
 }

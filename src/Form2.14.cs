@@ -16,15 +16,7 @@ namespace w_panel_opr
 {
     public partial class Form2 : Form
     {
-        public string directorym;
         public byte datasayisi;
-        public string conString;
-        public string row5;
-        public int aynit;
-        public int nbag;
-        public int transferhata;
-        public int tusaktif;
-        public int port;
 
 
         private void ipleri_oku()
@@ -250,19 +242,10 @@ namespace w_panel_opr
         private ListBox listBox5;
         private ListBox listBox6;
         private ListBox listBox4;
-        private DataGridView dataGridView3;
         private System.Windows.Forms.Timer timer2;
         private System.Windows.Forms.Timer timer12;
-        public DataGridView dataGridView4;
         
         private ListBox listBox12;
-        private DataGridViewTextBoxColumn ip_no;
         private ListBox listBox7;
-        private string lang15;
-        private string lang21;
-        private string lang31;
-        private string lang34;
-        private string lang35;
-        private string lang36;
     }
 }

@@ -6,6 +6,7 @@ using System.Drawing.Drawing2D;
 using System.Data.SqlServerCe;
 using System.Runtime.InteropServices;
 using System.IO;
+using MyDGVCheckBoxCell = w_panel_opr.Form13.MyDGVCheckBoxCell;
 
 namespace w_panel_opr
 {
@@ -353,14 +354,14 @@ namespace w_panel_opr
                             // is the terminal id minus 1, so ids must be 1 to 100. For example,
                             // readers 1 and 4 on terminal 3 make uzun[2] = 9, which appears as
                             // "09". Reader numbers outside 1 to 8 add nothing.
-                            if (Convert.ToInt16(dataGridView14[3, a].Value) == 1) uzun[Convert.ToInt16(dataGridView14[2, a].Value) - 1] = uzun[Convert.ToInt16(dataGridView14[2, a].Value) - 1] + 1;
-                            else if (Convert.ToInt16(dataGridView14[3, a].Value) == 2) uzun[Convert.ToInt16(dataGridView14[2, a].Value) - 1] = uzun[Convert.ToInt16(dataGridView14[2, a].Value) - 1] + 2;
-                            else if (Convert.ToInt16(dataGridView14[3, a].Value) == 3) uzun[Convert.ToInt16(dataGridView14[2, a].Value) - 1] = uzun[Convert.ToInt16(dataGridView14[2, a].Value) - 1] + 4;
-                            else if (Convert.ToInt16(dataGridView14[3, a].Value) == 4) uzun[Convert.ToInt16(dataGridView14[2, a].Value) - 1] = uzun[Convert.ToInt16(dataGridView14[2, a].Value) - 1] + 8;
-                            else if (Convert.ToInt16(dataGridView14[3, a].Value) == 5) uzun[Convert.ToInt16(dataGridView14[2, a].Value) - 1] = uzun[Convert.ToInt16(dataGridView14[2, a].Value) - 1] + 16;
-                            else if (Convert.ToInt16(dataGridView14[3, a].Value) == 6) uzun[Convert.ToInt16(dataGridView14[2, a].Value) - 1] = uzun[Convert.ToInt16(dataGridView14[2, a].Value) - 1] + 32;
-                            else if (Convert.ToInt16(dataGridView14[3, a].Value) == 7) uzun[Convert.ToInt16(dataGridView14[2, a].Value) - 1] = uzun[Convert.ToInt16(dataGridView14[2, a].Value) - 1] + 64;
-                            else if (Convert.ToInt16(dataGridView14[3, a].Value) == 8) uzun[Convert.ToInt16(dataGridView14[2, a].Value) - 1] = uzun[Convert.ToInt16(dataGridView14[2, a].Value) - 1] + 128;
+                            if (Convert.ToInt16(dataGridView14[3, a].Value) == 1) uzun[Convert.ToInt16(dataGridView14[2, a].Value) - 1] = (byte)(uzun[Convert.ToInt16(dataGridView14[2, a].Value) - 1] + 1);
+                            else if (Convert.ToInt16(dataGridView14[3, a].Value) == 2) uzun[Convert.ToInt16(dataGridView14[2, a].Value) - 1] = (byte)(uzun[Convert.ToInt16(dataGridView14[2, a].Value) - 1] + 2);
+                            else if (Convert.ToInt16(dataGridView14[3, a].Value) == 3) uzun[Convert.ToInt16(dataGridView14[2, a].Value) - 1] = (byte)(uzun[Convert.ToInt16(dataGridView14[2, a].Value) - 1] + 4);
+                            else if (Convert.ToInt16(dataGridView14[3, a].Value) == 4) uzun[Convert.ToInt16(dataGridView14[2, a].Value) - 1] = (byte)(uzun[Convert.ToInt16(dataGridView14[2, a].Value) - 1] + 8);
+                            else if (Convert.ToInt16(dataGridView14[3, a].Value) == 5) uzun[Convert.ToInt16(dataGridView14[2, a].Value) - 1] = (byte)(uzun[Convert.ToInt16(dataGridView14[2, a].Value) - 1] + 16);
+                            else if (Convert.ToInt16(dataGridView14[3, a].Value) == 6) uzun[Convert.ToInt16(dataGridView14[2, a].Value) - 1] = (byte)(uzun[Convert.ToInt16(dataGridView14[2, a].Value) - 1] + 32);
+                            else if (Convert.ToInt16(dataGridView14[3, a].Value) == 7) uzun[Convert.ToInt16(dataGridView14[2, a].Value) - 1] = (byte)(uzun[Convert.ToInt16(dataGridView14[2, a].Value) - 1] + 64);
+                            else if (Convert.ToInt16(dataGridView14[3, a].Value) == 8) uzun[Convert.ToInt16(dataGridView14[2, a].Value) - 1] = (byte)(uzun[Convert.ToInt16(dataGridView14[2, a].Value) - 1] + 128);
                         }
                     }
                     kapi = "";

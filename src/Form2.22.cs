@@ -6,6 +6,8 @@ using System.Windows.Forms;
 using System.Data.SqlServerCe;
 using Excel = Microsoft.Office.Interop.Excel;
 using System.Runtime.InteropServices;
+using MyDGVCheckBoxCell = w_panel_opr.Form13.MyDGVCheckBoxCell;
+using MyDGVCheckBoxColumn = w_panel_opr.Form13.MyDGVCheckBoxColumn;
 
 namespace w_panel_opr
 {

@@ -63,8 +63,6 @@ namespace w_panel_opr
 
 		private Timer timer11;
 
-		private Panel panelkart;
-
 		private Timer timer14;
 
 		private Panel panelkullanici;
@@ -99,19 +97,11 @@ namespace w_panel_opr
 
 		private Panel panelziyaretci;
 
-		public ProgressBar progressBar1;
-
-		public Panel panelilk;
-
 		public ShappedButton buttonayar;
-
-		public DataGridView dataGridView4;
 
 		private ShappedButton buttonislem;
 
 		private DataGridView dataGridView16;
-
-		public DataGridView dataGridView2;
 
 		private PictureBox pictureBox67;
 
@@ -120,8 +110,6 @@ namespace w_panel_opr
 		private PictureBox pictureBox73;
 
 		private Panel panel17;
-
-		public int pilk = 0;
 
 		/// <summary>
 		/// Each command frame is a 1024-byte buffer, and all 1024 bytes are sent on every exchange.
@@ -135,51 +123,6 @@ namespace w_panel_opr
 		public byte[] ethtx128 = new byte[1024];
 
 		public byte[] ethtx511 = new byte[1024];
-
-		public int tools = 0;
-
-		public int ethhata = 0;
-
-		public int dgw1r = 0;
-
-		public int dgw1c = 0;
-
-		public int dgw1e = 0;
-
-		public string row5;
-
-		public int nbag = 0;
-
-		public int tusaktif = 0;
-
-		public string wsn;
-
-		public int ind_buldu = 0;
-
-		public int lsn = 0;
-
-		/// <summary>
-		/// Holds up to 20 terminal connections. nbag selects the one used by no().
-		/// </summary>
-		private TcpClient[] tcpClient = new TcpClient[20];
-
-		private string lang6;
-
-		private string lang7;
-
-		private string lang8;
-
-		private string lang9;
-
-		private string lang10;
-
-		private string lang104;
-
-		private string lang105;
-
-		private string lang106;
-
-		private string lang162;
 
 		private void buttonrapor_Click(object sender, EventArgs e)
 		{

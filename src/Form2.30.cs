@@ -1593,7 +1593,7 @@ namespace w_panel_opr{
         private System.Windows.Forms.DataGridViewTextBoxColumn Column31;
         private System.Windows.Forms.DataGridViewTextBoxColumn Column32;
         private System.Windows.Forms.DataGridViewImageColumn Column47;
-        private System.Windows.Forms.DataGridView dataGridView32;
+        public System.Windows.Forms.DataGridView dataGridView32;
         /// <summary>
         /// This column is read-only and holds at most two characters, so a numeric ID here fits
         /// 0..99.

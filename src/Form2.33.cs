@@ -1313,15 +1313,15 @@ this.buttonislem.Font = new System.Drawing.Font("Segoe UI Semibold", 9.75F, Syst
 this.buttonislem.ForeColor = System.Drawing.SystemColors.WindowText;
 this.buttonislem.Image = ((System.Drawing.Image)(resources.GetObject("buttonislem.Image")));
 this.buttonislem.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
-this.buttonislem.Location = new System.Drawing.Point(420, 13);
+this.buttonislem.Location = new System.Drawing.Point(494, 2);
 this.buttonislem.Margin = new System.Windows.Forms.Padding(4);
 this.buttonislem.Name = "buttonislem";
-this.buttonislem.Size = new System.Drawing.Size(38, 39);
+this.buttonislem.Size = new System.Drawing.Size(108, 59);
 this.buttonislem.TabIndex = 4;
 this.buttonislem.Text = "KART İŞLEM";
 this.buttonislem.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
 this.buttonislem.UseVisualStyleBackColor = false;
-this.buttonislem.Visible = false;
+this.buttonislem.Visible = true;
 this.buttonislem.Click += new System.EventHandler(this.buttonislem_Click);
 // 
 // buttonziyaretci
@@ -1335,15 +1335,15 @@ this.buttonziyaretci.Font = new System.Drawing.Font("Segoe UI Semibold", 9.75F, 
 this.buttonziyaretci.ForeColor = System.Drawing.SystemColors.WindowText;
 this.buttonziyaretci.Image = ((System.Drawing.Image)(resources.GetObject("buttonziyaretci.Image")));
 this.buttonziyaretci.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
-this.buttonziyaretci.Location = new System.Drawing.Point(399, 13);
+this.buttonziyaretci.Location = new System.Drawing.Point(606, 2);
 this.buttonziyaretci.Margin = new System.Windows.Forms.Padding(4);
 this.buttonziyaretci.Name = "buttonziyaretci";
-this.buttonziyaretci.Size = new System.Drawing.Size(29, 39);
+this.buttonziyaretci.Size = new System.Drawing.Size(108, 59);
 this.buttonziyaretci.TabIndex = 3;
 this.buttonziyaretci.Text = "ZİYARETÇİ";
 this.buttonziyaretci.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
 this.buttonziyaretci.UseVisualStyleBackColor = false;
-this.buttonziyaretci.Visible = false;
+this.buttonziyaretci.Visible = true;
 this.buttonziyaretci.Click += new System.EventHandler(this.buttonziyaretci_Click);
 // 
 // buttonkullanici
@@ -1357,10 +1357,10 @@ this.buttonkullanici.Font = new System.Drawing.Font("Segoe UI Semibold", 9.75F, 
 this.buttonkullanici.ForeColor = System.Drawing.SystemColors.WindowText;
 this.buttonkullanici.Image = ((System.Drawing.Image)(resources.GetObject("buttonkullanici.Image")));
 this.buttonkullanici.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
-this.buttonkullanici.Location = new System.Drawing.Point(334, 20);
+this.buttonkullanici.Location = new System.Drawing.Point(1054, 2);
 this.buttonkullanici.Margin = new System.Windows.Forms.Padding(4);
 this.buttonkullanici.Name = "buttonkullanici";
-this.buttonkullanici.Size = new System.Drawing.Size(40, 23);
+this.buttonkullanici.Size = new System.Drawing.Size(108, 59);
 this.buttonkullanici.TabIndex = 8;
 this.buttonkullanici.Text = "KULLANICI";
         }

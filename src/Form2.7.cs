@@ -1,4 +1,3 @@
-using HandPunchDemo;
 using Microsoft.Win32;
 using System;
 using System.ComponentModel;

@@ -10,6 +10,7 @@ namespace w_panel_opr {
     using System.Windows.Forms;
     using System.Drawing.Drawing2D;
     using System.Management;
+    using MyDGVCheckBoxCell = w_panel_opr.Form13.MyDGVCheckBoxCell;
     using System.IO.Ports;
 
     public partial class Form2 : Form {

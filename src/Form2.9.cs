@@ -110,7 +110,7 @@ namespace w_panel_opr
                     {
                         if (Convert.ToBoolean(dataGridView23[g1 + 1, h1].Value))
                         {
-                            if (((Form2.MyDGVCheckBoxCell)((DataGridViewCell)dataGridView23.Rows[h1].Cells[g1 + 1])).Label != null)
+                            if (((Form13.MyDGVCheckBoxCell)((DataGridViewCell)dataGridView23.Rows[h1].Cells[g1 + 1])).Label != null)
                             {
                                 k3 = 1;
                                 break;
@@ -157,7 +157,7 @@ namespace w_panel_opr
                         {
                             if (Convert.ToBoolean(dataGridView23[i3 + 1, ii3].Value))
                             {
-                                if (((Form2.MyDGVCheckBoxCell)((DataGridViewCell)dataGridView23.Rows[ii3].Cells[i3 + 1])).Label != null)
+                                if (((Form13.MyDGVCheckBoxCell)((DataGridViewCell)dataGridView23.Rows[ii3].Cells[i3 + 1])).Label != null)
                                 {
                                     nani = 1;
                                     toplam += "1";

@@ -29,11 +29,6 @@ namespace w_panel_opr
         public static String i1, i2, i3, i4;
         public int dgv1col;
         public int dgv1row;
-        public byte[] ethtx9 = new byte[9];
-        public byte[] ethtx10 = new byte[10];
-        public byte[] ethtx36 = new byte[36];
-        public byte[] ethtx128 = new byte[128];
-        public byte[] ethtx511 = new byte[511];
         UdpState GlobalUDP;
         public byte[] buf = new byte[512];
         public byte[] logbuf = new byte[4096];

@@ -870,6 +870,16 @@ namespace w_panel_opr.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
+        internal static System.Drawing.Bitmap jalnotia {
+            get {
+                object obj = ResourceManager.GetObject("jalnotia", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
         internal static System.Drawing.Bitmap kilit {
             get {
                 object obj = ResourceManager.GetObject("kilit", resourceCulture);
