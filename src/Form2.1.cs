@@ -20,6 +20,7 @@ namespace w_panel_opr
             InitializeComponentPart6();
             InitializeComponentPart7();
             InitializeComponentPart8();
+            InitializeComponentPart10();
             InitializeComponentPart9();
         }
 
