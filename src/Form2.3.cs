@@ -829,9 +829,8 @@ namespace w_panel_opr
 			for (int j = 0; j < dataGridView2.Rows.Count - 1; j++)
 			{
 				string text3 = "";
-				// Column 5 is read as text before this loop may overwrite it with an icon, so the
-				// "WAN" test sees the earlier value.
-				text2 = Convert.ToString(dataGridView2[5, j].Value);
+				// Column 6 holds "WAN" or "LAN".
+				text2 = Convert.ToString(dataGridView2[6, j].Value);
 				num = 0;
 				string text4;
 				while (num < 4)

@@ -548,9 +548,9 @@ namespace w_panel_opr
                     if (!File.Exists(dsip))
                     {
                         StreamWriter sw79 = File.AppendText(dsip);
-                        // Line layout is: address;col1;col2;col3;col4; ; ;lang161; with two blank
-                        // fields and a trailing separator.
-                        string log779 = emaila + ";" + tm + ";" + la + ";" + ugt + ";" + bs + "; ; ;" + dls + ";";
+                        // Line layout is: address;col1;col2;col3;col4; ; ;lang161;col8;col9;col10;col11; with two
+                        // blank fields and a trailing separator, the twelve fields the loader reads.
+                        string log779 = emaila + ";" + tm + ";" + la + ";" + ugt + ";" + bs + "; ; ;" + dls + ";" + dataGridView2[8, r].Value + ";" + dataGridView2[9, r].Value + ";" + dataGridView2[10, r].Value + ";" + dataGridView2[11, r].Value + ";";
                         sw79.WriteLine(log779);
                         sw79.Close();
                     }
@@ -592,7 +592,7 @@ namespace w_panel_opr
                         {
                             StreamWriter swhsne = File.AppendText(dsip);
 
-                            string log7 = emaila + ";" + tm + ";" + la + ";" + ugt + ";" + bs + "; ; ;" + dls + ";";
+                            string log7 = emaila + ";" + tm + ";" + la + ";" + ugt + ";" + bs + "; ; ;" + dls + ";" + dataGridView2[8, r].Value + ";" + dataGridView2[9, r].Value + ";" + dataGridView2[10, r].Value + ";" + dataGridView2[11, r].Value + ";";
                             swhsne.WriteLine(log7);
                             swhsne.Close();
                         }
@@ -643,7 +643,7 @@ namespace w_panel_opr
 
                     if (Convert.ToString(dataGridView2[6, i].Value) != "LAN")
                     {
-                        string log7 = emails + ";" + tm + ";" + la + ";" + ugt + ";" + bs + "; ; ;" + dls + ";";
+                        string log7 = emails + ";" + tm + ";" + la + ";" + ugt + ";" + bs + "; ; ;" + dls + ";" + dataGridView2[8, i].Value + ";" + dataGridView2[9, i].Value + ";" + dataGridView2[10, i].Value + ";" + dataGridView2[11, i].Value + ";";
                         swhsne.WriteLine(log7);
                     }
 
@@ -715,7 +715,7 @@ namespace w_panel_opr
 
                     if (Convert.ToString(dataGridView2[6, i].Value) != "LAN")
                     {
-                        log7 = emails + ";" + tm + ";" + la + ";" + ugt + ";" + bs + "; ; ;" + dls + ";";
+                        log7 = emails + ";" + tm + ";" + la + ";" + ugt + ";" + bs + "; ; ;" + dls + ";" + dataGridView2[8, i].Value + ";" + dataGridView2[9, i].Value + ";" + dataGridView2[10, i].Value + ";" + dataGridView2[11, i].Value + ";";
                         swhsne.WriteLine(log7);
                     }
 
