@@ -389,7 +389,7 @@ namespace w_panel_opr
             textBox123.Text = "0";
             // Captured once at load, so this keeps the working directory as it was at startup, not
             // any later change.
-            directorym = System.IO.Directory.GetCurrentDirectory();
+            directorym = System.IO.Directory.GetCurrentDirectory() + System.IO.Path.DirectorySeparatorChar;
             wsn = getSerialNumber();
 
             // The range defaults to today 00:00 through today 23:59. .Date must run before the
