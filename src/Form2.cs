@@ -962,7 +962,7 @@ namespace w_panel_opr
                     GlobalUDP.UDPClient.EnableBroadcast = true;
                     GlobalUDP.UDPClient.MulticastLoopback = false;
                     GlobalUDP.UDPClient.BeginReceive(new AsyncCallback(ReceiveCallback), GlobalUDP);
-                    GlobalUDP.UDPClient.Send(sendBytes, sendBytes.Length, new IPEndPoint(IPAddress.Parse("255.255.255.255"), 30507));
+                    GlobalUDP.UDPClient.Send(sendBytes, sendBytes.Length, new IPEndPoint(IPAddress.Parse(Properties.Settings.Default.yayin_adresi), 30507));
                 }
                 catch { MessageBox.Show(lang3, lang4, MessageBoxButtons.OK, MessageBoxIcon.Error); Console.Beep(700, 50); return; }
             }
@@ -988,7 +988,7 @@ namespace w_panel_opr
                     goto tt;
                 }
                 byte[] sendBytes = Encoding.ASCII.GetBytes("Discovery: Who is out there?");
-                GlobalUDP.UDPClient.Send(sendBytes, sendBytes.Length, new IPEndPoint(IPAddress.Parse("255.255.255.255"), 30507));
+                GlobalUDP.UDPClient.Send(sendBytes, sendBytes.Length, new IPEndPoint(IPAddress.Parse(Properties.Settings.Default.yayin_adresi), 30507));
             }
             catch { MessageBox.Show(lang3, lang4, MessageBoxButtons.OK, MessageBoxIcon.Error); Console.Beep(700, 50); return; }
         tt:

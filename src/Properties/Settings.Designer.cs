@@ -12,5 +12,16 @@ namespace w_panel_opr.Properties {
                 return defaultInstance;
             }
         }
+        
+        /// <summary>
+        /// The address the panel discovery request is sent to (port 30507).
+        /// </summary>
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("255.255.255.255")]
+        public string yayin_adresi {
+            get {
+                return ((string)(this["yayin_adresi"]));
+            }
+        }
     }
 }
