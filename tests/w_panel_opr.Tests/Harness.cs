@@ -170,6 +170,7 @@ namespace w_panel_opr.Tests
             }
             Pump(50);
             Environment.CurrentDirectory = oldDirectory;
+            try { Directory.Delete(Folder, true); } catch (Exception) { }
         }
     }
 }
