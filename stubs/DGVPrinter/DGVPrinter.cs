@@ -55,7 +55,7 @@ namespace DGVPrinterHelper
                 using (PrintDocument document = CreateDocument(dgv))
                 using (var dialog = new PrintPreviewDialog { Document = document, UseAntiAlias = true })
                 {
-                    ((Form)dialog).WindowState = FormWindowState.Maximized;
+                    dialog.WindowState = FormWindowState.Maximized;
                     dialog.ShowDialog(dgv.FindForm());
                 }
                 return;
