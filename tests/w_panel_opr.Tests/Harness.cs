@@ -12,7 +12,7 @@ namespace w_panel_opr.Tests
     /// <summary>
     /// Starts the program as a user does: a fresh copy of the shipped database in a folder of the
     /// test's own, Form1 with a user name and password, its login button, the main window it opens.
-    /// Message boxes are closed as they appear and their texts kept in Messages.
+    /// Message boxes are answered as they appear (see Confirm) and their texts kept in Messages.
     /// </summary>
     public sealed class App : IDisposable
     {
@@ -21,6 +21,8 @@ namespace w_panel_opr.Tests
         public readonly Form1 Login;
         public Form2 Main;
         public readonly List<string> Messages = new List<string>();
+        /// <summary>How message boxes are answered: OK or Yes while true, Cancel or No while false.</summary>
+        public bool Confirm = true;
         readonly Timer closer = new Timer { Interval = 50 };
         readonly string oldDirectory = Environment.CurrentDirectory;
 
@@ -68,7 +70,9 @@ namespace w_panel_opr.Tests
                 if (f.GetType().FullName.Contains("MessageBox"))
                 {
                     Messages.Add(string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text).Where(t => t != "").Concat(MessageText(f))));
-                    f.Close();
+                    var buttons = (MessageBoxButtons)f.GetType().GetField("msgbox_buttons", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
+                    bool yesNo = buttons == MessageBoxButtons.YesNo || buttons == MessageBoxButtons.YesNoCancel;
+                    f.DialogResult = Confirm ? (yesNo ? DialogResult.Yes : DialogResult.OK) : (yesNo ? DialogResult.No : DialogResult.Cancel);
                 }
             }
         }
