@@ -1060,7 +1060,7 @@ namespace w_panel_opr
         private System.Windows.Forms.ComboBox comboBox2;
         private System.Windows.Forms.ComboBox comboBox3;
         private System.Windows.Forms.ComboBox comboBox4;
-        private System.Windows.Forms.ComboBox comboBox5;
+        public System.Windows.Forms.ComboBox comboBox5;
         private System.Windows.Forms.ComboBox comboBox6;
         private System.Windows.Forms.ComboBox comboBox7;
         private System.Windows.Forms.ComboBox comboBox8;
@@ -1473,7 +1473,7 @@ namespace w_panel_opr
         private System.Windows.Forms.TextBox textBox66;
         private System.Windows.Forms.TextBox textBox67;
         private System.Windows.Forms.TextBox textBox68;
-        private System.Windows.Forms.TextBox textBox69;
+        public System.Windows.Forms.TextBox textBox69;
         private System.Windows.Forms.TextBox textBox7;
         private System.Windows.Forms.TextBox textBox70;
         private System.Windows.Forms.TextBox textBox71;
@@ -1481,7 +1481,7 @@ namespace w_panel_opr
         private System.Windows.Forms.TextBox textBox73;
         private System.Windows.Forms.TextBox textBox74;
         private System.Windows.Forms.TextBox textBox75;
-        private System.Windows.Forms.TextBox textBox76;
+        public System.Windows.Forms.TextBox textBox76;
         private System.Windows.Forms.TextBox textBox77;
         private System.Windows.Forms.TextBox textBox78;
         private System.Windows.Forms.TextBox textBox79;

@@ -408,7 +408,7 @@ namespace w_panel_opr {
                 if (e.KeyValue < 48 || e.KeyValue > 57) {
                     if (e.KeyValue < 96 || e.KeyValue > 105) {
                         MessageBox.Show(lang27);
-                        textBox74.Text = "";
+                        textBox54.Text = "";
                     }
                 }
             }

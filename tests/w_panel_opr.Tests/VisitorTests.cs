@@ -1,0 +1,135 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Panel = PanelSim.Panel;
+using Xunit;
+
+namespace w_panel_opr.Tests
+{
+    public class VisitorTests
+    {
+        const string Address = "127.0.11.1";
+
+        /// <summary>
+        /// A panel at 127.0.11.1 (id 1) in the program's panel list and settings, with two readers
+        /// and a pass group; a staff card 7001; the stand-in plays the panel.
+        /// </summary>
+        static Panel Site(App app)
+        {
+            File.WriteAllText(Path.Combine(app.Folder, "ipler.txt"), Address + ";9747;PANEL1;00-00-00-00-00-01;1 PANEL1; ; ;STATIK IP;E;;;;\n");
+            app.Execute("INSERT INTO ipler (id_no, ip_no, tanim, port, tur, fonk) VALUES (1, @p0, 'PANEL1', 9747, '', 0)", Address);
+            app.Execute("INSERT INTO terminal (term_id, tanim) VALUES (1, 'PANEL1')");
+            app.Execute("INSERT INTO reader (r_termid, r_id, r_grup, tanim, fonk, giris_kont) VALUES (1, 1, 0, 'GIRIS', 0, 0)");
+            app.Execute("INSERT INTO reader (r_termid, r_id, r_grup, tanim, fonk, giris_kont) VALUES (1, 2, 0, 'CIKIS', 0, 0)");
+            app.Execute("INSERT INTO kart_grubu (kart_grup, tanim) VALUES (1, 'ZIYARETCI')");
+            app.Execute("INSERT INTO kartlar (kartno, ad, soyad, bolum, kart_grup) VALUES (7001, 'AHMET', 'YILMAZ', 'MUHASEBE', 1)");
+            var panel = new Panel(1, Address) { Output = null, AnnounceOnStart = false };
+            panel.Start();
+            return panel;
+        }
+
+        static Form2 OpenPage(App app)
+        {
+            Form2 main = app.LogIn();
+            App.Click(main, "buttonziyaretci_Click");
+            return main;
+        }
+
+        /// <summary>Form10 defines card 5001 for ID 12345; typing the ID then fills the card.</summary>
+        static void DefineCard(Form2 main, string card, string id)
+        {
+            var form10 = new Form10 { form2 = main };
+            form10.Show();
+            App.Pump();
+            App.Get<TextBox>(form10, "textBox1").Text = card;
+            App.Get<TextBox>(form10, "textBox2").Text = id;
+            App.Click(form10, "button1_Click");
+            form10.Close();
+        }
+
+        static void Enter(Form2 main, string id)
+        {
+            App.Get<TextBox>(main, "textBox54").Text = id;
+            App.Get<TextBox>(main, "textBox72").Text = "AYSE";
+            App.Get<TextBox>(main, "textBox71").Text = "KAYA";
+            App.Get<DataGridView>(main, "dataGridView14")[0, 0].Value = true;
+            App.Get<DataGridView>(main, "dataGridView17")[0, 0].Value = true;
+            App.Click(main, "shappedButton11_Click");
+        }
+
+        [Fact]
+        public void VisitorEntryIsSavedAndItsCardLoadedIntoThePanelThenSignedOut()
+        {
+            using (var app = new App())
+            using (Panel panel = Site(app))
+            {
+                Form2 main = OpenPage(app);
+                DefineCard(main, "5001", "12345");
+                App.Get<TextBox>(main, "textBox54").Text = "12345";
+                Assert.Equal("5001", App.Get<TextBox>(main, "textBox74").Text);
+
+                var form9 = new Form9 { form2 = main };
+                form9.Show();
+                App.Pump();
+                App.Click(form9, "button1_Click");
+                Assert.Equal("AHMET", main.textBox69.Text);
+                Assert.Equal("YILMAZ", main.textBox76.Text);
+                Assert.Equal("MUHASEBE", main.comboBox5.Text);
+
+                Enter(main, "12345");
+                object[] visit = app.Rows("SELECT id, ad, personel_ad, grup, cikis_tarih FROM ziyaretci WHERE kartno = 5001").Single();
+                Assert.Equal("12345", visit[0].ToString());
+                Assert.Equal("AHMET", visit[2]);
+                Assert.Equal(DBNull.Value, visit[4]);
+                Assert.NotNull(panel.FindCard(5001));
+
+                var list = App.Get<DataGridView>(main, "dataGridView15");
+                list.CurrentCell = list.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells[1].Value) == "5001").Cells[1];
+                App.Click(main, "dataGridView15_Click");
+                App.Click(main, "button7_Click");
+                Assert.NotEqual(DBNull.Value, app.Rows("SELECT cikis_tarih FROM ziyaretci WHERE kartno = 5001").Single()[0]);
+                Assert.Null(panel.FindCard(5001));
+            }
+        }
+
+        [Fact]
+        public void EntryIsRefusedForAnEmptyIdAStaffCardOrACardStillInAVisit()
+        {
+            using (var app = new App())
+            using (Panel panel = Site(app))
+            {
+                Form2 main = OpenPage(app);
+                App.Get<TextBox>(main, "textBox74").Text = "5002";
+                App.Click(main, "shappedButton11_Click");
+                Assert.Contains(app.Messages, m => m.Contains(App.Get<string>(main, "lang57")));
+
+                App.Get<TextBox>(main, "textBox54").Text = "222";
+                App.Get<TextBox>(main, "textBox74").Text = "7001";
+                App.Click(main, "shappedButton11_Click");
+                Assert.Contains(app.Messages, m => m.Contains(App.Get<string>(main, "lang58")));
+
+                DefineCard(main, "5003", "333");
+                Enter(main, "333");
+                App.Get<TextBox>(main, "textBox54").Text = "444";
+                App.Get<TextBox>(main, "textBox74").Text = "5003";
+                App.Get<TextBox>(main, "textBox72").Text = "BASKA";
+                App.Click(main, "shappedButton11_Click");
+                Assert.Contains(app.Messages, m => m.Contains(App.Get<string>(main, "lang59")));
+                Assert.Single(app.Rows("SELECT id FROM ziyaretci WHERE kartno = 5003"));
+            }
+        }
+
+        [Fact]
+        public void ANonDigitTypedInTheIdBoxEmptiesIt()
+        {
+            using (var app = new App())
+            {
+                Form2 main = OpenPage(app);
+                App.Get<TextBox>(main, "textBox54").Text = "12a";
+                App.Call(main, "textBox54_KeyUp", main, new KeyEventArgs(Keys.A));
+                Assert.Equal("", App.Get<TextBox>(main, "textBox54").Text);
+            }
+        }
+    }
+}
