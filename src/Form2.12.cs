@@ -888,5 +888,29 @@ namespace w_panel_opr
         {
    
         }
+
+        /// <summary>
+        /// Picks the card of the clicked list row: its number goes into textBox1 and the card is
+        /// read into the form with its passwords and extra cards, as Enter in textBox1 does.
+        /// </summary>
+        private void dataGridView7_Click(object sender, EventArgs e)
+        {
+            if (dataGridView7.CurrentRow == null || Convert.ToString(dataGridView7[0, dataGridView7.CurrentRow.Index].Value) == "")
+                return;
+            textBox1.Text = Convert.ToString(dataGridView7[0, dataGridView7.CurrentRow.Index].Value);
+            kart_oku();
+            kartlar_oku_sifre();
+            kartlar_oku_ek();
+        }
+
+        private void dataGridView6_Click(object sender, EventArgs e)
+        {
+
+        }
+
+        private void button3_Click(object sender, EventArgs e)
+        {
+
+        }
     }
 }

@@ -16,6 +16,96 @@ namespace w_panel_opr
     public partial class Form2 : Form
     {
         /// <summary>
+        /// Logs what a card save changed in kart_islem, as kart_islem_yaz_yukle does for the
+        /// operations page: a KONTOR row for a credit top-up (codes 1, 3, 4, 32), a PARA row for a
+        /// money top-up (12, 4, 31, 32) and a TARİH row for new dates (2, 3, 4, 31).
+        /// </summary>
+        private void kart_islem_yaz(int dd)
+        {
+            long aa, cc;
+            using (SqlCeConnection con1 = new SqlCeConnection(conString))
+            {
+                con1.Open();
+                aa = Convert.ToInt64(textBox1.Text);
+                cc = Convert.ToInt64(textBox22.Text);
+                string yy = form1.text;
+                if (dd == 1 || dd == 3 || dd == 4 || dd == 32)
+                {
+                    using (SqlCeCommand cmd17 = new SqlCeCommand("INSERT INTO kart_islem(kartno,tarih,ad,soyad,islem,kullanici,kontor,bolum,kart_grup) VALUES(@kartno,@tarih,@ad,@soyad,@islem,@kullanici,@kontor,@bolum,@kart_grup)", con1))
+                    {
+                        cmd17.Parameters.AddWithValue("@kartno", aa);
+                        cmd17.Parameters.AddWithValue("@tarih", DateTime.Now);
+                        cmd17.Parameters.AddWithValue("@islem", "KONTOR");
+                        cmd17.Parameters.AddWithValue("@ad", textBox4.Text);
+                        cmd17.Parameters.AddWithValue("@soyad", textBox3.Text);
+                        cmd17.Parameters.AddWithValue("@kullanici", yy);
+                        cmd17.Parameters.AddWithValue("@kontor", Convert.ToDouble(textBox30.Text));
+                        cmd17.Parameters.AddWithValue("@kart_grup", cc);
+                        cmd17.Parameters.AddWithValue("@bolum", comboBox1.Text);
+                        try
+                        {
+                            cmd17.ExecuteNonQuery();
+                        }
+                        catch (SqlCeException eo)
+                        {
+                            MessageBox.Show("process " + eo.NativeError.ToString());
+                        }
+                    }
+                }
+                if (dd == 12 || dd == 4 || dd == 31 || dd == 32)
+                {
+                    using (SqlCeCommand cmd17 = new SqlCeCommand("INSERT INTO kart_islem(kartno,tarih,ad,soyad,islem,kullanici,tutar,bolum,kart_grup) VALUES(@kartno,@tarih,@ad,@soyad,@islem,@kullanici,@tutar,@bolum,@kart_grup)", con1))
+                    {
+                        cmd17.Parameters.AddWithValue("@kartno", aa);
+                        cmd17.Parameters.AddWithValue("@tarih", DateTime.Now);
+                        cmd17.Parameters.AddWithValue("@islem", "PARA");
+                        cmd17.Parameters.AddWithValue("@ad", textBox4.Text);
+                        cmd17.Parameters.AddWithValue("@soyad", textBox3.Text);
+                        cmd17.Parameters.AddWithValue("@kullanici", yy);
+                        cmd17.Parameters.AddWithValue("@tutar", Convert.ToDouble(textBox98.Text));
+                        cmd17.Parameters.AddWithValue("@kart_grup", cc);
+                        cmd17.Parameters.AddWithValue("@bolum", comboBox1.Text);
+                        try
+                        {
+                            cmd17.ExecuteNonQuery();
+                        }
+                        catch (SqlCeException ex)
+                        {
+                            MessageBox.Show("process1 " + ex.NativeError.ToString());
+                        }
+                    }
+                }
+                if (dd == 2 || dd == 3 || dd == 4 || dd == 31)
+                {
+                    using (SqlCeCommand cmd17 = new SqlCeCommand("INSERT INTO kart_islem(kartno,tarih,ad,soyad,islem,kullanici,tarih1,tarih2,bolum,kart_grup) VALUES(@kartno,@tarih,@ad,@soyad,@islem,@kullanici,@tarih1,@tarih2,@bolum,@kart_grup)", con1))
+                    {
+                        cmd17.Parameters.AddWithValue("@kartno", aa);
+                        cmd17.Parameters.AddWithValue("@tarih", DateTime.Now);
+                        cmd17.Parameters.AddWithValue("@islem", "TARİH");
+                        cmd17.Parameters.AddWithValue("@ad", textBox4.Text);
+                        cmd17.Parameters.AddWithValue("@soyad", textBox3.Text);
+                        cmd17.Parameters.AddWithValue("@kullanici", yy);
+                        cmd17.Parameters.AddWithValue("@tarih1", dateTimePicker1.Value);
+                        cmd17.Parameters.AddWithValue("@tarih2", dateTimePicker2.Value);
+                        cmd17.Parameters.AddWithValue("@kart_grup", cc);
+                        cmd17.Parameters.AddWithValue("@bolum", comboBox1.Text);
+                        try
+                        {
+                            cmd17.ExecuteNonQuery();
+                            dateTimePicker5.Value = dateTimePicker1.Value;
+                            dateTimePicker6.Value = dateTimePicker2.Value;
+                        }
+                        catch (SqlCeException eh)
+                        {
+                            MessageBox.Show("process2 " + eh.NativeError.ToString());
+                        }
+                    }
+                }
+                con1.Close();
+            }
+        }
+
+        /// <summary>
         /// kart islem yukle
         /// </summary>
         private void kart_islem_yaz_yukle(int dd)

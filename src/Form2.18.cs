@@ -1012,6 +1012,47 @@ namespace w_panel_opr
             timer14.Enabled = false;
         }
 
+        /// <summary>
+        /// While the last-scanned-card display is on, asks one panel of dataGridView4 per tick in
+        /// turn for its newest swipe (command 41, as the online page polls) and shows that card:
+        /// its number goes into textBox1 and the card is looked up as with Enter.
+        /// </summary>
+        private void timer14_Tick(object sender, EventArgs e)
+        {
+            if (dataGridView4.Rows.Count < 2) return;
+            timer14.Enabled = false;
+            nbag++;
+            if (nbag >= dataGridView4.Rows.Count - 1) nbag = 0;
+            try { if (tcpClient[nbag] != null) tcpClient[nbag].Close(); } catch { }
+            tcpClient[nbag] = new TcpClient();
+            tps = Convert.ToString(dataGridView4[5, nbag].Value);
+            port = Convert.ToInt16(dataGridView4[14, nbag].Value);
+            bool baglandi = false;
+            try
+            {
+                baglandi = tcpClient[nbag].ConnectAsync(tps, port).Wait(1000);
+                if (baglandi) tcpClient[nbag].ReceiveBufferSize = 516;
+            }
+            catch { }
+            if (baglandi)
+            {
+                ethtx9[0] = 41; ethtx9[1] = 0; ethtx9[2] = 0; ethtx9[3] = 0; ethtx9[4] = 0; ethtx9[5] = 0; ethtx9[6] = 0; ethtx9[8] = 9;
+                ethtx9[7] = Convert.ToByte((ethtx9[0] + ethtx9[1] + ethtx9[2] + ethtx9[3] + ethtx9[4] + ethtx9[5] + ethtx9[6]) % 256);
+                no(1);
+                // The card number is built from reply bytes 1-5 as timer12_Tick builds it.
+                if ((bytes[0] == 49 || bytes[0] == 50) && !(bytes[1] == 0 && bytes[2] == 0 && bytes[3] == 0 && bytes[4] == 0 && bytes[5] == 0))
+                {
+                    long kart = (long)bytes[1] + ((long)bytes[2] << 24) + ((long)bytes[3] << 16) + ((long)bytes[4] << 8) + bytes[5];
+                    textBox1.Text = kart.ToString();
+                    kart_oku();
+                    kartlar_oku_sifre();
+                    kartlar_oku_ek();
+                }
+            }
+            try { tcpClient[nbag].Close(); } catch { }
+            timer14.Enabled = true;
+        }
+
         private void pictureBox2_Click(object sender, EventArgs e)
         {
             // textBox21 is set to "1" before Form3 opens, and Form3 gets this form through form2.

@@ -259,6 +259,32 @@ namespace w_panel_opr
             }
         }
 
+        private void textBox30_TextChanged(object sender, EventArgs e)
+        {
+            // As textBox98_TextChanged for money: the credit top-up plus the total credit must
+            // stay within 0..250, the limit the operations page sets for credit.
+            if (textBox30.Text == "" || textBox30.Text == "-")
+            {
+
+            }
+            else
+            {
+                if (textBox37.Text == "")
+                    textBox37.Text = "0";
+                double y = Convert.ToDouble(textBox30.Text) + Convert.ToDouble(textBox37.Text);
+                if (y > 250)
+                {
+                    MessageBox.Show(lang75, lang9, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    textBox30.Text = "";
+                }
+                else if (y < 0)
+                {
+                    MessageBox.Show(lang76, lang9, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    textBox30.Text = "";
+                }
+            }
+        }
+
         private void pictureBox38_Click(object sender, EventArgs e)
         {
             // This flag makes the next drop-down of comboBox8 reload the groups, so changes made

@@ -503,6 +503,54 @@ namespace w_panel_opr
                 connn.Close();
             }
         }
+        /// <summary>
+        /// Puts the stored total credit and money of the card in textBox1 into textBox37 and
+        /// textBox97, so that a save adds its top-ups to them; a card not yet stored has 0.
+        /// </summary>
+        void kartoku()
+        {
+            textBox37.Text = "0";
+            textBox97.Text = "0";
+            using (SqlCeConnection connn = new SqlCeConnection(conString))
+            {
+                connn.Open();
+                using (SqlCeCommand cmd_kart = new SqlCeCommand("SELECT genel_kontor,para FROM kartlar where kartno=@kartno", connn))
+                {
+                    cmd_kart.Parameters.AddWithValue("@kartno", Convert.ToInt64(textBox1.Text));
+                    SqlCeDataReader dr_kart = cmd_kart.ExecuteReader();
+                    while (dr_kart.Read())
+                    {
+                        if (dr_kart[0] != DBNull.Value) textBox37.Text = dr_kart[0].ToString();
+                        if (dr_kart[1] != DBNull.Value) textBox97.Text = dr_kart[1].ToString();
+                    }
+                }
+                connn.Close();
+            }
+        }
+
+        /// <summary>
+        /// After a lookup: the stored credit, money and ID capacity of the card in textBox1 into
+        /// textBox37, textBox97 and textBox96/textBox122, so that a save keeps them.
+        /// </summary>
+        void kartoku_kap()
+        {
+            kartoku();
+            using (SqlCeConnection connn = new SqlCeConnection(conString))
+            {
+                connn.Open();
+                using (SqlCeCommand cmd_kart = new SqlCeCommand("SELECT id_kap FROM kartlar where kartno=@kartno", connn))
+                {
+                    cmd_kart.Parameters.AddWithValue("@kartno", Convert.ToInt64(textBox1.Text));
+                    SqlCeDataReader dr_kart = cmd_kart.ExecuteReader();
+                    while (dr_kart.Read())
+                    {
+                        if (dr_kart[0] != DBNull.Value) textBox96.Text = dr_kart[0].ToString();
+                        textBox122.Text = textBox96.Text;
+                    }
+                }
+                connn.Close();
+            }
+        }
         void kart_as_oku()
         {
             // The blink is stopped first so that a card without elevator rows leaves the timer

@@ -765,6 +765,25 @@ namespace w_panel_opr {
             // error from this close.
             try { tcpClient[nbag].Close(); } catch { }
         }
+
+        /// <summary>
+        /// Sends the extra card or password in textBox124 (name textBox125, surname textBox126)
+        /// to the panels as kartyukle sends a card: the main card's group, doors, dates, credit
+        /// and money from the form go with it.
+        /// </summary>
+        void kartyukle_ekler() {
+            string anakart = textBox1.Text, anaad = textBox4.Text, anasoyad = textBox3.Text;
+            textBox1.Text = textBox124.Text;
+            textBox4.Text = textBox125.Text;
+            textBox3.Text = textBox126.Text;
+            try {
+                kartyukle();
+            } finally {
+                textBox1.Text = anakart;
+                textBox4.Text = anaad;
+                textBox3.Text = anasoyad;
+            }
+        }
         #endregion
     }
 }
