@@ -507,7 +507,7 @@ namespace w_panel_opr
                             // The card number is parsed again, so leading zeros are dropped from
                             // the file name. For example, "00123" gives 123.jpg under directorym +
                             // lang159.
-                            string filem = this.directorym + lang159 + "\\" + (Convert.ToInt64(this.textBox1.Text)).ToString() + ".jpg";
+                            string filem = this.directorym + lang159 + System.IO.Path.DirectorySeparatorChar + (Convert.ToInt64(this.textBox1.Text)).ToString() + ".jpg";
                             if (fotovarmi == 1)
                             {
                                 this.pictureBox16.Image.Save(filem, System.Drawing.Imaging.ImageFormat.Jpeg);
@@ -682,7 +682,7 @@ namespace w_panel_opr
                             else if (Convert.ToDouble(textBox98.Text) > 0)
                                 kart_islem_yaz(12);
 
-                            string filem = this.directorym + lang159 + "\\" + (Convert.ToInt64(this.textBox1.Text)).ToString() + ".jpg";
+                            string filem = this.directorym + lang159 + System.IO.Path.DirectorySeparatorChar + (Convert.ToInt64(this.textBox1.Text)).ToString() + ".jpg";
 
                             if (fotovarmi == 1)
                             {

@@ -719,7 +719,7 @@ namespace w_panel_opr
                             // The card number is normalised through Int64, so "00123" with
                             // directorym "C:\x\" and lang159 "foto" gives "C:\x\foto\123.jpg".
                             // Non-numeric text throws here, outside the try.
-                            string ppp = directorym + lang159 + "\\" + Convert.ToInt64(textBox1.Text).ToString() + ".jpg";
+                            string ppp = directorym + lang159 + System.IO.Path.DirectorySeparatorChar + Convert.ToInt64(textBox1.Text).ToString() + ".jpg";
                             try
                             {
                                 // Image.FromFile keeps the file open while the image is in use; a

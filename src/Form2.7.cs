@@ -485,7 +485,7 @@ namespace w_panel_opr
                     // The photo is named after the card number parsed as a number, so leading
                     // zeros drop out: "00123" in textBox1 looks for 123.jpg. A missing or
                     // unreadable file leaves no picture.
-                    string pa = directorym + lang159 + "\\" + Convert.ToInt64(textBox1.Text).ToString() + ".jpg";
+                    string pa = directorym + lang159 + System.IO.Path.DirectorySeparatorChar + Convert.ToInt64(textBox1.Text).ToString() + ".jpg";
                     // Image.FromFile keeps the file locked for as long as the image is in use.
                     try
                     { pictureBox16.Image = Image.FromFile(pa); }
