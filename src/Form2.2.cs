@@ -661,6 +661,9 @@ namespace w_panel_opr
 
               
                 grup_oku();
+                // The department list is read here too, so that a looked-up card shows its
+                // department and a save keeps it.
+                bolum_oku();
                 dataGridView5[0, 0].Selected = false;
                 dataGridView6[0, 0].Selected = false;
                 dataGridView19.Visible = false;

@@ -354,7 +354,7 @@ namespace w_panel_opr
             // 
             this.button33.BackColor = System.Drawing.Color.SkyBlue;
             this.button33.Font = new Font("Segoe UI", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(162)));
-            this.button33.Location = new System.Drawing.Point(991, 465);
+            this.button33.Location = new System.Drawing.Point(991, 608);
             this.button33.Name = "button33";
             this.button33.Size = new System.Drawing.Size(85, 27);
             this.button33.TabIndex = 56;
@@ -367,7 +367,7 @@ namespace w_panel_opr
             // 
             this.button34.BackColor = System.Drawing.Color.SkyBlue;
             this.button34.Font = new Font("Segoe UI", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(162)));
-            this.button34.Location = new System.Drawing.Point(1081, 465);
+            this.button34.Location = new System.Drawing.Point(1081, 608);
             this.button34.Name = "button34";
             this.button34.Size = new System.Drawing.Size(85, 27);
             this.button34.TabIndex = 57;

@@ -121,12 +121,14 @@ namespace w_panel_opr.Tests
         }
 
         [Fact]
-        public void LookingUpACardFillsTheFormAndASaveKeepsItsCreditMoneyAndCapacity()
+        public void LookingUpACardFillsTheFormAndASaveKeepsItsCreditMoneyCapacityAndDepartment()
         {
             using (var site = new Site())
             {
-                site.App.Execute("INSERT INTO kartlar(kartno,ad,soyad,kart_grup,genel_kontor,para,id_kap,notlar) VALUES (@p0,@p1,@p2,@p3,@p4,@p5,@p6,@p7)",
-                    2002L, "AYŞE", "DEMİR", 5L, 40.0, 12.5, 3, "02" + new string('0', 198));
+                site.App.Execute("INSERT INTO kartlar(kartno,ad,soyad,kart_grup,genel_kontor,para,id_kap,notlar,bolum) VALUES (@p0,@p1,@p2,@p3,@p4,@p5,@p6,@p7,@p8)",
+                    2002L, "AYŞE", "DEMİR", 5L, 40.0, 12.5, 3, "02" + new string('0', 198), "SATIŞ");
+                site.App.Execute("INSERT INTO bolum(bolum) VALUES (@p0)", "SATIŞ");
+                site.Click("buttonkartlar_Click");
                 site.Get<TextBox>("textBox1").Text = "2002";
                 site.Key("textBox1", Keys.Return);
                 Assert.Equal("AYŞE", site.Get<TextBox>("textBox4").Text);
@@ -135,8 +137,9 @@ namespace w_panel_opr.Tests
                 Assert.Equal("3", site.Get<TextBox>("textBox96").Text);
                 site.Get<TextBox>("textBox98").Text = "2.5";
                 site.Click("button4_Click");
-                var row = site.App.Rows("SELECT genel_kontor,para,id_kap FROM kartlar WHERE kartno=@p0", 2002L).Single();
-                Assert.Equal(new[] { 40.0, 15.0, 3.0 }, row.Select(Convert.ToDouble));
+                var row = site.App.Rows("SELECT genel_kontor,para,id_kap,bolum FROM kartlar WHERE kartno=@p0", 2002L).Single();
+                Assert.Equal(new[] { 40.0, 15.0, 3.0 }, row.Take(3).Select(Convert.ToDouble));
+                Assert.Equal("SATIŞ", row[3]);
                 Assert.Equal(15.0, Convert.ToDouble(site.App.Rows("SELECT tutar FROM kart_islem WHERE islem='PARA'").Single()[0]) + 12.5);
             }
         }
