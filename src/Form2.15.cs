@@ -990,6 +990,43 @@ namespace w_panel_opr
                 }
             }
         }
+
+        /// <summary>
+        /// The end of the report's hour window, checked as textBox10_KeyUp checks the start.
+        /// </summary>
+        private void textBox11_KeyUp(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Back) return;
+            if (e.KeyCode == Keys.Enter) return;
+            if (e.KeyValue == 9 || e.KeyValue == 13 || e.KeyValue == 32 || e.KeyValue == 8) return;
+            if (e.KeyValue == 46) return;
+            if (e.KeyValue < 48 || e.KeyValue > 57)
+            {
+                if (e.KeyValue < 96 || e.KeyValue > 105)
+                {
+                    MessageBox.Show(lang27);
+                    textBox11.Text = "";
+                    return;
+                }
+            }
+            if (textBox11.Text.Length == 2)
+            {
+                textBox11.Text = textBox11.Text + ":";
+                textBox11.SelectionStart = 4;
+            }
+            else if (textBox11.Text.Length == 5)
+            {
+                try
+                {
+                    Convert.ToDateTime(textBox11.Text, enGB);
+                }
+                catch
+                {
+                    MessageBox.Show(lang37);
+                    textBox11.Text = "";
+                }
+            }
+        }
         #endregion
     }
 }

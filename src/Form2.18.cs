@@ -1046,6 +1046,16 @@ namespace w_panel_opr
             }
         }
 
+        private void dataGridView9_MouseDown(object sender, MouseEventArgs e)
+        {
+            // The panel list is read from the terminal table when the grid is pressed while it
+            // holds no panel yet; a filled list keeps its ticks.
+            if (dataGridView9.RowCount <= 1)
+            {
+                terminal_oku();
+            }
+        }
+
         private void pictureBox7_Click(object sender, EventArgs e)
         {
             kartlar_bul2(1);

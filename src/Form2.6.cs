@@ -1041,6 +1041,49 @@ namespace w_panel_opr
         }
         #endregion
 
+        #region kapi 
+        /// <summary>
+        /// Lists the gates defined in Form6 (table kapi) in the report page's gate grid
+        /// dataGridView8: number in column 1, name in column 2, column 0 left for the tick.
+        /// </summary>
+        void kapi_oku()
+        {
+            int i;
+            dataGridView8.Rows.Clear();
+
+            using (SqlCeConnection baglanti = new SqlCeConnection(conString))
+            {
+                try
+                {
+                    baglanti.Open();
+                }
+                catch
+                {
+                    baglanti.Close();
+                    MessageBox.Show(lang15);
+
+                    System.Windows.Forms.Application.Exit();
+                    return;
+                }
+
+                using (SqlCeCommand konut = new SqlCeCommand("SELECT kapi,tanim FROM kapi order by kapi", baglanti))
+                {
+                    SqlCeDataReader oku = konut.ExecuteReader();
+                    i = 0;
+
+                    while (oku.Read())
+                    {
+                        dataGridView8.Rows.Add();
+                        dataGridView8[1, i].Value = oku[0];
+                        dataGridView8[2, i].Value = oku[1];
+                        i++;
+                    }
+                }
+                baglanti.Close();
+            }
+        }
+        #endregion
+
         #region path
         void rota_oku()
         {

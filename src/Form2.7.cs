@@ -206,6 +206,39 @@ namespace w_panel_opr
             }
         }
         /// <summary>
+        /// Report page "BUL": lists in dataGridView10 the cards whose number (0, textBox7), ad (1,
+        /// textBox8), soyad (2, textBox53) or sicil (3, textBox9) begins with the typed text, as
+        /// kart_sirala does on the card page. The ticks of the earlier list are dropped.
+        /// </summary>
+        void kartlar_bul2(int parametre)
+        {
+            string[] alan = { "kartno", "ad", "soyad", "sicil" };
+            TextBox[] kutu = { textBox7, textBox8, textBox53, textBox9 };
+            dataGridView10.Rows.Clear();
+            using (SqlCeConnection connn = new SqlCeConnection(conString))
+            {
+                try { connn.Open(); }
+                catch { connn.Close(); MessageBox.Show(lang15); Application.Exit(); return; }
+
+                using (SqlCeCommand cmd_kart = new SqlCeCommand("SELECT kartno,ad,soyad,sicil FROM KARTLAR where " + alan[parametre] + " like @deger order by " + alan[parametre], connn))
+                {
+                    cmd_kart.Parameters.AddWithValue("@deger", kutu[parametre].Text + "%");
+                    SqlCeDataReader dr_kart = cmd_kart.ExecuteReader();
+                    int i = 0;
+                    while (dr_kart.Read())
+                    {
+                        dataGridView10.Rows.Add();
+                        dataGridView10[1, i].Value = dr_kart[0];
+                        dataGridView10[2, i].Value = dr_kart[1];
+                        dataGridView10[3, i].Value = dr_kart[2];
+                        dataGridView10[4, i].Value = dr_kart[3];
+                        i += 1;
+                    }
+                }
+                connn.Close();
+            }
+        }
+        /// <summary>
         /// Ziyaretci kartlari
         /// </summary>
         void kartlar_oku_ziyaretci()

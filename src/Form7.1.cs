@@ -8,7 +8,7 @@ namespace w_panel_opr
     {
         public Form2 form2;
         public string conString;
-        CultureInfo culture = new CultureInfo("tr-TR");
+        IFormatProvider culture = new CultureInfo("en-GB", true);
         CultureInfo enGB = new CultureInfo("en-GB");
         string lang246, lang254, lang255, lang256, lang257, lang258, lang259, lang260, lang261, lang262, lang263, lang264, lang265;
         private System.ComponentModel.IContainer components = null;
@@ -18,5 +18,10 @@ namespace w_panel_opr
         private System.Windows.Forms.Button button7;
         private System.Windows.Forms.Button button25;
         private System.Windows.Forms.Button button26;
+
+        public Form7()
+        {
+            InitializeComponent();
+        }
     }
 }

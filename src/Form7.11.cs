@@ -474,6 +474,194 @@ namespace w_panel_opr
 
             }
         }
+        /// <summary>
+        /// Pass totals by card for the chosen period: the same filters as hareket_icmal_oku, one
+        /// row per card number in dataGridView21 (card, name from kartlar, number of passages).
+        /// The total goes to label39, and a zero total shows a timed notice.
+        /// </summary>
+        private void hareket_icmal_kartoku()
+        {
+            using (SqlCeConnection con = new SqlCeConnection(conString))
+            {
+                con.Open();
+                DateTime t1 = form2.dateTimePicker3.Value, t2 = form2.dateTimePicker4.Value;
+
+                long ttop = 0;
+                int n = 0;
+                int n1 = 0;
+                string ad = "";
+                char[] chr = new string('0', 99).ToCharArray();
+                int k_id = 0;
+                int k_kapi = 0;
+                long k_kart_grup = 0, k_kartno = 0;
+                int[] kapi_id = new int[25];
+                int[] k_term_id = new int[12];
+                int[] k_term_rd = new int[12];
+                int[] kart_grubu = new int[10];
+                string[] k_blm = new string[10];
+                long[] kart_no = new long[10];
+                for (int i = 0; i < 10; i++)
+                {
+                    k_blm[i] = "0";
+                }
+
+                for (int i1 = 0; i1 < form2.dataGridView9.RowCount; i1++)
+                    if (Convert.ToBoolean(form2.dataGridView9[0, i1].Value))
+                    {
+                        if (form2.dataGridView9[1, i1].Value != null)
+                        {
+                            k_id = Convert.ToInt16(form2.dataGridView9[1, i1].Value);
+                        }
+                    }
+
+                if (k_id != 0)
+                {
+                    for (int yb = 0; yb < form2.dataGridView9.RowCount; yb++)
+                    {
+                        if (Convert.ToBoolean(form2.dataGridView9[0, yb].Value))
+                        {
+                            chr[Convert.ToInt32(form2.dataGridView9[1, yb].Value)] = '1';
+                        }
+                    }
+                    int bl = 0;
+                    for (int txt = 0; txt < 99; txt++)
+                    {
+                        if (chr[txt] == '1' && bl < 25)
+                        {
+                            kapi_id[bl] = txt;
+                            bl = bl + 1;
+                        }
+                    }
+                }
+
+                n = 0;
+                for (int j1 = 0; j1 < form2.dataGridView10.RowCount; j1++)
+                    if (Convert.ToBoolean(form2.dataGridView10[0, j1].Value) && form2.dataGridView10[1, j1].Value != null)
+                    {
+                        k_kartno = Convert.ToInt64(form2.dataGridView10[1, j1].Value);
+                        if (n <= 9)
+                        {
+                            kart_no[n] = k_kartno;
+                        }
+                        n = n + 1;
+                    }
+
+                n = 0;
+                for (int j1 = 0; j1 < form2.dataGridView11.RowCount; j1++)
+                    if (Convert.ToBoolean(form2.dataGridView11[0, j1].Value) && form2.dataGridView11[1, j1].Value != null)
+                    {
+                        k_kart_grup = Convert.ToInt64(form2.dataGridView11[1, j1].Value);
+                        if (n <= 9)
+                        {
+                            kart_grubu[n] = Convert.ToInt32(form2.dataGridView11[1, j1].Value);
+                        }
+                        n = n + 1;
+                    }
+
+                n = 0;
+                for (int j1 = 0; j1 < form2.dataGridView12.RowCount; j1++)
+                    if (Convert.ToBoolean(form2.dataGridView12[0, j1].Value) && form2.dataGridView12[1, j1].Value != null)
+                    {
+                        n1 = 1;
+                        if (n <= 9)
+                        {
+                            k_blm[n] = Convert.ToString(form2.dataGridView12[1, j1].Value);
+                        }
+                        n = n + 1;
+                    }
+
+                int ka = 0;
+                for (int j1 = 0; j1 < form2.dataGridView8.RowCount; j1++)
+                    if (Convert.ToBoolean(form2.dataGridView8[0, j1].Value) && form2.dataGridView8[1, j1].Value != null)
+                    {
+                        k_kapi = Convert.ToInt16(form2.dataGridView8[1, j1].Value);
+                        using (SqlCeCommand cmd1 = new SqlCeCommand("SELECT giris_id,giris_rd,cikis_id,cikis_rd FROM kapi where kapi = @kapi ", con))
+                        {
+                            cmd1.Parameters.AddWithValue("@kapi", k_kapi);
+                            SqlCeDataReader dr1 = cmd1.ExecuteReader();
+                            while (dr1.Read())
+                            {
+                                k_term_id[ka] = Convert.ToInt16(dr1[0].ToString());
+                                k_term_rd[ka] = Convert.ToInt16(dr1[1].ToString());
+                                ka = ka + 1;
+                                k_term_id[ka] = Convert.ToInt16(dr1[2].ToString());
+                                k_term_rd[ka] = Convert.ToInt16(dr1[3].ToString());
+                                ka = ka + 1;
+                            }
+                        }
+                    }
+
+                #region kart no
+
+                using (SqlCeCommand cmd1 = new SqlCeCommand("SELECT kartno" +
+                                                            ",count(tarih)" +
+                                                            " FROM kart_hareket where kartno > 0 and tarih >= @tarih1 and tarih <= @tarih2 and " +
+                                                            "(@kartno=0 or kartno in (@k_kart1,@k_kart2,@k_kart3,@k_kart4,@k_kart5,@k_kart6,@k_kart7,@k_kart8,@k_kart9,@k_kart10)) and " +
+                                                            " (@k_kart_grup=0 or kart_grup in (@k_grup1,@k_grup2,@k_grup3,@k_grup4,@k_grup5,@k_grup6,@k_grup7,@k_grup8,@k_grup9,@k_grup10)) " +
+                                                            " and (@k_blmsay=0 or bolum  in (@k_blm1,@k_blm2,@k_blm3,@k_blm4,@k_blm5,@k_blm6,@k_blm7,@k_blm8,@k_blm9,@k_blm10))" +
+                                                            " and (@k_id=0 or term_id in (@id1,@id2,@id3,@id4,@id5,@id6,@id7,@id8,@id9,@id10,@id11,@id12,@id13,@id14,@id15,@id16,@id17,@id18,@id19,@id20,@id21,@id22,@id23,@id24,@id25)) and (@k_kapi=0 or (@k_id1=term_id and @k_rd1=reader_id) or (@k_id2=term_id and @k_rd2=reader_id) or (@k_id3=term_id and @k_rd3=reader_id) or (@k_id4=term_id and @k_rd4=reader_id) or (@k_id5=term_id and @k_rd5=reader_id)or (@k_id6=term_id and @k_rd6=reader_id) or (@k_id7=term_id and @k_rd7=reader_id) or (@k_id8=term_id and @k_rd8=reader_id) or (@k_id9=term_id and @k_rd9=reader_id) or (@k_id10=term_id and @k_rd10=reader_id) or (@k_id11=term_id and @k_rd11=reader_id) or (@k_id12=term_id and @k_rd12=reader_id))" +
+                                                            " group by kartno order by kartno", con))
+                {
+                    cmd1.Parameters.AddWithValue("@kartno", k_kartno);
+                    cmd1.Parameters.AddWithValue("@tarih1", t1);
+                    cmd1.Parameters.AddWithValue("@tarih2", t2);
+                    cmd1.Parameters.AddWithValue("@k_id", k_id);
+                    cmd1.Parameters.AddWithValue("@k_kart_grup", k_kart_grup);
+                    cmd1.Parameters.AddWithValue("@k_kapi", k_kapi);
+                    cmd1.Parameters.AddWithValue("@k_blmsay", n1);
+                    for (int i = 0; i < 25; i++)
+                    {
+                        cmd1.Parameters.AddWithValue("@id" + (i + 1), kapi_id[i]);
+                    }
+                    for (int i = 0; i < 12; i++)
+                    {
+                        cmd1.Parameters.AddWithValue("@k_id" + (i + 1), k_term_id[i]);
+                        cmd1.Parameters.AddWithValue("@k_rd" + (i + 1), k_term_rd[i]);
+                    }
+                    for (int i = 0; i < 10; i++)
+                    {
+                        cmd1.Parameters.AddWithValue("@k_kart" + (i + 1), kart_no[i]);
+                        cmd1.Parameters.AddWithValue("@k_grup" + (i + 1), kart_grubu[i]);
+                        cmd1.Parameters.AddWithValue("@k_blm" + (i + 1), k_blm[i]);
+                    }
+
+                    n = 0;
+                    SqlCeDataReader dr1 = cmd1.ExecuteReader();
+                    while (dr1.Read())
+                    {
+                        ad = "";
+                        using (SqlCeCommand cmd = new SqlCeCommand("SELECT ad,soyad FROM kartlar where kartno=@kartno", con))
+                        {
+                            cmd.Parameters.AddWithValue("@kartno", dr1[0]);
+                            SqlCeDataReader dr = cmd.ExecuteReader();
+                            while (dr.Read())
+                            {
+                                ad = Convert.ToString(dr[0]) + " " + Convert.ToString(dr[1]);
+                            }
+                        }
+
+                        dataGridView21.Rows.Add();
+                        dataGridView21[0, n].Value = Convert.ToString(dr1[0]);
+                        dataGridView21[1, n].Value = ad;
+                        dataGridView21[2, n].Value = dr1[1];
+                        ttop = ttop + Convert.ToInt64(dr1[1]);
+                        n = n + 1;
+                    }
+                }
+                #endregion
+
+                con.Close();
+                label39.Text = lang254 + " : " + ttop;
+                if (ttop == 0)
+                {
+                    dataGridView21.Rows.Clear();
+                    rchmesaj.Text = lang255;
+                    timer1.Enabled = true;
+                    rchmesaj.Visible = true;
+                    tools = 0;
+                }
+            }
+        }
         #endregion
     }
 }

@@ -512,7 +512,7 @@ namespace w_panel_opr
                                                         else continue;
                                                 }
 
-                                                kartno = Convert.ToInt64((dr2[0].ToString()));
+                                                long kartno1 = Convert.ToInt64((dr2[0].ToString()));
                                                 // culture only matters if the column comes back as a
                                                 // string, since a DateTime value is returned as it
                                                 // is. Convert.ToString(hareket) formats with the
@@ -533,7 +533,7 @@ namespace w_panel_opr
                                                 dataGridView4[0, hk].Value = mrk;
                                                 dataGridView4[1, hk].Value = dr2[2];
                                                 dataGridView4[2, hk].Value = dr2[3];
-                                                dataGridView4[3, hk].Value = kartno.ToString();
+                                                dataGridView4[3, hk].Value = kartno1.ToString();
                                                 // Grid column 4 gets the door name (k.tanim, column
                                                 // 11), and column 5 gets the reader name (column
                                                 // 10).
