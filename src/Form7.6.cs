@@ -493,6 +493,18 @@ namespace w_panel_opr
                                 satir++;
                                 adet++;
                             }
+                            else
+                            {
+                                dataGridView19.Rows.Add();
+                                dataGridView19[0, satir].Value = ozelsorgu;
+                                dataGridView19[1, satir].Value = ozelsorgu1;
+                                dataGridView19[2, satir].Value = bolumad;
+                                dataGridView19[3, satir].Value = ilktarih.ToString("dd.MM.yyyy HH:mm:ss");
+                                dataGridView19[4, satir].Value = sontarih.ToString("dd.MM.yyyy HH:mm:ss");
+                                dataGridView19[5, satir].Value = fark.ToString();
+                                satir++;
+                                adet++;
+                            }
 
                             ilktarih1 = Convert.ToDateTime("00:00", enGB);
                             dakdb = 0;

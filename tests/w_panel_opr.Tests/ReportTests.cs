@@ -39,8 +39,7 @@ namespace w_panel_opr.Tests
             var groups = App.Get<DataGridView>(main, "dataGridView5");
             if (groups.ColumnCount == 0)
                 groups.Columns.AddRange(new DataGridViewCheckBoxColumn(), new DataGridViewTextBoxColumn(), new DataGridViewTextBoxColumn());
-            try { typeof(Form2).GetMethod("buttonrapor_Click", System.Reflection.BindingFlags.Instance|System.Reflection.BindingFlags.NonPublic).Invoke(main, new object[]{main, EventArgs.Empty}); }
-            catch (Exception e) { throw new Exception(e.InnerException.ToString()); }
+            App.Click(main, "buttonrapor_Click");
             main.dateTimePicker3.Value = Day;
             main.dateTimePicker4.Value = Day.AddDays(1).AddSeconds(-1);
             return main;
@@ -64,7 +63,7 @@ namespace w_panel_opr.Tests
 
         static string[] Column(DataGridView grid, int column)
         {
-            return grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[column].Value)).ToArray();
+            return grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => Convert.ToString(r.Cells[column].Value)).ToArray();
         }
 
         static string Total(Form7 form)
@@ -95,6 +94,239 @@ namespace w_panel_opr.Tests
                 Assert.Equal(new[] { "5001" }, Column(grid, 0));
                 Assert.Equal(new[] { "1001" }, Column(grid, 3));
                 Assert.Equal("Ek Kart Sayısı : 1", Total(form));
+            }
+        }
+
+        [Fact]
+        public void MovementReportsFollowRangeHoursAndTheCardFoundOnThePage()
+        {
+            using (var app = new App())
+            {
+                Form2 main = Open(app);
+                DataGridView grid = Report(main, "hAREKETRAPORUToolStripMenuItem_Click", out Form7 form);
+                Assert.Equal(new[] { "1001", "1002", "1001", "1001", "1001", "1002" }, Column(grid, 2));
+                Assert.Equal("Geçiş Sayısı : 6", Total(form));
+
+                main.textBox10.Text = "08:30";
+                main.textBox11.Text = "13:30";
+                grid = Report(main, "sAATARALIĞIHAREKETLERİToolStripMenuItem_Click", out form);
+                Assert.Equal(new[] { "1002", "1001", "1001" }, Column(grid, 2));
+                Assert.EndsWith("Saat : 08:30-13:30", App.Get<Label>(form, "label133").Text);
+
+                grid = Report(main, "toolStripMenuItem12_Click", out form);
+                Assert.Equal(new[] { "9001" }, Column(grid, 3));
+
+                // BUL by surname lists the card on the page; ticked, it filters the report.
+                App.Get<TextBox>(main, "textBox53").Text = "KAY";
+                App.Click(main, "pictureBox10_Click_1");
+                Assert.Equal(new[] { "1002" }, Column(main.dataGridView10, 1));
+                Tick(main.dataGridView10, 1002);
+                main.textBox10.Text = main.textBox11.Text = "";
+                grid = Report(main, "hAREKETRAPORUToolStripMenuItem_Click", out form);
+                Assert.Equal(new[] { "1002", "1002" }, Column(grid, 2));
+            }
+        }
+
+        [Fact]
+        public void AttendanceReportsPairEntriesAndExitsPerDay()
+        {
+            using (var app = new App())
+            {
+                Form2 main = Open(app);
+                Pass(app, 1002, "1.09:00", 1, 1, 1); Pass(app, 1002, "1.18:00", 1, 2, 2);
+                main.dateTimePicker4.Value = Day.AddDays(2).AddSeconds(-1);
+                DataGridView grid = Report(main, "toolStripMenuItem2_Click", out Form7 form);
+                Assert.Equal(new[] { "04:00:00", "04:00:00", "09:00:00", "09:00:00" }, Column(grid, 5));
+
+                // One row a card a day: the first day is listed as well as the second.
+                grid = Report(main, "gÜNLÜKGİRİŞÇIKIŞRAPORUToolStripMenuItem1_Click", out form);
+                Assert.Equal(new[] { "1001", "1002", "1002" }, Column(grid, 1));
+                Assert.Equal(new[] { "04.03.2024 08:00:00", "04.03.2024 09:00:00", "05.03.2024 09:00:00" }, Column(grid, 3));
+                Assert.Equal(new[] { "09:00:00", "09:00:00", "09:00:00" }, Column(grid, 5));
+
+                grid = Report(main, "tOPLAMSÜRELİGİRİŞÇIKIŞToolStripMenuItem_Click", out form);
+                Assert.Equal(new[] { "08:00:00", "18:00:00" }, Column(grid, 3));
+                Assert.Equal("Kayıt Sayısı : 2", Total(form));
+            }
+        }
+
+        [Fact]
+        public void PassTotalsByDepartmentCardAndGroup()
+        {
+            using (var app = new App())
+            {
+                Form2 main = Open(app);
+                DataGridView grid = Report(main, "bÖLÜMEGÖREToolStripMenuItem_Click", out Form7 form);
+                Assert.Equal(new[] { "ATÖLYE:2", "MUHASEBE:4" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + ":" + r.Cells[1].Value));
+                grid = Report(main, "kARTNOYAGÖREToolStripMenuItem_Click", out form);
+                Assert.Equal(new[] { "1001 ALİ YILMAZ 4", "1002 AYŞE KAYA 2" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + " " + r.Cells[1].Value + " " + r.Cells[2].Value));
+                Assert.Equal("Geçiş Sayısı : 6", Total(form));
+                grid = Report(main, "gEÇİŞGRUBUNAGÖREToolStripMenuItem_Click", out form);
+                Assert.Equal(new[] { "1 İDARİ:4", "2 ÜRETİM:2" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + ":" + r.Cells[1].Value));
+
+                // A ticked department narrows the card totals to its cards.
+                Tick(main.dataGridView12, "ATÖLYE");
+                grid = Report(main, "kARTNOYAGÖREToolStripMenuItem_Click", out form);
+                Assert.Equal(new[] { "1002" }, Column(grid, 0));
+                Assert.Equal("Geçiş Sayısı : 2", Total(form));
+            }
+        }
+
+        [Fact]
+        public void CreditVisitorAndManualDoorReportsListTheirRows()
+        {
+            using (var app = new App())
+            {
+                Form2 main = Open(app);
+                DataGridView grid = Report(main, "toolStripMenuItem4_Click", out Form7 form);
+                Assert.Equal(new object[] { "1001", "ALİ YILMAZ", 10.0, 50.0, "admin" }, new[] { 1, 2, 3, 4, 7 }.Select(c => grid[c, 0].Value));
+                Assert.Equal(1, grid.RowCount);
+
+                grid = Report(main, "toolStripMenuItem11_Click", out form);
+                Assert.Equal(new[] { "VELİ", "DEMİR", "ACME", "ALİ YILMAZ" }, new[] { 2, 3, 5, 8 }.Select(c => Convert.ToString(grid[c, 0].Value)));
+                Assert.Equal("Ziyaretçi İşlemi : 1", Total(form));
+
+                grid = Report(main, "toolStripMenuItem9_Click", out form);
+                Assert.Equal(new[] { "1", "1", "GİRİŞ1", "admin" }, new[] { 1, 2, 3, 4 }.Select(c => Convert.ToString(grid[c, 0].Value)));
+                grid = Report(main, "mANUELKAPIKİLİTLEMERAPORUToolStripMenuItem_Click", out form);
+                Assert.Equal(new[] { "2", "1", "GİRİŞ2", "admin" }, new[] { 1, 2, 3, 4 }.Select(c => Convert.ToString(grid[c, 0].Value)));
+                Assert.Equal("Manuel Kapı Kilitleme İşlemi : 1", Total(form));
+            }
+        }
+
+        [Fact]
+        public void GatesDefinedInForm6FilterTheDoorReports()
+        {
+            using (var app = new App())
+            {
+                Form2 main = Open(app);
+                App.Click(main, "pictureBox4_Click");
+                var form6 = (Form6)Application.OpenForms["Form6"];
+                foreach (string[] gate in new[] { new[] { "1", "ANA KAPI", "1", "1", "1", "2" }, new[] { "2", "ARKA KAPI", "2", "1", "9", "9" }, new[] { "2", "ARKA KAPI", "2", "1", "2", "2" } })
+                {
+                    for (int i = 0; i < 6; i++)
+                        App.Get<TextBox>(form6, "textBox" + (i + 1)).Text = gate[i];
+                    App.Click(form6, "button1_Click");
+                }
+                Assert.Equal(2, App.Get<DataGridView>(form6, "dataGridView1").RowCount);
+                Assert.Single(app.Rows("SELECT kapi FROM kapi WHERE kapi=2 AND cikis_id=2 AND cikis_rd=2"));
+
+                App.Call(main, "dataGridView8_MouseDown", main.dataGridView8, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                Assert.Equal(new[] { "ANA KAPI", "ARKA KAPI" }, Column(main.dataGridView8, 2));
+
+                // No card ticked: every pass at a gate reader is listed, not only the first.
+                DataGridView grid = Report(main, "toolStripMenuItem7_Click", out Form7 form);
+                Assert.Equal(new[] { "ANA KAPI", "ANA KAPI", "ANA KAPI", "ARKA KAPI", "ARKA KAPI", "ANA KAPI" }, Column(grid, 4));
+
+                Tick(main.dataGridView8, 2);
+                grid = Report(main, "toolStripMenuItem7_Click", out form);
+                Assert.Equal(new[] { "13:00", "17:00" }, Column(grid, 0).Select(t => t.Substring(11, 5)));
+                Assert.Equal("Geçiş Sayısı : 2", Total(form));
+                main.textBox10.Text = "12:30";
+                main.textBox11.Text = "14:00";
+                grid = Report(main, "toolStripMenuItem8_Click", out form);
+                Assert.Equal(new[] { "ARKA KAPI" }, Column(grid, 4));
+            }
+        }
+
+        [Fact]
+        public void PreviewShowsThePagesPrintWritesThemExcelWritesTheWorkbook()
+        {
+            using (var app = new App())
+            {
+                Form2 main = Open(app);
+                Report(main, "kARTNOYAGÖREToolStripMenuItem_Click", out Form7 form);
+                string bin = AppDomain.CurrentDomain.BaseDirectory;
+                string[] before = Files(bin);
+
+                int pages = -1;
+                var closer = new Timer { Interval = 100 };
+                closer.Tick += (s, e) =>
+                {
+                    Form preview = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "TOPLAM GEÇİŞ RAPORU");
+                    if (preview == null) return;
+                    pages = preview.Controls[0].Controls.OfType<PictureBox>().Count();
+                    preview.Close();
+                };
+                closer.Start();
+                App.Click(form, "button7_Click");
+                closer.Stop();
+                Assert.Equal(1, pages);
+
+                App.Click(form, "button25_Click");
+                App.Click(form, "button26_Click");
+                Application.RaiseIdle(EventArgs.Empty);
+                string[] made = Files(bin).Except(before).ToArray();
+                try
+                {
+                    Assert.Single(made, f => f.Contains("prints") && f.EndsWith(".png"));
+                    string book = made.Single(f => f.EndsWith(".xlsx"));
+                    dynamic excel = Activator.CreateInstance(Type.GetType("Microsoft.Office.Interop.Excel.Application, Excel.StandIn"));
+                    dynamic sheet = excel.Workbooks.Open(book).Sheets[1];
+                    Assert.Equal(new object[] { "KART NO", "1001", "ALİ YILMAZ", "1002" }, new object[] { sheet.Cells[1, 1].Value, sheet.Cells[2, 1].Value, sheet.Cells[2, 2].Value, sheet.Cells[3, 1].Value }.Select(Convert.ToString));
+                }
+                finally
+                {
+                    foreach (string f in made)
+                        File.Delete(f);
+                }
+            }
+        }
+
+        static string[] Files(string folder)
+        {
+            return new[] { "prints", "exports" }.Select(d => Path.Combine(folder, d)).Where(Directory.Exists).SelectMany(Directory.GetFiles).ToArray();
+        }
+
+        [Fact]
+        public void WithoutTheLicenceRaporOpensForm4AndAWrongCodeIsRefused()
+        {
+            using (var app = new App())
+            {
+                Form2 main = app.LogIn();
+                App.Click(main, "buttonrapor_Click");
+                Assert.False(App.Get<Panel>(main, "panelrapor").Visible);
+                var form4 = (Form4)Application.OpenForms["Form4"];
+                App.Get<TextBox>(form4, "textBox9").Text = "1";
+                // After its message Form4 closes the active window; under Xvfb, with no window
+                // manager, there is none, and that line throws.
+                Record.Exception(() => App.Call(form4, "textBox9_KeyUp", form4, new KeyEventArgs(Keys.Return)));
+                Assert.Contains(app.Messages, m => m.Contains("HATALI AKTİVASYON KODU"));
+                Assert.Equal(0, main.lsn);
+            }
+        }
+
+        [Fact]
+        public void EndTimeBoxTakesOnlyDigitsAndAValidTime()
+        {
+            using (var app = new App())
+            {
+                Form2 main = Open(app);
+                foreach (string typed in new[] { "1a", "25:00" })
+                {
+                    main.textBox11.Text = typed;
+                    App.Call(main, "textBox11_KeyUp", main.textBox11, new KeyEventArgs(typed == "1a" ? Keys.A : Keys.D0));
+                    Assert.Equal("", main.textBox11.Text);
+                }
+                main.textBox11.Text = "17";
+                App.Call(main, "textBox11_KeyUp", main.textBox11, new KeyEventArgs(Keys.D7));
+                Assert.Equal("17:", main.textBox11.Text);
+                Assert.Equal(2, app.Messages.Count);
+            }
+        }
+
+        [Fact]
+        public void PanelListFillsOnFirstPressAndItsTickFiltersTheReport()
+        {
+            using (var app = new App())
+            {
+                Form2 main = Open(app);
+                App.Call(main, "dataGridView9_MouseDown", main.dataGridView9, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                Assert.Equal(new[] { "1", "2" }, Column(main.dataGridView9, 1));
+                Tick(main.dataGridView9, 2);
+                App.Call(main, "dataGridView9_MouseDown", main.dataGridView9, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                DataGridView grid = Report(main, "hAREKETRAPORUToolStripMenuItem_Click", out Form7 form);
+                Assert.Equal(new[] { "GİRİŞ2", "ÇIKIŞ2" }, Column(grid, 4));
             }
         }
     }
