@@ -57,8 +57,7 @@ namespace w_panel_opr.Tests
         {
             App.Click(main, handler);
             form = Application.OpenForms.OfType<Form7>().Last();
-            Form7 f = form;
-            return f.Controls.OfType<DataGridView>().Single(g => g.Visible);
+            return form.Controls.OfType<DataGridView>().Single(g => g.Visible);
         }
 
         static string[] Column(DataGridView grid, int column)
