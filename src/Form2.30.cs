@@ -1636,7 +1636,7 @@ namespace w_panel_opr{
         /// hidden last one.
         /// </summary>
         private System.Windows.Forms.DataGridView dataGridView29;
-        private System.Windows.Forms.DataGridViewImageColumn Column37;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Column37;
         private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn69;
         private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn70;
         /// <summary>
@@ -1648,20 +1648,20 @@ namespace w_panel_opr{
         /// </summary>
         private System.Windows.Forms.DataGridViewTextBoxColumn Column65;
         private System.Windows.Forms.DataGridViewTextBoxColumn Column55;
-        private System.Windows.Forms.DataGridViewImageColumn Column66;
-        private System.Windows.Forms.DataGridViewImageColumn Column56;
-        private System.Windows.Forms.DataGridViewImageColumn Column57;
-        private System.Windows.Forms.DataGridViewImageColumn Column58;
-        private System.Windows.Forms.DataGridViewImageColumn Column59;
-        private System.Windows.Forms.DataGridViewImageColumn Column60;
-        private System.Windows.Forms.DataGridViewImageColumn Column61;
-        private System.Windows.Forms.DataGridViewImageColumn Column62;
-        private System.Windows.Forms.DataGridViewImageColumn Column63;
+        private System.Windows.Forms.DataGridViewCheckBoxColumn Column66;
+        private System.Windows.Forms.DataGridViewCheckBoxColumn Column56;
+        private System.Windows.Forms.DataGridViewCheckBoxColumn Column57;
+        private System.Windows.Forms.DataGridViewCheckBoxColumn Column58;
+        private System.Windows.Forms.DataGridViewCheckBoxColumn Column59;
+        private System.Windows.Forms.DataGridViewCheckBoxColumn Column60;
+        private System.Windows.Forms.DataGridViewCheckBoxColumn Column61;
+        private System.Windows.Forms.DataGridViewCheckBoxColumn Column62;
+        private System.Windows.Forms.DataGridViewCheckBoxColumn Column63;
         /// <summary>
         /// This column is hidden, but it still takes the last column index, so it counts in
         /// index-based access.
         /// </summary>
-        private System.Windows.Forms.DataGridViewImageColumn Column64;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Column64;
         private System.Windows.Forms.GroupBox groupBox18;
         private System.Windows.Forms.TextBox textBox133;
         private System.Windows.Forms.TextBox textBox121;

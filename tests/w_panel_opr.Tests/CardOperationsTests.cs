@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using PanelSim;
+using Panel = PanelSim.Panel;
 using Xunit;
 
 namespace w_panel_opr.Tests
