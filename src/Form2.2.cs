@@ -413,7 +413,9 @@ namespace w_panel_opr
             visibleItems6 = listBox6.ClientSize.Height / listBox6.ItemHeight;
             visibleItems8 = listBox8.ClientSize.Height / listBox8.ItemHeight;
             visibleItems11 = listBox11.ClientSize.Height / listBox11.ItemHeight;
-            
+
+            // The UDP 30409 listener: panel messages and alarms (listBox13, mesajekran).
+            backgroundWorker1.RunWorkerAsync();
         }
         /// <summary>
         /// Opens the live monitoring page after closing the other child forms. If Form5 is open,
