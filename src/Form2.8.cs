@@ -388,6 +388,182 @@ namespace w_panel_opr {
             timer10.Enabled = true;
 
         }
+        /// <summary>
+        /// Stores the new credit and money of the card in textBox115 in kartlar and sends the card
+        /// with them to every panel listed in dataGridView4, logging each result in listBox11. The
+        /// rest of the frame comes from the card's kartlar row (dates, group, ID capacity, names,
+        /// door rights in notlar) and its kart_asansor rows, as the card page sends them.
+        /// a = 1 bulk dates, 2 bulk credit (textBox114), 3 bulk money (textBox111): the current
+        /// values are read from the first panel into textBox116/117 and are added to only with
+        /// checkBox17/18. a = 4 one card's dates, 5 and 7 its credit plus textBox103 (taken when
+        /// negative), 6 and 8 its money plus textBox101, from the current values in
+        /// textBox102/100, which are read back from the panel afterwards.
+        /// </summary>
+        void kartyukle_hepsi(int a) {
+            int kontor, paraon, asansor = 0, kapi = 0, bulundu = 0;
+            double para;
+            Int64 kartno = Convert.ToInt64(textBox115.Text);
+
+            if (a < 4) {
+                textBox116.Text = "0";
+                textBox117.Text = "0";
+                kartoku_yukletoplu();
+                kontor = Convert.ToInt32(textBox116.Text);
+                para = Convert.ToDouble(textBox117.Text);
+                if (a == 2) kontor = Convert.ToInt32(textBox114.Text) + (checkBox17.Checked ? kontor : 0);
+                if (a == 3) para = Convert.ToDouble(textBox111.Text) + (checkBox18.Checked ? para : 0);
+            } else {
+                if (textBox102.Text == "") textBox102.Text = "0";
+                if (textBox100.Text == "") textBox100.Text = "0";
+                kontor = Convert.ToInt32(textBox102.Text);
+                para = Convert.ToDouble(textBox100.Text);
+                if (a == 5 || a == 7) kontor += Convert.ToInt32(textBox103.Text);
+                if (a == 6 || a == 8) para += Convert.ToDouble(textBox101.Text);
+            }
+            // Money goes to the panel in tenths, e.g. 12.5 as 125.
+            paraon = Convert.ToInt32(para * 10);
+
+            for (int i = 0; i < 511; i++) ethtx511[i] = 0;
+            using (SqlCeConnection conn = new SqlCeConnection(conString)) {
+                conn.Open();
+                using (SqlCeCommand cmd = new SqlCeCommand("UPDATE kartlar SET genel_kontor=@genel_kontor, para=@para WHERE kartno=@kartno", conn)) {
+                    cmd.Parameters.AddWithValue("@genel_kontor", kontor);
+                    cmd.Parameters.AddWithValue("@para", paraon / 10.0);
+                    cmd.Parameters.AddWithValue("@kartno", kartno);
+                    cmd.ExecuteNonQuery();
+                }
+                using (SqlCeCommand cmd = new SqlCeCommand("SELECT ad,soyad,tarih1,tarih2,kapasite_kont,kart_grup,notlar,id_kap FROM kartlar where kartno=@kartno", conn)) {
+                    cmd.Parameters.AddWithValue("@kartno", kartno);
+                    SqlCeDataReader dr = cmd.ExecuteReader();
+                    if (dr.Read()) {
+                        bulundu = 1;
+                        ethtx511[0] = 136;
+                        ethtx511[1] = 34;
+                        // Card number low byte first, as kartyukle sends it.
+                        ethtx511[2] = Convert.ToByte(kartno % 256);
+                        ethtx511[3] = Convert.ToByte(kartno / 256 % 256);
+                        ethtx511[4] = Convert.ToByte(kartno / 65536 % 256);
+                        ethtx511[5] = Convert.ToByte(kartno / 16777216 % 256);
+                        if (dr[5].ToString() != "") ethtx511[10] = Convert.ToByte(dr[5]);
+                        if (ethtx511[10] != 0) ethtx511[22] += 32;
+                        // kapasite_kont "1" passes inside the dates, "2" outside them, anything
+                        // else sends no dates.
+                        if (dr[4].ToString() == "1" || dr[4].ToString() == "2") {
+                            DateTime t1 = Convert.ToDateTime(dr[2]), t2 = Convert.ToDateTime(dr[3]);
+                            ethtx511[11] = Convert.ToByte(t1.Day);
+                            ethtx511[12] = Convert.ToByte(t1.Month);
+                            ethtx511[13] = Convert.ToByte(t1.Year - 2000);
+                            ethtx511[14] = Convert.ToByte(t2.Day);
+                            ethtx511[15] = Convert.ToByte(t2.Month);
+                            ethtx511[16] = Convert.ToByte(t2.Year - 2000);
+                            if (dr[4].ToString() == "1") ethtx511[22] += 128;
+                        }
+                        if (dr[7].ToString() != "") {
+                            ethtx511[17] = Convert.ToByte(dr[7]);
+                            ethtx511[43] = Convert.ToByte(dr[7]);
+                        }
+                        ethtx511[18] = Convert.ToByte(kontor % 256);
+                        ethtx511[19] = Convert.ToByte(kontor / 256);
+                        ethtx511[20] = Convert.ToByte(paraon % 256);
+                        ethtx511[21] = Convert.ToByte(paraon / 256);
+                        // Name in 23..32 and surname in 33..42, ten characters each, space padded,
+                        // Turkish letters folded as kartyukle does.
+                        string harfler = "ğĞİıÖöçÇüÜşŞ", yerine = "gGIiOocCuUsS";
+                        string adsoyad = (dr[0].ToString() + "          ").Substring(0, 10) + (dr[1].ToString() + "          ").Substring(0, 10);
+                        for (int i = 0; i < 20; i++) {
+                            char ch = adsoyad[i];
+                            if (harfler.IndexOf(ch) >= 0) ch = yerine[harfler.IndexOf(ch)];
+                            ethtx511[23 + i] = Convert.ToByte(ch);
+                        }
+                        // notlar keeps one byte per panel as two hex digits (panel 1 first), the
+                        // bits being the readers the card may pass.
+                        for (int i = 0; i < 100; i++) kapidizin[i] = 0;
+                        if (dr[6].ToString() != "") {
+                            for (int i = 0; i < 100; i++) {
+                                kapidizin[i] = Convert.ToByte(dr[6].ToString().Substring(i * 2, 2), 16);
+                                if (kapidizin[i] != 0) kapi = 1;
+                            }
+                        }
+                        if (kapi == 1) ethtx511[22] += 64;
+                    }
+                }
+                if (bulundu == 0) return;
+                // Up to seven elevator slots of 4 bytes at 228..255: p_id, then floors 1-8, 9-16
+                // and 17-24, the first floor in bit 0.
+                using (SqlCeCommand cmd = new SqlCeCommand("SELECT p_id,durak FROM kart_asansor where kartno=@kartno order by p_id", conn)) {
+                    cmd.Parameters.AddWithValue("@kartno", kartno);
+                    SqlCeDataReader dr = cmd.ExecuteReader();
+                    while (asansor < 7 && dr.Read()) {
+                        ethtx511[228 + asansor * 4] = Convert.ToByte(dr[0]);
+                        for (int i = 0; i < 24; i++) {
+                            if (dr[1].ToString().Substring(i, 1) == "1") ethtx511[229 + asansor * 4 + i / 8] += Convert.ToByte(1 << (i % 8));
+                        }
+                        asansor++;
+                    }
+                }
+                conn.Close();
+            }
+            // With elevator slots only panels 1..32 get a door byte, otherwise panels 1..62.
+            if (asansor > 0) ethtx511[22] += 16;
+            for (int i = 0; i < (asansor > 0 ? 32 : 62); i++) ethtx511[196 + i] = kapidizin[i];
+            int toplam = 0;
+            for (int i = 0; i < 509; i++) toplam += ethtx511[i];
+            ethtx511[509] = Convert.ToByte(toplam % 256);
+            ethtx511[510] = 255;
+
+            try { if (tcpClient[nbag] != null) tcpClient[nbag].Close(); } catch { }
+            if (dataGridView4.Rows.Count < 2) {
+                listBox11.Items.Add(lang143);
+                listBox11.TopIndex = Math.Max(listBox11.Items.Count - visibleItems11 + 1, 0);
+            }
+            // Each panel of dataGridView4 that is also in dataGridView1 gets the frame on its own
+            // connection, as in kartyukle.
+            for (nbag = 0; nbag < (dataGridView4.Rows.Count - 1); nbag++) {
+                int listede = 0;
+                for (int i = 0; i < dataGridView1.RowCount; i++) {
+                    if (Convert.ToString(dataGridView4[5, nbag].Value) == Convert.ToString(dataGridView1[1, i].Value)) listede = 1;
+                }
+                if (listede == 0) {
+                    listBox11.Items.Add(lang32 + " " + Convert.ToString(dataGridView4[5, nbag].Value) + " " + lang138);
+                    listBox11.TopIndex = Math.Max(listBox11.Items.Count - visibleItems11 + 1, 0);
+                    continue;
+                }
+                try { if (tcpClient[nbag] != null) tcpClient[nbag].Close(); } catch { }
+                tcpClient[nbag] = new TcpClient();
+                tps = Convert.ToString(dataGridView4[5, nbag].Value);
+                port = Convert.ToInt16(dataGridView4[14, nbag].Value);
+                bool baglandi = false;
+                try {
+                    if (tcpClient[nbag].ConnectAsync(tps, port).Wait(1000)) {
+                        tcpClient[nbag].ReceiveBufferSize = 516;
+                        baglandi = true;
+                    }
+                } catch { }
+                if (!baglandi) {
+                    listBox11.Items.Add(lang32 + " " + tps + " " + lang138);
+                    listBox11.TopIndex = Math.Max(listBox11.Items.Count - visibleItems11 + 1, 0);
+                } else {
+                    if (kartyuklemedegiskeni == 0) {
+                        ethtx9[0] = 0x01;
+                        for (int i = 1; i < 7; i++) ethtx9[i] = 0;
+                        ethtx9[7] = 0x01;
+                        ethtx9[8] = 0x09;
+                        no(4);
+                    }
+                    no(7);
+                    if (bytes[0] == 0x31) listBox11.Items.Add(tps + " " + textBox115.Text + " " + lang147);
+                    else if (bytes[1] == 0x31) listBox11.Items.Add(lang144);
+                    else if (bytes[1] == 0x32) listBox11.Items.Add(textBox115.Text + lang145);
+                    else listBox11.Items.Add(tps + " " + Convert.ToString(dataGridView4[1, nbag].Value) + " " + lang146);
+                    listBox11.TopIndex = Math.Max(listBox11.Items.Count - visibleItems11 + 1, 0);
+                }
+                Application.DoEvents();
+                try { tcpClient[nbag].Close(); } catch { }
+            }
+            // The page shows the card's values as the panel now holds them.
+            if (a > 3) kartoku_yukle();
+        }
+
         #region ethtx0x34 
         /// <summary>
         /// Builds one 511-byte card frame in ethtx511 from the form and sends it to every panel
@@ -764,182 +940,6 @@ namespace w_panel_opr {
             // After the loop, nbag is left at Rows.Count - 1, and the empty catch swallows any
             // error from this close.
             try { tcpClient[nbag].Close(); } catch { }
-        }
-
-        /// <summary>
-        /// Stores the new credit and money of the card in textBox115 in kartlar and sends the card
-        /// with them to every panel listed in dataGridView4, logging each result in listBox11. The
-        /// rest of the frame comes from the card's kartlar row (dates, group, ID capacity, names,
-        /// door rights in notlar) and its kart_asansor rows, as the card page sends them.
-        /// a = 1 bulk dates, 2 bulk credit (textBox114), 3 bulk money (textBox111): the current
-        /// values are read from the first panel into textBox116/117 and are added to only with
-        /// checkBox17/18. a = 4 one card's dates, 5 and 7 its credit plus textBox103 (taken when
-        /// negative), 6 and 8 its money plus textBox101, from the current values in
-        /// textBox102/100, which are read back from the panel afterwards.
-        /// </summary>
-        void kartyukle_hepsi(int a) {
-            int kontor, paraon, asansor = 0, kapi = 0, bulundu = 0;
-            double para;
-            Int64 kartno = Convert.ToInt64(textBox115.Text);
-
-            if (a < 4) {
-                textBox116.Text = "0";
-                textBox117.Text = "0";
-                kartoku_yukletoplu();
-                kontor = Convert.ToInt32(textBox116.Text);
-                para = Convert.ToDouble(textBox117.Text);
-                if (a == 2) kontor = Convert.ToInt32(textBox114.Text) + (checkBox17.Checked ? kontor : 0);
-                if (a == 3) para = Convert.ToDouble(textBox111.Text) + (checkBox18.Checked ? para : 0);
-            } else {
-                if (textBox102.Text == "") textBox102.Text = "0";
-                if (textBox100.Text == "") textBox100.Text = "0";
-                kontor = Convert.ToInt32(textBox102.Text);
-                para = Convert.ToDouble(textBox100.Text);
-                if (a == 5 || a == 7) kontor += Convert.ToInt32(textBox103.Text);
-                if (a == 6 || a == 8) para += Convert.ToDouble(textBox101.Text);
-            }
-            // Money goes to the panel in tenths, e.g. 12.5 as 125.
-            paraon = Convert.ToInt32(para * 10);
-
-            for (int i = 0; i < 511; i++) ethtx511[i] = 0;
-            using (SqlCeConnection conn = new SqlCeConnection(conString)) {
-                conn.Open();
-                using (SqlCeCommand cmd = new SqlCeCommand("UPDATE kartlar SET genel_kontor=@genel_kontor, para=@para WHERE kartno=@kartno", conn)) {
-                    cmd.Parameters.AddWithValue("@genel_kontor", kontor);
-                    cmd.Parameters.AddWithValue("@para", paraon / 10.0);
-                    cmd.Parameters.AddWithValue("@kartno", kartno);
-                    cmd.ExecuteNonQuery();
-                }
-                using (SqlCeCommand cmd = new SqlCeCommand("SELECT ad,soyad,tarih1,tarih2,kapasite_kont,kart_grup,notlar,id_kap FROM kartlar where kartno=@kartno", conn)) {
-                    cmd.Parameters.AddWithValue("@kartno", kartno);
-                    SqlCeDataReader dr = cmd.ExecuteReader();
-                    if (dr.Read()) {
-                        bulundu = 1;
-                        ethtx511[0] = 136;
-                        ethtx511[1] = 34;
-                        // Card number low byte first, as kartyukle sends it.
-                        ethtx511[2] = Convert.ToByte(kartno % 256);
-                        ethtx511[3] = Convert.ToByte(kartno / 256 % 256);
-                        ethtx511[4] = Convert.ToByte(kartno / 65536 % 256);
-                        ethtx511[5] = Convert.ToByte(kartno / 16777216 % 256);
-                        if (dr[5].ToString() != "") ethtx511[10] = Convert.ToByte(dr[5]);
-                        if (ethtx511[10] != 0) ethtx511[22] += 32;
-                        // kapasite_kont "1" passes inside the dates, "2" outside them, anything
-                        // else sends no dates.
-                        if (dr[4].ToString() == "1" || dr[4].ToString() == "2") {
-                            DateTime t1 = Convert.ToDateTime(dr[2]), t2 = Convert.ToDateTime(dr[3]);
-                            ethtx511[11] = Convert.ToByte(t1.Day);
-                            ethtx511[12] = Convert.ToByte(t1.Month);
-                            ethtx511[13] = Convert.ToByte(t1.Year - 2000);
-                            ethtx511[14] = Convert.ToByte(t2.Day);
-                            ethtx511[15] = Convert.ToByte(t2.Month);
-                            ethtx511[16] = Convert.ToByte(t2.Year - 2000);
-                            if (dr[4].ToString() == "1") ethtx511[22] += 128;
-                        }
-                        if (dr[7].ToString() != "") {
-                            ethtx511[17] = Convert.ToByte(dr[7]);
-                            ethtx511[43] = Convert.ToByte(dr[7]);
-                        }
-                        ethtx511[18] = Convert.ToByte(kontor % 256);
-                        ethtx511[19] = Convert.ToByte(kontor / 256);
-                        ethtx511[20] = Convert.ToByte(paraon % 256);
-                        ethtx511[21] = Convert.ToByte(paraon / 256);
-                        // Name in 23..32 and surname in 33..42, ten characters each, space padded,
-                        // Turkish letters folded as kartyukle does.
-                        string harfler = "ğĞİıÖöçÇüÜşŞ", yerine = "gGIiOocCuUsS";
-                        string adsoyad = (dr[0].ToString() + "          ").Substring(0, 10) + (dr[1].ToString() + "          ").Substring(0, 10);
-                        for (int i = 0; i < 20; i++) {
-                            char ch = adsoyad[i];
-                            if (harfler.IndexOf(ch) >= 0) ch = yerine[harfler.IndexOf(ch)];
-                            ethtx511[23 + i] = Convert.ToByte(ch);
-                        }
-                        // notlar keeps one byte per panel as two hex digits (panel 1 first), the
-                        // bits being the readers the card may pass.
-                        for (int i = 0; i < 100; i++) kapidizin[i] = 0;
-                        if (dr[6].ToString() != "") {
-                            for (int i = 0; i < 100; i++) {
-                                kapidizin[i] = Convert.ToByte(dr[6].ToString().Substring(i * 2, 2), 16);
-                                if (kapidizin[i] != 0) kapi = 1;
-                            }
-                        }
-                        if (kapi == 1) ethtx511[22] += 64;
-                    }
-                }
-                if (bulundu == 0) return;
-                // Up to seven elevator slots of 4 bytes at 228..255: p_id, then floors 1-8, 9-16
-                // and 17-24, the first floor in bit 0.
-                using (SqlCeCommand cmd = new SqlCeCommand("SELECT p_id,durak FROM kart_asansor where kartno=@kartno order by p_id", conn)) {
-                    cmd.Parameters.AddWithValue("@kartno", kartno);
-                    SqlCeDataReader dr = cmd.ExecuteReader();
-                    while (asansor < 7 && dr.Read()) {
-                        ethtx511[228 + asansor * 4] = Convert.ToByte(dr[0]);
-                        for (int i = 0; i < 24; i++) {
-                            if (dr[1].ToString().Substring(i, 1) == "1") ethtx511[229 + asansor * 4 + i / 8] += Convert.ToByte(1 << (i % 8));
-                        }
-                        asansor++;
-                    }
-                }
-                conn.Close();
-            }
-            // With elevator slots only panels 1..32 get a door byte, otherwise panels 1..62.
-            if (asansor > 0) ethtx511[22] += 16;
-            for (int i = 0; i < (asansor > 0 ? 32 : 62); i++) ethtx511[196 + i] = kapidizin[i];
-            int toplam = 0;
-            for (int i = 0; i < 509; i++) toplam += ethtx511[i];
-            ethtx511[509] = Convert.ToByte(toplam % 256);
-            ethtx511[510] = 255;
-
-            try { if (tcpClient[nbag] != null) tcpClient[nbag].Close(); } catch { }
-            if (dataGridView4.Rows.Count < 2) {
-                listBox11.Items.Add(lang143);
-                listBox11.TopIndex = Math.Max(listBox11.Items.Count - visibleItems11 + 1, 0);
-            }
-            // Each panel of dataGridView4 that is also in dataGridView1 gets the frame on its own
-            // connection, as in kartyukle.
-            for (nbag = 0; nbag < (dataGridView4.Rows.Count - 1); nbag++) {
-                int listede = 0;
-                for (int i = 0; i < dataGridView1.RowCount; i++) {
-                    if (Convert.ToString(dataGridView4[5, nbag].Value) == Convert.ToString(dataGridView1[1, i].Value)) listede = 1;
-                }
-                if (listede == 0) {
-                    listBox11.Items.Add(lang32 + " " + Convert.ToString(dataGridView4[5, nbag].Value) + " " + lang138);
-                    listBox11.TopIndex = Math.Max(listBox11.Items.Count - visibleItems11 + 1, 0);
-                    continue;
-                }
-                try { if (tcpClient[nbag] != null) tcpClient[nbag].Close(); } catch { }
-                tcpClient[nbag] = new TcpClient();
-                tps = Convert.ToString(dataGridView4[5, nbag].Value);
-                port = Convert.ToInt16(dataGridView4[14, nbag].Value);
-                bool baglandi = false;
-                try {
-                    if (tcpClient[nbag].ConnectAsync(tps, port).Wait(1000)) {
-                        tcpClient[nbag].ReceiveBufferSize = 516;
-                        baglandi = true;
-                    }
-                } catch { }
-                if (!baglandi) {
-                    listBox11.Items.Add(lang32 + " " + tps + " " + lang138);
-                    listBox11.TopIndex = Math.Max(listBox11.Items.Count - visibleItems11 + 1, 0);
-                } else {
-                    if (kartyuklemedegiskeni == 0) {
-                        ethtx9[0] = 0x01;
-                        for (int i = 1; i < 7; i++) ethtx9[i] = 0;
-                        ethtx9[7] = 0x01;
-                        ethtx9[8] = 0x09;
-                        no(4);
-                    }
-                    no(7);
-                    if (bytes[0] == 0x31) listBox11.Items.Add(tps + " " + textBox115.Text + " " + lang147);
-                    else if (bytes[1] == 0x31) listBox11.Items.Add(lang144);
-                    else if (bytes[1] == 0x32) listBox11.Items.Add(textBox115.Text + lang145);
-                    else listBox11.Items.Add(tps + " " + Convert.ToString(dataGridView4[1, nbag].Value) + " " + lang146);
-                    listBox11.TopIndex = Math.Max(listBox11.Items.Count - visibleItems11 + 1, 0);
-                }
-                Application.DoEvents();
-                try { tcpClient[nbag].Close(); } catch { }
-            }
-            // The page shows the card's values as the panel now holds them.
-            if (a > 3) kartoku_yukle();
         }
         #endregion
     }
