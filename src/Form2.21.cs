@@ -409,10 +409,7 @@ namespace w_panel_opr
                     // With no start row given, reading falls back to row 1 after the message.
                     this.textBox82.Text = "1";
                 }
-                // Excel is created through COM by its class id, and the result is cast to
-                // Application.
-                Type typeFromCLSID = Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046"));
-                this.xlUygulama = (Microsoft.Office.Interop.Excel.Application)Activator.CreateInstance(typeFromCLSID);
+                this.xlUygulama = new Microsoft.Office.Interop.Excel.Application();
                 // The workbook is opened read-only, the third argument.
                 this.xlKitap = this.xlUygulama.Workbooks.Open(this.textBox89.Text, 0, true, 5, "", "", true, XlPlatform.xlWindows, "\t", false, false, 0, true, 1, 0);
                 this.xlSayfa = (Worksheet)this.xlKitap.Sheets[1];
@@ -490,7 +487,7 @@ namespace w_panel_opr
                 {
                     // The COM reference is released after Quit, and the field is set to null
                     // whether or not the release throws. GC.Collect in finally runs on both paths.
-                    Marshal.ReleaseComObject(this.xlUygulama);
+                    if (Marshal.IsComObject(this.xlUygulama)) Marshal.ReleaseComObject(this.xlUygulama);
                     this.xlUygulama = null;
                 }
                 catch (Exception ex)

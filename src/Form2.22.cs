@@ -212,7 +212,7 @@ namespace w_panel_opr
                     {
                         // Releasing the COM reference and then forcing a collection lets the Excel
                         // process exit instead of lingering in the background.
-                        Marshal.ReleaseComObject(xlUygulama);
+                        if (Marshal.IsComObject(xlUygulama)) Marshal.ReleaseComObject(xlUygulama);
                         xlUygulama = null;
                     }
                     catch (Exception exex)

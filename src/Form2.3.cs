@@ -793,6 +793,26 @@ namespace w_panel_opr
 		}
 
 		/// <summary>
+		/// groupBox1 is hidden and disabled, and nothing in the program keeps the values of its
+		/// boxes, so its buttons do nothing.
+		/// </summary>
+		private void button9_Click(object sender, EventArgs e)
+		{
+		}
+
+		private void button10_Click(object sender, EventArgs e)
+		{
+		}
+
+		/// <summary>
+		/// The picture sits on button9 as its icon, so a click on it is a click on the button.
+		/// </summary>
+		private void pictureBox14_Click(object sender, EventArgs e)
+		{
+			button9_Click(sender, e);
+		}
+
+		/// <summary>
 		/// This box applies no character filter.
 		/// </summary>
 		private void textBox18_KeyPress(object sender, KeyPressEventArgs e)
