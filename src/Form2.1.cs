@@ -95,8 +95,8 @@ namespace w_panel_opr
             this.checkBox5 = new System.Windows.Forms.CheckBox();
             this.checkBox8 = new System.Windows.Forms.CheckBox();
             this.checkBox9 = new System.Windows.Forms.CheckBox();
-            this.CIKIS = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.CIKIS_READER = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.CIKIS = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.CIKIS_READER = new System.Windows.Forms.DataGridViewComboBoxColumn();
             this.Column10 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Column11 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Column12 = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -189,7 +189,7 @@ namespace w_panel_opr
             this.dataGridViewTextBoxColumn30 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dataGridViewTextBoxColumn31 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dataGridViewTextBoxColumn32 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.dataGridViewTextBoxColumn33 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dataGridViewTextBoxColumn33 = new System.Windows.Forms.DataGridViewComboBoxColumn();
             this.dataGridViewTextBoxColumn34 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dataGridViewTextBoxColumn35 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dataGridViewTextBoxColumn36 = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -232,7 +232,7 @@ namespace w_panel_opr
             this.GENEL = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.gEÇİŞGRUBUNAGÖREToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.gEÇİŞGRUBUNAGÖREToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
-            this.giris_reader = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.giris_reader = new System.Windows.Forms.DataGridViewComboBoxColumn();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.groupBox10 = new System.Windows.Forms.GroupBox();
             this.groupBox11 = new System.Windows.Forms.GroupBox();
@@ -1027,8 +1027,8 @@ namespace w_panel_opr
         private System.Windows.Forms.CheckBox checkBox5;
         private System.Windows.Forms.CheckBox checkBox8;
         private System.Windows.Forms.CheckBox checkBox9;
-        private System.Windows.Forms.DataGridViewTextBoxColumn CIKIS;
-        private System.Windows.Forms.DataGridViewTextBoxColumn CIKIS_READER;
+        private System.Windows.Forms.DataGridViewComboBoxColumn CIKIS;
+        private System.Windows.Forms.DataGridViewComboBoxColumn CIKIS_READER;
         private System.Windows.Forms.DataGridViewTextBoxColumn Column10;
         private System.Windows.Forms.DataGridViewTextBoxColumn Column11;
         private System.Windows.Forms.DataGridViewTextBoxColumn Column12;
@@ -1121,7 +1121,7 @@ namespace w_panel_opr
         private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn30;
         private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn31;
         private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn32;
-        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn33;
+        private System.Windows.Forms.DataGridViewComboBoxColumn dataGridViewTextBoxColumn33;
         private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn34;
         private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn35;
         private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn36;
@@ -1164,7 +1164,7 @@ namespace w_panel_opr
         private System.Windows.Forms.DataGridViewTextBoxColumn GENEL;
         private System.Windows.Forms.ToolStripMenuItem gEÇİŞGRUBUNAGÖREToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem gEÇİŞGRUBUNAGÖREToolStripMenuItem1;
-        private System.Windows.Forms.DataGridViewTextBoxColumn giris_reader;
+        private System.Windows.Forms.DataGridViewComboBoxColumn giris_reader;
         private System.Windows.Forms.GroupBox groupBox1;
         private System.Windows.Forms.GroupBox groupBox10;
         private System.Windows.Forms.GroupBox groupBox11;

@@ -395,7 +395,7 @@ namespace w_panel_opr
         private void button38_Click(object sender, EventArgs e)
         {
             // The grid is cleared before any check, so a failed load leaves it empty. The writes
-            // below still expect a row 0 to exist.
+            // below go to row 0, which is added before the sheet is read.
             this.dataGridView20.Rows.Clear();
             if (this.textBox89.Text == "" || this.textBox89.Text == null)
             {
@@ -422,6 +422,8 @@ namespace w_panel_opr
                 int startRow = Convert.ToInt16(this.textBox82.Text);
                 string text = "";
                 this.satireee = startRow;
+                // The grid's new-row line keeps no values written to it, so row 0 is a real row.
+                this.dataGridView20.Rows.Add();
                 // This loop starts and stops at startRow, so it reads exactly one spreadsheet row,
                 // and every match is written into row 0 of dataGridView20.
                 for (; this.satireee <= startRow; this.satireee++)
