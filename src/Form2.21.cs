@@ -422,7 +422,7 @@ namespace w_panel_opr
                 int startRow = Convert.ToInt16(this.textBox82.Text);
                 string text = "";
                 this.satireee = startRow;
-                // The grid's new-row line keeps no values written to it, so row 0 is a real row.
+                // The grid has no new-row line, so the one row the writes below fill is added here.
                 this.dataGridView20.Rows.Add();
                 // This loop starts and stops at startRow, so it reads exactly one spreadsheet row,
                 // and every match is written into row 0 of dataGridView20.

@@ -525,6 +525,7 @@ namespace w_panel_opr
 			// 
 			// dataGridView20
 			// 
+			this.dataGridView20.AllowUserToAddRows = false;
 			this.dataGridView20.BackgroundColor = System.Drawing.SystemColors.Menu;
 			dataGridViewCellStyle110.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
 			dataGridViewCellStyle110.BackColor = System.Drawing.SystemColors.ControlLight;
