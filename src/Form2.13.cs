@@ -291,6 +291,44 @@ namespace w_panel_opr
 		}
 
 		/// <summary>
+		/// Reads the lock flags from the panel whose address is in textBox40 and shows each door
+		/// locked or closed, as acik_oku does for the open view.
+		/// </summary>
+		private void kilitle_oku()
+		{
+			CloseCurrentConnection();
+			this.nbag = 0;
+			int matchIndex = 0;
+			for (int row = 0; row < this.dataGridView28.RowCount - 1; row++)
+			{
+				if (Convert.ToString(this.dataGridView28[1, row].Value) == this.textBox40.Text)
+				{
+					matchIndex = row;
+				}
+			}
+			if (!OpenPanelConnection(matchIndex))
+			{
+				return;
+			}
+			// Sub-command 30 reads the eight lock flags, next to 29 that reads the open flags.
+			SendPanelCommand(30, 0);
+			if (this.bytes[0] == 49)
+			{
+				// As in acik_oku, the last door decides button45's text.
+				PictureBox[][] groups = DoorIconGroups();
+				for (int door = 0; door < 8; door++)
+				{
+					bool locked = this.bytes[door + 1] == 1;
+					groups[door][0].Visible = false;
+					groups[door][1].Visible = !locked;
+					groups[door][2].Visible = locked;
+					this.button45.Text = locked ? this.lang190 : this.lang189;
+				}
+			}
+			CloseCurrentConnection();
+		}
+
+		/// <summary>
 		/// Reads the usage counter and balance of the card in textBox107 from the first panel in
 		/// dataGridView1.
 		/// </summary>

@@ -91,7 +91,7 @@ namespace w_panel_opr
                                 // positions 27–34. A non-numeric setting throws here and ends the
                                 // whole resolving pass.
                                 long kartno = Convert.ToInt64(sira.Substring(22 + (13 - Convert.ToInt16(textBox32.Text)), Convert.ToInt16(textBox32.Text)));
-                                int term_id = Convert.ToInt16(sira.Substring(37, 2));
+                                int term_id = Convert.ToInt16(sira.Substring(45, 2));
                                 int okuyucu_id = Convert.ToInt16(sira.Substring(41, 2));
 
                                 DateTime tarih;
@@ -99,7 +99,7 @@ namespace w_panel_opr
                                 // A record whose date fails to parse is dropped without a message.
                                 try { tarih = DateTime.ParseExact(sira.Substring(0, 20), "dd-MM-yyyy  HH:mm:ss", culture); }
                                 catch { continue; }
-                                int kapi_t = Convert.ToInt16(sira.Substring(45, 2));
+                                int kapi_t = Convert.ToInt16(sira.Substring(37, 2));
 
                                 using (SqlCeCommand yaz8 = new SqlCeCommand("SELECT tanim FROM ipler where id_no=@term_id ", conn12))
                                 {

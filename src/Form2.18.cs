@@ -21,10 +21,9 @@ namespace w_panel_opr
             {
 
                 string l = label34.Text;
-                // label34 must contain a space. Without one IndexOf returns -1 and Substring(0,
-                // -1) throws.
+                // The text after label34's first space is the door's name; an empty label (no
+                // reader) gives an empty name too.
                 int m1 = l.IndexOf(" ");
-                string s1 = l.Substring(0, m1);
                 string s2 = l.Substring(m1 + 1);
 
                 // Empty text after the first space stops the command before any connection is
@@ -165,7 +164,6 @@ namespace w_panel_opr
 
                 string l = label35.Text;
                 int m1 = l.IndexOf(" ");
-                string s1 = l.Substring(0, m1);
                 string s2 = l.Substring(m1 + 1);
 
                 if (s2 == "")
@@ -292,7 +290,6 @@ namespace w_panel_opr
             {
                 string l = label36.Text;
                 int m1 = l.IndexOf(" ");
-                string s1 = l.Substring(0, m1);
                 string s2 = l.Substring(m1 + 1);
 
                 if (s2 == "")
@@ -419,7 +416,6 @@ namespace w_panel_opr
             {
                 string l = label37.Text;
                 int m1 = l.IndexOf(" ");
-                string s1 = l.Substring(0, m1);
                 string s2 = l.Substring(m1 + 1);
 
                 if (s2 == "")

@@ -40,7 +40,6 @@ namespace w_panel_opr
             // The label is expected to hold the door id, a space, then the door name. Only the
             // part after the first space is taken as the name.
             int separator = doorText.IndexOf(" ");
-            string doorId = doorText.Substring(0, separator);
             string doorName = doorText.Substring(separator + 1);
             if (doorName == "")
             {

@@ -999,7 +999,6 @@ namespace w_panel_opr
             }
             string xxx = label115.Text;
             int dsfsf = xxx.IndexOf(" ");
-            string sasdas = xxx.Substring(0, dsfsf);
             string asdasd = xxx.Substring((dsfsf + 1));
             if (asdasd == "")
             {

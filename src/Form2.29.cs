@@ -21,11 +21,10 @@ namespace w_panel_opr
 				MessageBox.Show(lang51);
 				return;
 			}
-			// The label must contain a space: text before it is ignored, and text after it is the
-			// door's name. Without a space, IndexOf returns -1 and Substring(0, -1) throws.
+			// The text after the label's first space is the door's name; an empty label (no
+			// reader) gives an empty name too.
 			string s = label116.Text;
 			int num = s.IndexOf(" ");
-			string s2 = s.Substring(0, num);
 			string text = s.Substring(num + 1);
 			// A label holding only the prefix and a space leaves an empty name, so nothing is
 			// sent.
@@ -173,7 +172,6 @@ namespace w_panel_opr
 			}
 			string s = label117.Text;
 			int num = s.IndexOf(" ");
-			string s2 = s.Substring(0, num);
 			string text = s.Substring(num + 1);
 			if (text == "")
 			{
@@ -296,7 +294,6 @@ namespace w_panel_opr
 			}
 			string s = label118.Text;
 			int num = s.IndexOf(" ");
-			string s2 = s.Substring(0, num);
 			string text = s.Substring(num + 1);
 			if (text == "")
 			{
@@ -419,7 +416,6 @@ namespace w_panel_opr
 			}
 			string s = label115.Text;
 			int num = s.IndexOf(" ");
-			string s2 = s.Substring(0, num);
 			string text = s.Substring(num + 1);
 			if (text == "")
 			{
@@ -569,7 +565,6 @@ namespace w_panel_opr
 			}
 			string s = label116.Text;
 			int num = s.IndexOf(" ");
-			string s2 = s.Substring(0, num);
 			string text = s.Substring(num + 1);
 			if (text == "")
 			{
@@ -716,7 +711,6 @@ namespace w_panel_opr
 			}
 			string s = label117.Text;
 			int num = s.IndexOf(" ");
-			string s2 = s.Substring(0, num);
 			string text = s.Substring(num + 1);
 			if (text == "")
 			{
@@ -863,7 +857,6 @@ namespace w_panel_opr
 			}
 			string s = label118.Text;
 			int num = s.IndexOf(" ");
-			string s2 = s.Substring(0, num);
 			string text = s.Substring(num + 1);
 			if (text == "")
 			{

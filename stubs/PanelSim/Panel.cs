@@ -374,6 +374,14 @@ namespace PanelSim
                     what = "0x28 read door states";
                     return r;
                 }
+                case 30:
+                {
+                    var r = new byte[9];
+                    r[0] = (byte)'1';
+                    for (int i = 0; i < 8; i++) r[i + 1] = (byte)(i < DoorCount && doors[i].Locked ? 1 : 0);
+                    what = "0x28 read lock states";
+                    return r;
+                }
             }
             what = "0x28 unknown sub " + sub;
             return Fail();
@@ -389,9 +397,8 @@ namespace PanelSim
             r[2] = (byte)(e.Card >> 24); r[3] = (byte)(e.Card >> 16); r[4] = (byte)(e.Card >> 8); r[5] = (byte)e.Card;
             r[6] = (byte)e.Time.Day; r[7] = (byte)e.Time.Month; r[8] = (byte)(e.Time.Year - 2000);
             r[9] = (byte)e.Time.Hour; r[10] = (byte)e.Time.Minute; r[11] = (byte)e.Time.Second;
-            // The program stores byte 12 where its resolver reads the panel ID and byte 14 where it
-            // reads the door type (protocol.md §5.5), so they go out that way round.
-            r[12] = (byte)Id; r[13] = (byte)e.Reader; r[14] = e.DoorType;
+            // [12] door type, [13] reader, [14] panel ID, as the program's parser names them.
+            r[12] = e.DoorType; r[13] = (byte)e.Reader; r[14] = (byte)Id;
             what = "0x29 live poll: " + e;
             return r;
         }
