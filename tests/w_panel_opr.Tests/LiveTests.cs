@@ -31,8 +31,7 @@ namespace w_panel_opr.Tests
                     "127.0.9.1;9747;SIM1;02-50-53-09-01-01;1 SIM1;x;x;STATIK IP;H;ANA PANEL;0;8",
                     "127.0.9.2;9747;SIM2;02-50-53-09-02-02;2 SIM2;x;x;STATIK IP;H;ANA PANEL;0;8" });
                 Main = App.LogIn();
-                if (Main == null || Main.IsDisposed) throw new Exception("DBG " + string.Join(" | ", App.Messages));
-                App.Get<TextBox>(Main, "textBox32").Text = "8";
+                App.Get<TextBox>(Main, "textBox32").Text = "8";                 // card digits (data page)
                 App.Click(Main, "buttononline_Click");
             }
 
