@@ -55,23 +55,6 @@ namespace w_panel_opr.Tests
                 return condition();
             }
 
-            /// <summary>Presses a handler whose confirmation box is answered with OK.</summary>
-            public void ClickConfirmed(string handler)
-            {
-                var closer = App.Get<Timer>(App, "closer");
-                var ok = new Timer { Interval = 20 };
-                ok.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().FullName.Contains("MessageBox")).ToList())
-                        f.DialogResult = DialogResult.OK;
-                };
-                closer.Stop();
-                ok.Start();
-                App.Click(Main, handler);
-                ok.Stop();
-                closer.Start();
-            }
-
             /// <summary>Hands the stand-in a frame as the program sends it: 0x28 sub value, or 0x88 0x22 card.</summary>
             public void Frame(int panel, params byte[] head)
             {
@@ -233,12 +216,12 @@ namespace w_panel_opr.Tests
             using (var site = new Site())
             {
                 site.Get<TextBox>("textBox137").Text = "1";
-                site.ClickConfirmed("button44_Click");
+                App.Click(site.Main, "button44_Click");
                 Assert.True(site[1].IsDoorOpen(8) && site[2].IsDoorOpen(1));
                 Assert.InRange(site[2].Doors[0].OpenUntil.Value, DateTime.Now.AddSeconds(50), DateTime.Now.AddSeconds(61));
                 Assert.Equal("Tüm Kapıları Kapat", site.Get<Button>("button44").Text);
                 Assert.Equal("TÜM KAPILAR - 1 DK", Assert.Single(site.App.Rows("SELECT tanim FROM kapi_ac_det"))[0]);
-                site.ClickConfirmed("button44_Click");
+                App.Click(site.Main, "button44_Click");
                 Assert.False(site[1].IsDoorOpen(8) || site[2].IsDoorOpen(1));
                 Assert.Equal("Tüm Kapıları Aç", site.Get<Button>("button44").Text);
             }
@@ -250,11 +233,11 @@ namespace w_panel_opr.Tests
             using (var site = new Site())
             {
                 App.Call(site.Main, "linkLabel2_LinkClicked", site.Main, null);
-                site.ClickConfirmed("button45_Click");
+                App.Click(site.Main, "button45_Click");
                 Assert.True(site[1].IsDoorLocked(1) && site[2].IsDoorLocked(8));
                 Assert.Equal("Kilitleri Kaldır", site.Get<Button>("button45").Text);
                 Assert.Single(site.App.Rows("SELECT tanim FROM kapi_kilit_det WHERE term_id = 0"));
-                site.ClickConfirmed("button45_Click");
+                App.Click(site.Main, "button45_Click");
                 Assert.False(site[1].IsDoorLocked(1) || site[2].IsDoorLocked(8));
                 Assert.Equal("Tüm Kapıları Kilitle", site.Get<Button>("button45").Text);
             }
