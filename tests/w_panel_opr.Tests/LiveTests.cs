@@ -37,13 +37,6 @@ namespace w_panel_opr.Tests
 
             public PanelSim.Panel this[int id] => Sim[id];
 
-            /// <summary>Starts the 30409 listener unless the program already did.</summary>
-            public void Listen()
-            {
-                if (App.Get<UdpState>(Main, "GlobalUDP1").UDPClient == null)
-                    App.Call(Main, "backgroundWorker1_DoWork", null, null);
-            }
-
             public T Get<T>(string name) => App.Get<T>(Main, name);
             public bool Shown(string name) => Get<Control>(name).Visible;
 
@@ -74,8 +67,7 @@ namespace w_panel_opr.Tests
 
             public void Dispose()
             {
-                var udp = App.Get<UdpState>(Main, "GlobalUDP1");
-                if (udp.UDPClient != null) udp.UDPClient.Close();
+                App.Get<UdpState>(Main, "GlobalUDP1").UDPClient?.Close();    // the 30409 listener
                 App.Dispose();
                 Sim.Dispose();
             }
@@ -120,7 +112,6 @@ namespace w_panel_opr.Tests
         {
             using (var site = new Site())
             {
-                site.Listen();
                 site.Sim.Execute("alarm 1 forced 2");
                 Assert.True(site.Until(() => site.Get<TextBox>("textBox12").Text == "KAPI ZORLAMA"));
                 Assert.True(site.Shown("pictureBox25"));
@@ -134,7 +125,6 @@ namespace w_panel_opr.Tests
         {
             using (var site = new Site())
             {
-                site.Listen();
                 site.LoadCard(1, 12345678);
                 site.Sim.Execute("antipass 1 12345678 3");
                 Assert.True(site.Until(() => site.Shown("button1")));
@@ -153,7 +143,6 @@ namespace w_panel_opr.Tests
         {
             using (var site = new Site())
             {
-                site.Listen();
                 site.Get<DataGridView>("dataGridView13")[0, 1].Value = true;    // watch panel 2
                 App.Click(site.Main, "button11_Click");
                 site.Sim.Execute("alarm 2 capacity");
