@@ -102,7 +102,7 @@ namespace w_panel_opr
             this.Column12 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Column13 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Column14 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.Column15 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Column15 = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.Column16 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Column17 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Column19 = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -229,7 +229,7 @@ namespace w_panel_opr
             this.dateTimePicker8 = new System.Windows.Forms.DateTimePicker();
             this.eKKARTLİSTESİToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.eKKARTLİSTESİToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
-            this.GENEL = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.GENEL = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.gEÇİŞGRUBUNAGÖREToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.gEÇİŞGRUBUNAGÖREToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.giris_reader = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -467,7 +467,7 @@ namespace w_panel_opr
             this.shappedButton11 = new ShappedButton();
             this.shappedButton12 = new ShappedButton();
             this.shappedButton13 = new ShappedButton();
-            this.SPOR = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.SPOR = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.TAR1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.textBox10 = new System.Windows.Forms.TextBox();
             this.textBox11 = new System.Windows.Forms.TextBox();
@@ -603,7 +603,7 @@ namespace w_panel_opr
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
             this.tOPLAMGEÇİŞRAPORUToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tOPLAMSÜRELİGİRİŞÇIKIŞToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.YEMEKHANE = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.YEMEKHANE = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.zİYARETÇİHAREKETRAPORUToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.zİYARETÇİRAPORLARIToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.zİYARETÇİRAPORUToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -1034,7 +1034,7 @@ namespace w_panel_opr
         private System.Windows.Forms.DataGridViewTextBoxColumn Column12;
         private System.Windows.Forms.DataGridViewTextBoxColumn Column13;
         private System.Windows.Forms.DataGridViewTextBoxColumn Column14;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Column15;
+        private System.Windows.Forms.DataGridViewCheckBoxColumn Column15;
         private System.Windows.Forms.DataGridViewTextBoxColumn Column16;
         private System.Windows.Forms.DataGridViewTextBoxColumn Column17;
         private System.Windows.Forms.DataGridViewTextBoxColumn Column19;
@@ -1161,7 +1161,7 @@ namespace w_panel_opr
         private System.Windows.Forms.DateTimePicker dateTimePicker8;
         private System.Windows.Forms.ToolStripMenuItem eKKARTLİSTESİToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem eKKARTLİSTESİToolStripMenuItem1;
-        private System.Windows.Forms.DataGridViewTextBoxColumn GENEL;
+        private System.Windows.Forms.DataGridViewCheckBoxColumn GENEL;
         private System.Windows.Forms.ToolStripMenuItem gEÇİŞGRUBUNAGÖREToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem gEÇİŞGRUBUNAGÖREToolStripMenuItem1;
         private System.Windows.Forms.DataGridViewTextBoxColumn giris_reader;
@@ -1399,7 +1399,7 @@ namespace w_panel_opr
         private ShappedButton shappedButton11;
         private ShappedButton shappedButton12;
         private ShappedButton shappedButton13;
-        private System.Windows.Forms.DataGridViewTextBoxColumn SPOR;
+        private System.Windows.Forms.DataGridViewCheckBoxColumn SPOR;
         private System.Windows.Forms.DataGridViewTextBoxColumn TAR1;
         public System.Windows.Forms.TextBox textBox10;
         public System.Windows.Forms.TextBox textBox11;
@@ -1535,7 +1535,7 @@ namespace w_panel_opr
         private System.Windows.Forms.ToolTip toolTip1;
         private System.Windows.Forms.ToolStripMenuItem tOPLAMGEÇİŞRAPORUToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem tOPLAMSÜRELİGİRİŞÇIKIŞToolStripMenuItem;
-        private System.Windows.Forms.DataGridViewTextBoxColumn YEMEKHANE;
+        private System.Windows.Forms.DataGridViewCheckBoxColumn YEMEKHANE;
         private System.Windows.Forms.ToolStripMenuItem zİYARETÇİHAREKETRAPORUToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem zİYARETÇİRAPORLARIToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem zİYARETÇİRAPORUToolStripMenuItem;

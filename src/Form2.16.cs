@@ -352,6 +352,7 @@ namespace w_panel_opr
                 buttonkullanici.ForeColor = System.Drawing.SystemColors.Window;
                 buttonayar.ForeColor = System.Drawing.SystemColors.WindowText;
                 buttonziyaretci.ForeColor = System.Drawing.SystemColors.WindowText;
+                kullanici_oku();
                 for (int i = 0; i < dataGridView25.RowCount - 1; i++)
                 {
                     dataGridView25[0, i].Selected = false;

@@ -334,6 +334,7 @@ namespace w_panel_opr
 			textBox12.Text = "";
 			textBox13.Text = "";
 			ipleri_oku();
+			path_oku();
 		}
 
 		private void buttontanitim_Click(object sender, EventArgs e)

@@ -1349,7 +1349,6 @@ this.buttonziyaretci.Click += new System.EventHandler(this.buttonziyaretci_Click
 // buttonkullanici
 // 
 this.buttonkullanici.BackColor = System.Drawing.Color.SlateGray;
-this.buttonkullanici.Enabled = false;
 this.buttonkullanici.FlatAppearance.BorderColor = System.Drawing.Color.SlateGray;
 this.buttonkullanici.FlatAppearance.BorderSize = 0;
 this.buttonkullanici.FlatStyle = System.Windows.Forms.FlatStyle.Flat;

@@ -857,7 +857,7 @@ OFF:;
         {
             // A nonzero tusaktif means a transfer is running, and the click is ignored.
             if (tusaktif != 0) goto YOK2;
-            if (File.Exists("gecici.txt")) goto YOK;
+            if (File.Exists(directorym + "gecici.txt")) goto YOK;
             listBox5.Items.Clear();
             listBox7.Items.Clear();
             listBox6.Items.Clear();

@@ -58,6 +58,25 @@ namespace w_panel_opr
         {
             path = 1;
         }
+
+        /// <summary>
+        /// path.txt oku: puts the five lines the writers above keep back into their boxes, with
+        /// path at 0 so that filling them does not rewrite the file.
+        /// </summary>
+        void path_oku()
+        {
+            string fileName = directorym + "path.txt";
+            if (!File.Exists(fileName)) return;
+            string[] satir = File.ReadAllLines(fileName);
+            byte eski = path;
+            path = 0;
+            textBox33.Text = satir[0];
+            textBox34.Text = satir[1];
+            textBox32.Text = satir[2];
+            if (satir[3] == "1") radioButton13.Checked = true; else radioButton15.Checked = true;
+            textBox18.Text = satir[4];
+            path = eski;
+        }
         #endregion
 
         #region Ethernet 9
