@@ -454,7 +454,7 @@ namespace w_panel_opr
 				progressBar1.Value++;
 				stcek11 = Convert.ToString(listBox5.Items[i]);
 				if (radioButton13.Checked) stcek11 = stcek11.Substring(22, Convert.ToInt16(textBox32.Text));
-				else stcek11 = stcek11.Substring(20, Convert.ToInt16(textBox32.Text));
+				else stcek11 = stcek11.Substring(19, Convert.ToInt16(textBox32.Text));
 				if (stcek11 == "") { continue; }
 
 				// Card numbers are padded to at least 4 digits before being matched against the
