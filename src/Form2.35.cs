@@ -298,7 +298,6 @@ namespace w_panel_opr
             // 
             // pictureBox67
             // 
-            this.pictureBox67.Image = global::w_panel_opr.Properties.Resources.download;
             this.pictureBox67.Location = new System.Drawing.Point(1030, 200);
             this.pictureBox67.Name = "pictureBox67";
             this.pictureBox67.Size = new System.Drawing.Size(40, 40);
@@ -340,7 +339,7 @@ namespace w_panel_opr
             // 
             this.panel17.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.panel17.Controls.Add(this.comboBox13);
-            this.panel17.Location = new System.Drawing.Point(210, 242);
+            this.panel17.Location = new System.Drawing.Point(210, 236);
             this.panel17.Name = "panel17";
             this.panel17.Size = new System.Drawing.Size(300, 44);
             this.panel17.TabIndex = 10;
@@ -644,7 +643,7 @@ namespace w_panel_opr
             // 
             // pictureBox52
             // 
-            this.pictureBox52.Image = global::w_panel_opr.Properties.Resources.sil;
+            this.pictureBox52.Image = global::w_panel_opr.Properties.Resources.delete;
             this.pictureBox52.Location = new System.Drawing.Point(760, 533);
             this.pictureBox52.Name = "pictureBox52";
             this.pictureBox52.Size = new System.Drawing.Size(38, 38);
