@@ -40,7 +40,7 @@ namespace w_panel_opr.Tests
         static Form2 OpenDataPage(App app)
         {
             Form2 main = app.LogIn();
-            Fire(App.Get<Button>(main, "buttondataindir"), "OnClick", EventArgs.Empty);
+            Click(main, "buttondataindir");
             App.Get<TextBox>(main, "textBox33").Text = Path.Combine(app.Folder, "DATA");
             App.Get<TextBox>(main, "textBox34").Text = Path.Combine(app.Folder, "AYLIK");
             return main;
