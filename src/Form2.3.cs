@@ -334,6 +334,7 @@ namespace w_panel_opr
 			textBox12.Text = "";
 			textBox13.Text = "";
 			ipleri_oku();
+			path_oku();
 		}
 
 		private void buttontanitim_Click(object sender, EventArgs e)
@@ -790,6 +791,26 @@ namespace w_panel_opr
 			}
 			e.Handled = true;
 			MessageBox.Show(lang6, lang7, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+		}
+
+		/// <summary>
+		/// groupBox1 is hidden and disabled, and nothing in the program keeps the values of its
+		/// boxes, so its buttons do nothing.
+		/// </summary>
+		private void button9_Click(object sender, EventArgs e)
+		{
+		}
+
+		private void button10_Click(object sender, EventArgs e)
+		{
+		}
+
+		/// <summary>
+		/// The picture sits on button9 as its icon, so a click on it is a click on the button.
+		/// </summary>
+		private void pictureBox14_Click(object sender, EventArgs e)
+		{
+			button9_Click(sender, e);
 		}
 
 		/// <summary>
