@@ -518,7 +518,7 @@ namespace w_panel_opr
                     // The photo is named after the card number parsed as a number, so leading
                     // zeros drop out: "00123" in textBox1 looks for 123.jpg. A missing or
                     // unreadable file leaves no picture.
-                    string pa = directorym + lang159 + "\\" + Convert.ToInt64(textBox1.Text).ToString() + ".jpg";
+                    string pa = directorym + lang159 + System.IO.Path.DirectorySeparatorChar + Convert.ToInt64(textBox1.Text).ToString() + ".jpg";
                     // Image.FromFile keeps the file locked for as long as the image is in use.
                     try
                     { pictureBox16.Image = Image.FromFile(pa); }
@@ -531,6 +531,54 @@ namespace w_panel_opr
                     if (teyit_as_oku == 1)
                     {
                         kart_as_oku();
+                    }
+                }
+                connn.Close();
+            }
+        }
+        /// <summary>
+        /// Puts the stored total credit and money of the card in textBox1 into textBox37 and
+        /// textBox97, so that a save adds its top-ups to them; a card not yet stored has 0.
+        /// </summary>
+        void kartoku()
+        {
+            textBox37.Text = "0";
+            textBox97.Text = "0";
+            using (SqlCeConnection connn = new SqlCeConnection(conString))
+            {
+                connn.Open();
+                using (SqlCeCommand cmd_kart = new SqlCeCommand("SELECT genel_kontor,para FROM kartlar where kartno=@kartno", connn))
+                {
+                    cmd_kart.Parameters.AddWithValue("@kartno", Convert.ToInt64(textBox1.Text));
+                    SqlCeDataReader dr_kart = cmd_kart.ExecuteReader();
+                    while (dr_kart.Read())
+                    {
+                        if (dr_kart[0] != DBNull.Value) textBox37.Text = dr_kart[0].ToString();
+                        if (dr_kart[1] != DBNull.Value) textBox97.Text = dr_kart[1].ToString();
+                    }
+                }
+                connn.Close();
+            }
+        }
+
+        /// <summary>
+        /// After a lookup: the stored credit, money and ID capacity of the card in textBox1 into
+        /// textBox37, textBox97 and textBox96/textBox122, so that a save keeps them.
+        /// </summary>
+        void kartoku_kap()
+        {
+            kartoku();
+            using (SqlCeConnection connn = new SqlCeConnection(conString))
+            {
+                connn.Open();
+                using (SqlCeCommand cmd_kart = new SqlCeCommand("SELECT id_kap FROM kartlar where kartno=@kartno", connn))
+                {
+                    cmd_kart.Parameters.AddWithValue("@kartno", Convert.ToInt64(textBox1.Text));
+                    SqlCeDataReader dr_kart = cmd_kart.ExecuteReader();
+                    while (dr_kart.Read())
+                    {
+                        if (dr_kart[0] != DBNull.Value) textBox96.Text = dr_kart[0].ToString();
+                        textBox122.Text = textBox96.Text;
                     }
                 }
                 connn.Close();
