@@ -91,7 +91,7 @@ namespace w_panel_opr
                                 // positions 27–34. A non-numeric setting throws here and ends the
                                 // whole resolving pass.
                                 long kartno = Convert.ToInt64(sira.Substring(22 + (13 - Convert.ToInt16(textBox32.Text)), Convert.ToInt16(textBox32.Text)));
-                                int term_id = Convert.ToInt16(sira.Substring(37, 2));
+                                int term_id = Convert.ToInt16(sira.Substring(45, 2));
                                 int okuyucu_id = Convert.ToInt16(sira.Substring(41, 2));
 
                                 DateTime tarih;
@@ -99,7 +99,7 @@ namespace w_panel_opr
                                 // A record whose date fails to parse is dropped without a message.
                                 try { tarih = DateTime.ParseExact(sira.Substring(0, 20), "dd-MM-yyyy  HH:mm:ss", culture); }
                                 catch { continue; }
-                                int kapi_t = Convert.ToInt16(sira.Substring(45, 2));
+                                int kapi_t = Convert.ToInt16(sira.Substring(37, 2));
 
                                 using (SqlCeCommand yaz8 = new SqlCeCommand("SELECT tanim FROM ipler where id_no=@term_id ", conn12))
                                 {
@@ -987,6 +987,43 @@ namespace w_panel_opr
                 {
                     MessageBox.Show(lang37);
                     textBox10.Text = "";
+                }
+            }
+        }
+
+        /// <summary>
+        /// The end of the report's hour window, checked as textBox10_KeyUp checks the start.
+        /// </summary>
+        private void textBox11_KeyUp(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Back) return;
+            if (e.KeyCode == Keys.Enter) return;
+            if (e.KeyValue == 9 || e.KeyValue == 13 || e.KeyValue == 32 || e.KeyValue == 8) return;
+            if (e.KeyValue == 46) return;
+            if (e.KeyValue < 48 || e.KeyValue > 57)
+            {
+                if (e.KeyValue < 96 || e.KeyValue > 105)
+                {
+                    MessageBox.Show(lang27);
+                    textBox11.Text = "";
+                    return;
+                }
+            }
+            if (textBox11.Text.Length == 2)
+            {
+                textBox11.Text = textBox11.Text + ":";
+                textBox11.SelectionStart = 4;
+            }
+            else if (textBox11.Text.Length == 5)
+            {
+                try
+                {
+                    Convert.ToDateTime(textBox11.Text, enGB);
+                }
+                catch
+                {
+                    MessageBox.Show(lang37);
+                    textBox11.Text = "";
                 }
             }
         }

@@ -395,7 +395,7 @@ namespace w_panel_opr
         private void button38_Click(object sender, EventArgs e)
         {
             // The grid is cleared before any check, so a failed load leaves it empty. The writes
-            // below still expect a row 0 to exist.
+            // below go to row 0, which is added before the sheet is read.
             this.dataGridView20.Rows.Clear();
             if (this.textBox89.Text == "" || this.textBox89.Text == null)
             {
@@ -409,10 +409,7 @@ namespace w_panel_opr
                     // With no start row given, reading falls back to row 1 after the message.
                     this.textBox82.Text = "1";
                 }
-                // Excel is created through COM by its class id, and the result is cast to
-                // Application.
-                Type typeFromCLSID = Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046"));
-                this.xlUygulama = (Microsoft.Office.Interop.Excel.Application)Activator.CreateInstance(typeFromCLSID);
+                this.xlUygulama = new Microsoft.Office.Interop.Excel.Application();
                 // The workbook is opened read-only, the third argument.
                 this.xlKitap = this.xlUygulama.Workbooks.Open(this.textBox89.Text, 0, true, 5, "", "", true, XlPlatform.xlWindows, "\t", false, false, 0, true, 1, 0);
                 this.xlSayfa = (Worksheet)this.xlKitap.Sheets[1];
@@ -425,6 +422,8 @@ namespace w_panel_opr
                 int startRow = Convert.ToInt16(this.textBox82.Text);
                 string text = "";
                 this.satireee = startRow;
+                // The grid has no new-row line, so the one row the writes below fill is added here.
+                this.dataGridView20.Rows.Add();
                 // This loop starts and stops at startRow, so it reads exactly one spreadsheet row,
                 // and every match is written into row 0 of dataGridView20.
                 for (; this.satireee <= startRow; this.satireee++)
@@ -490,7 +489,7 @@ namespace w_panel_opr
                 {
                     // The COM reference is released after Quit, and the field is set to null
                     // whether or not the release throws. GC.Collect in finally runs on both paths.
-                    Marshal.ReleaseComObject(this.xlUygulama);
+                    if (Marshal.IsComObject(this.xlUygulama)) Marshal.ReleaseComObject(this.xlUygulama);
                     this.xlUygulama = null;
                 }
                 catch (Exception ex)

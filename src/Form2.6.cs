@@ -58,6 +58,25 @@ namespace w_panel_opr
         {
             path = 1;
         }
+
+        /// <summary>
+        /// path.txt oku: puts the five lines the writers above keep back into their boxes, with
+        /// path at 0 so that filling them does not rewrite the file.
+        /// </summary>
+        void path_oku()
+        {
+            string fileName = directorym + "path.txt";
+            if (!File.Exists(fileName)) return;
+            string[] satir = File.ReadAllLines(fileName);
+            byte eski = path;
+            path = 0;
+            textBox33.Text = satir[0];
+            textBox34.Text = satir[1];
+            textBox32.Text = satir[2];
+            if (satir[3] == "1") radioButton13.Checked = true; else radioButton15.Checked = true;
+            textBox18.Text = satir[4];
+            path = eski;
+        }
         #endregion
 
         #region Ethernet 9
@@ -1038,6 +1057,49 @@ namespace w_panel_opr
                 baglanti.Close();
             }
 
+        }
+        #endregion
+
+        #region kapi 
+        /// <summary>
+        /// Lists the gates defined in Form6 (table kapi) in the report page's gate grid
+        /// dataGridView8: number in column 1, name in column 2, column 0 left for the tick.
+        /// </summary>
+        void kapi_oku()
+        {
+            int i;
+            dataGridView8.Rows.Clear();
+
+            using (SqlCeConnection baglanti = new SqlCeConnection(conString))
+            {
+                try
+                {
+                    baglanti.Open();
+                }
+                catch
+                {
+                    baglanti.Close();
+                    MessageBox.Show(lang15);
+
+                    System.Windows.Forms.Application.Exit();
+                    return;
+                }
+
+                using (SqlCeCommand konut = new SqlCeCommand("SELECT kapi,tanim FROM kapi order by kapi", baglanti))
+                {
+                    SqlCeDataReader oku = konut.ExecuteReader();
+                    i = 0;
+
+                    while (oku.Read())
+                    {
+                        dataGridView8.Rows.Add();
+                        dataGridView8[1, i].Value = oku[0];
+                        dataGridView8[2, i].Value = oku[1];
+                        i++;
+                    }
+                }
+                baglanti.Close();
+            }
         }
         #endregion
 

@@ -206,6 +206,39 @@ namespace w_panel_opr
             }
         }
         /// <summary>
+        /// Report page "BUL": lists in dataGridView10 the cards whose number (0, textBox7), ad (1,
+        /// textBox8), soyad (2, textBox53) or sicil (3, textBox9) begins with the typed text, as
+        /// kart_sirala does on the card page. The ticks of the earlier list are dropped.
+        /// </summary>
+        void kartlar_bul2(int parametre)
+        {
+            string[] alan = { "kartno", "ad", "soyad", "sicil" };
+            TextBox[] kutu = { textBox7, textBox8, textBox53, textBox9 };
+            dataGridView10.Rows.Clear();
+            using (SqlCeConnection connn = new SqlCeConnection(conString))
+            {
+                try { connn.Open(); }
+                catch { connn.Close(); MessageBox.Show(lang15); Application.Exit(); return; }
+
+                using (SqlCeCommand cmd_kart = new SqlCeCommand("SELECT kartno,ad,soyad,sicil FROM KARTLAR where " + alan[parametre] + " like @deger order by " + alan[parametre], connn))
+                {
+                    cmd_kart.Parameters.AddWithValue("@deger", kutu[parametre].Text + "%");
+                    SqlCeDataReader dr_kart = cmd_kart.ExecuteReader();
+                    int i = 0;
+                    while (dr_kart.Read())
+                    {
+                        dataGridView10.Rows.Add();
+                        dataGridView10[1, i].Value = dr_kart[0];
+                        dataGridView10[2, i].Value = dr_kart[1];
+                        dataGridView10[3, i].Value = dr_kart[2];
+                        dataGridView10[4, i].Value = dr_kart[3];
+                        i += 1;
+                    }
+                }
+                connn.Close();
+            }
+        }
+        /// <summary>
         /// Ziyaretci kartlari
         /// </summary>
         void kartlar_oku_ziyaretci()
@@ -485,7 +518,7 @@ namespace w_panel_opr
                     // The photo is named after the card number parsed as a number, so leading
                     // zeros drop out: "00123" in textBox1 looks for 123.jpg. A missing or
                     // unreadable file leaves no picture.
-                    string pa = directorym + lang159 + "\\" + Convert.ToInt64(textBox1.Text).ToString() + ".jpg";
+                    string pa = directorym + lang159 + System.IO.Path.DirectorySeparatorChar + Convert.ToInt64(textBox1.Text).ToString() + ".jpg";
                     // Image.FromFile keeps the file locked for as long as the image is in use.
                     try
                     { pictureBox16.Image = Image.FromFile(pa); }
@@ -498,6 +531,54 @@ namespace w_panel_opr
                     if (teyit_as_oku == 1)
                     {
                         kart_as_oku();
+                    }
+                }
+                connn.Close();
+            }
+        }
+        /// <summary>
+        /// Puts the stored total credit and money of the card in textBox1 into textBox37 and
+        /// textBox97, so that a save adds its top-ups to them; a card not yet stored has 0.
+        /// </summary>
+        void kartoku()
+        {
+            textBox37.Text = "0";
+            textBox97.Text = "0";
+            using (SqlCeConnection connn = new SqlCeConnection(conString))
+            {
+                connn.Open();
+                using (SqlCeCommand cmd_kart = new SqlCeCommand("SELECT genel_kontor,para FROM kartlar where kartno=@kartno", connn))
+                {
+                    cmd_kart.Parameters.AddWithValue("@kartno", Convert.ToInt64(textBox1.Text));
+                    SqlCeDataReader dr_kart = cmd_kart.ExecuteReader();
+                    while (dr_kart.Read())
+                    {
+                        if (dr_kart[0] != DBNull.Value) textBox37.Text = dr_kart[0].ToString();
+                        if (dr_kart[1] != DBNull.Value) textBox97.Text = dr_kart[1].ToString();
+                    }
+                }
+                connn.Close();
+            }
+        }
+
+        /// <summary>
+        /// After a lookup: the stored credit, money and ID capacity of the card in textBox1 into
+        /// textBox37, textBox97 and textBox96/textBox122, so that a save keeps them.
+        /// </summary>
+        void kartoku_kap()
+        {
+            kartoku();
+            using (SqlCeConnection connn = new SqlCeConnection(conString))
+            {
+                connn.Open();
+                using (SqlCeCommand cmd_kart = new SqlCeCommand("SELECT id_kap FROM kartlar where kartno=@kartno", connn))
+                {
+                    cmd_kart.Parameters.AddWithValue("@kartno", Convert.ToInt64(textBox1.Text));
+                    SqlCeDataReader dr_kart = cmd_kart.ExecuteReader();
+                    while (dr_kart.Read())
+                    {
+                        if (dr_kart[0] != DBNull.Value) textBox96.Text = dr_kart[0].ToString();
+                        textBox122.Text = textBox96.Text;
                     }
                 }
                 connn.Close();
