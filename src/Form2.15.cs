@@ -211,7 +211,7 @@ namespace w_panel_opr
                                         {
                                             if (arac == 1)
                                             {
-                                                resimyolu = lang159 + "\\" + tam_kartno + ".jpg";
+                                                resimyolu = lang159 + System.IO.Path.DirectorySeparatorChar + tam_kartno + ".jpg";
                                                 pictureBox8.Image = Image.FromFile(resimyolu);
                                             }
                                             else if (arac == 2)
@@ -226,7 +226,7 @@ namespace w_panel_opr
                                                 string tar_alarm_yol = tar_alarm.Year.ToString("00") + tar_alarm.Month.ToString("00") +
                                                     tar_alarm.Day.ToString("00") + "_" +
                                                     tar_alarm.Hour.ToString("00") + tar_alarm.Minute.ToString("00");
-                                                resimyolu = lang160 + "\\" + tar_alarm_yol + "_" + kartno + ".jpg";
+                                                resimyolu = lang160 + System.IO.Path.DirectorySeparatorChar + tar_alarm_yol + "_" + kartno + ".jpg";
                                                 pictureBox8.Image = Image.FromFile(resimyolu);
                                             }
                                         }

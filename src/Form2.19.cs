@@ -433,7 +433,7 @@ namespace w_panel_opr
                             // The photo file name is entry time as yyyyMMdd_HHmm, then the card
                             // number. Converting to Int64 drops leading zeros, so card "00123"
                             // gives "..._123.jpg".
-                            String kresimy = directorym + lang160 + "\\" + yy + "_" + Convert.ToInt64(textBox74.Text).ToString() + ".jpg";
+                            String kresimy = directorym + lang160 + System.IO.Path.DirectorySeparatorChar + yy + "_" + Convert.ToInt64(textBox74.Text).ToString() + ".jpg";
                             if (fotovarmi == 1)
                             {
                                 pictureBox28.Image.Save(kresimy, System.Drawing.Imaging.ImageFormat.Jpeg);
@@ -481,7 +481,7 @@ namespace w_panel_opr
                           // overwrites the file saved at insert.
                           DateTime bt = dateTimePicker8.Value; 
                           String yy = bt.Year.ToString("00") + bt.Month.ToString("00") + bt.Day.ToString("00") + "_" + bt.Hour.ToString("00") + bt.Minute.ToString("00");
-                          String kresimy = directorym + lang160 + "\\" + yy + "_" + Convert.ToInt64(textBox74.Text).ToString() + ".jpg";
+                          String kresimy = directorym + lang160 + System.IO.Path.DirectorySeparatorChar + yy + "_" + Convert.ToInt64(textBox74.Text).ToString() + ".jpg";
                           if (fotovarmi == 1)
                           {
                               if (File.Exists(kresimy))

@@ -94,6 +94,35 @@ namespace w_panel_opr.Tests
         }
 
         [Fact]
+        public void ASwipeOfTheVisitorCardShowsOnTheLivePageAndADownloadStoresIt()
+        {
+            using (var app = new App())
+            using (Panel panel = Site(app))
+            {
+                Form2 main = OpenPage(app);
+                DefineCard(main, "5001", "12345");
+                Enter(main, "12345");
+                panel.Clock = () => DateTime.Now.AddMinutes(2);
+                Assert.True(panel.Swipe(1, 5001).Granted);
+
+                App.Click(main, "buttononline_Click");
+                App.Get<DataGridView>(main, "dataGridView13")[0, 0].Value = true;
+                var live = App.Get<DataGridView>(main, "dataGridView18");
+                for (int i = 0; i < 100 && live.Rows.Cast<DataGridViewRow>().All(r => !Convert.ToString(r.Cells[2].Value).EndsWith("AYSE")); i++)
+                    App.Pump(100);
+                Assert.Contains(live.Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells[2].Value) == "ZIYARETCI AYSE");
+
+                App.Click(main, "buttondataindir_Click");
+                App.Get<TextBox>(main, "textBox33").Text = Path.Combine(app.Folder, "DATA");
+                App.Get<TextBox>(main, "textBox34").Text = Path.Combine(app.Folder, "AYLIK");
+                App.Click(main, "btndatalarikaydet_Click");
+                for (int i = 0; i < 100 && App.Get<Timer>(main, "timer7").Enabled; i++)
+                    App.Pump(100);
+                Assert.Single(app.Rows("SELECT ad FROM ziyaretci_hareket WHERE kartno = 5001"));
+            }
+        }
+
+        [Fact]
         public void EntryIsRefusedForAnEmptyIdAStaffCardOrACardStillInAVisit()
         {
             using (var app = new App())
