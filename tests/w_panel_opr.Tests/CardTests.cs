@@ -59,23 +59,6 @@ namespace w_panel_opr.Tests
             }
         }
 
-        /// <summary>Runs the action while answering OK to the confirmations it asks (the
-        /// harness's own closer, which would answer Cancel, waits meanwhile).</summary>
-        static void ConfirmingOk(App app, Action action)
-        {
-            var closer = App.Get<Timer>(app, "closer");
-            closer.Stop();
-            var timer = new Timer { Interval = 10 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().FullName.Contains("MessageBox")).ToList())
-                    f.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "OK")?.PerformClick();
-            };
-            timer.Start();
-            try { action(); }
-            finally { timer.Stop(); closer.Start(); }
-        }
-
         [Fact]
         public void OpeningThePageListsGroupsAndDoors()
         {
@@ -275,7 +258,7 @@ namespace w_panel_opr.Tests
                 site.App.Execute("INSERT INTO kart_ekler(kartno,ana_kartno,kart_cins) VALUES (@p0,@p1,@p2)", 7008L, 7007L, 1);
                 var list = site.Get<DataGridView>("dataGridView7");
                 list.CurrentCell = list[0, 0];
-                ConfirmingOk(site.App, () => site.Click("button17_Click_1"));
+                site.Click("button17_Click_1");
                 Assert.Empty(site.App.Rows("SELECT kartno FROM kartlar"));
                 Assert.Empty(site.App.Rows("SELECT kartno FROM kart_ekler"));
                 Assert.Single(site.App.Rows("SELECT kartno FROM silinen_kartlar WHERE kartno=@p0", 7007L));

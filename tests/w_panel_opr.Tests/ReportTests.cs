@@ -34,11 +34,6 @@ namespace w_panel_opr.Tests
             app.Execute("INSERT INTO kapi_kilit_det(tarih,term_id,reader_id,tanim,kullanici) VALUES (@p0,2,1,'GİRİŞ2','admin')", Day.AddHours(15));
             app.Execute("INSERT INTO kart_islem(kartno,tarih,ad,soyad,islem,kullanici,kontor,tutar,tarih1,tarih2,bolum,kart_grup) VALUES (1001,@p0,'ALİ','YILMAZ','KONTÖR YÜKLE','admin',10,50,@p0,@p1,'MUHASEBE',1)", Day.AddHours(8).AddMinutes(30), Day.AddDays(30));
             main.lsn = 1;
-            // The card page's group grid, which the page's group loader fills too, has its
-            // columns from the card page's designer part (another issue); until then, here.
-            var groups = App.Get<DataGridView>(main, "dataGridView5");
-            if (groups.ColumnCount == 0)
-                groups.Columns.AddRange(new DataGridViewCheckBoxColumn(), new DataGridViewTextBoxColumn(), new DataGridViewTextBoxColumn());
             App.Click(main, "buttonrapor_Click");
             main.dateTimePicker3.Value = Day;
             main.dateTimePicker4.Value = Day.AddDays(1).AddSeconds(-1);
