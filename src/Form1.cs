@@ -6,7 +6,7 @@ namespace w_panel_opr
 {
     /// <summary>
     /// The login. A user of table kullanici opens the main window with the rights string
-    /// kullanici.sistemler; closing the main window ends the program.
+    /// kullanici.sistemler.
     /// </summary>
     public partial class Form1 : Form
     {
@@ -62,7 +62,6 @@ namespace w_panel_opr
             ss = rights;
             Form2 form2 = new Form2();
             form2.form1 = this;
-            form2.FormClosed += (s, a) => Close();
             Hide();
             form2.Show();
         }
