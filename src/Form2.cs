@@ -796,7 +796,8 @@ namespace w_panel_opr
         }
         /// <summary>
         /// Runs on a thread-pool thread for each datagram on the discovery socket. The grids are
-        /// touched only through Invoke onto the UI thread.
+        /// touched only through the window's Invoke onto the UI thread (listView1, on a page not
+        /// yet shown, has no handle, and under Mono its Invoke runs the call on this thread).
         /// </summary>
         public void ReceiveCallback(IAsyncResult ar)
         {
@@ -822,7 +823,7 @@ namespace w_panel_opr
                     // Re-arming before the blocking Invoke lets the next datagram be received
                     // while the UI thread handles this one.
                     u.UDPClient.BeginReceive(new AsyncCallback(ReceiveCallback), u);
-                    listView1.Invoke(new AddTolstDiscoveredDevices(AddDiscoveryEntry), message);
+                    Invoke(new AddTolstDiscoveredDevices(AddDiscoveryEntry), message);
                 }
                 catch (Exception)
                 {
@@ -844,7 +845,7 @@ namespace w_panel_opr
                     string message = System.Text.Encoding.ASCII.GetString(u.UDPClient.EndReceive(ar, ref u.EP));
                     message = u.EP.Address.ToString() + "\n" + message.Replace("\r\n", "\n");
                     u.UDPClient.BeginReceive(new AsyncCallback(ReceiveCallback1), u);
-                    listView2.Invoke(new AddTolstDiscoveredDevices(AddDiscoveryEntry1), message);
+                    Invoke(new AddTolstDiscoveredDevices(AddDiscoveryEntry1), message);
                 }
                 catch (Exception) { }
             }

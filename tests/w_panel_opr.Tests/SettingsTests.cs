@@ -175,5 +175,25 @@ namespace w_panel_opr.Tests
                 Assert.Equal(new object[] { "127.0.6.1 KAPI ACIK" }, App.Get<ListBox>(f5, "listBox1").Items.Cast<object>().ToArray());
             }
         }
+
+        [Fact]
+        public void A30409MessageIsHandledOnTheMainWindowsThread()
+        {
+            using (var app = new App())
+            {
+                Form2 main = app.LogIn();
+                for (int i = 0; i < 40 && main.iki != 1; i++) App.Pump(50);
+                using (var panel = new UdpClient(new IPEndPoint(IPAddress.Parse("127.0.20.1"), 0)))
+                {
+                    byte[] line = Encoding.ASCII.GetBytes("12:00:00 0127.0.20.1 KAPI ACIK\r\n");
+                    panel.Send(line, line.Length, new IPEndPoint(IPAddress.Loopback, 30409));
+                }
+                System.Threading.Thread.Sleep(700);    // the window's thread takes no message meanwhile
+                ListBox messages = App.Get<ListBox>(main, "listBox13");
+                Assert.Empty(messages.Items);
+                App.Pump(700);
+                Assert.Single(messages.Items);
+            }
+        }
     }
 }
