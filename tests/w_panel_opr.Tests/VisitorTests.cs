@@ -150,6 +150,18 @@ namespace w_panel_opr.Tests
         }
 
         [Fact]
+        public void EachReaderOfTheVisitorPageIsABoxToTick()
+        {
+            using (var app = new App())
+            using (Site(app))
+            {
+                var doors = App.Get<DataGridView>(OpenPage(app), "dataGridView14");
+                Assert.Equal("GIRIS", doors[1, 0].Value);
+                Assert.IsType<DataGridViewCheckBoxCell>(doors[0, 0]);
+            }
+        }
+
+        [Fact]
         public void ANonDigitTypedInTheIdBoxEmptiesIt()
         {
             using (var app = new App())
