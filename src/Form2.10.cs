@@ -500,6 +500,7 @@ namespace w_panel_opr
                                     // group (column 2 − 1). The "A3" example gives 128 + 32 + 2 +
                                     // 1 = 163 in kapidizin[0]. Column 3 values outside 1–8 add
                                     // nothing.
+                                    ucret = 0;
                                     for (int i13 = 0; i13 < dataGridView19.RowCount; i13++)
                                     {
 

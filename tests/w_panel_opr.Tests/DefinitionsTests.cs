@@ -122,6 +122,7 @@ namespace w_panel_opr.Tests
                 Assert.Equal(1, page.Sim[1].FindCard(11).DoorRights(1));
                 Assert.Equal("ALI", page.Sim[1].FindCard(11).FirstName);
                 Assert.Equal(2, page.Sim[1].FindCard(12).Group);
+                Assert.False(page.Sim[1].FindCard(12).HasDoorRights);
                 Assert.Contains(page.App.Messages, m => m.Contains("KART YÜKLEME İŞLEMİ TAMAMLANDI"));
             }
         }
