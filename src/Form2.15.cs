@@ -85,7 +85,6 @@ namespace w_panel_opr
                                 string okuyucu = "";
                                 string termoku = "";
                                 textBox39.Text = "";
-                                textBox40.Text = "";
                                 // Takes the last n digits of the 13-digit card field, where n is
                                 // the textBox32 setting. With n = 8 this reads Substring(27, 8),
                                 // positions 27–34. A non-numeric setting throws here and ends the

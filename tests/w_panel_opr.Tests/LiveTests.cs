@@ -102,6 +102,7 @@ namespace w_panel_opr.Tests
                 Assert.Equal("12345678", pass.Cells[0].Value);
                 Assert.Equal("VELİ", pass.Cells[3].Value);
                 Assert.Equal("OTOPARK", pass.Cells[5].Value);                 // panel 2's reader 1
+                Assert.Equal("127.0.9.1", site.Get<TextBox>("textBox40").Text); // the door buttons' panel
                 site.Sim.Execute("swipe 2 1 99999");
                 Assert.True(site.Until(() => site.Get<TextBox>("textBox12").Text == "İZİNSİZ DENEME   99999"));
             }
