@@ -957,7 +957,8 @@ namespace w_panel_opr
                     if (asdasd == Convert.ToString(dataGridView28[3, asda].Value))
                     {
                         // A value of "4" in column 5 hides all eight door buttons; any other value
-                        // shows them.
+                        // shows those of the view that is shown: the open buttons 54-57 or the
+                        // lock buttons 50-53, which stand on the same spots.
                         if (Convert.ToString(dataGridView28[5, asda].Value) == "4")
                         {
                             button54.Visible = false;
@@ -972,15 +973,16 @@ namespace w_panel_opr
                         }
                         else
                         {
-                            button54.Visible = true;
-                            button50.Visible = true;
-                            button55.Visible = true;
-                            button51.Visible = true;
+                            bool acik_gorunum = linkLabel1.BackColor == System.Drawing.SystemColors.ActiveBorder;
+                            button54.Visible = acik_gorunum;
+                            button50.Visible = !acik_gorunum;
+                            button55.Visible = acik_gorunum;
+                            button51.Visible = !acik_gorunum;
 
-                            button56.Visible = true;
-                            button52.Visible = true;
-                            button57.Visible = true;
-                            button53.Visible = true;
+                            button56.Visible = acik_gorunum;
+                            button52.Visible = !acik_gorunum;
+                            button57.Visible = acik_gorunum;
+                            button53.Visible = !acik_gorunum;
                         }
 
                     }

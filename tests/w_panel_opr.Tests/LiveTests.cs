@@ -242,10 +242,12 @@ namespace w_panel_opr.Tests
                 site.Frame(1, 0x28, 2, 0);                                     // door 2 open
                 App.Call(site.Main, "linkLabel2_LinkClicked", site.Main, null);
                 Assert.True(site.Shown("button40") && !site.Shown("button19"));
+                Assert.True(site.Shown("button50") && !site.Shown("button54"));   // door 5: lock, not open
                 Assert.True(site.Shown("pictureBox68"));                      // door 1 locked
                 Assert.True(site.Shown("pictureBox22"));                      // door 2 not locked
                 App.Call(site.Main, "linkLabel1_LinkClicked", site.Main, null);
                 Assert.True(site.Shown("button19") && !site.Shown("button40"));
+                Assert.True(site.Shown("button54") && !site.Shown("button50"));
                 Assert.True(site.Shown("pictureBox25"));                      // door 2 open
             }
         }
