@@ -139,10 +139,10 @@ namespace w_panel_opr {
                     // two.
                     string year = current_dt.Year.ToString("00"), month = current_dt.Month.ToString("00"), day = current_dt.Day.ToString("00"), hour = current_dt.Hour.ToString("00"), minute = current_dt.Minute.ToString("00");
                     string dt = year + month + day + "_" + hour + minute;
-                    // The photo path is directorym + lang160 + "\" + yyyyMMdd_HHmm of the entry
+                    // The photo path is directorym + lang160 + separator + yyyyMMdd_HHmm of the entry
                     // time + "_" + card number. The card number is reparsed, so leading zeros
                     // drop: text "00123" names the file "..._123.jpg".
-                    string _fileName = directorym + lang160 + "\\" + dt + "_" + Convert.ToInt64(textBox74.Text).ToString() + ".jpg";
+                    string _fileName = directorym + lang160 + System.IO.Path.DirectorySeparatorChar + dt + "_" + Convert.ToInt64(textBox74.Text).ToString() + ".jpg";
 
                     // A missing or unreadable image file just leaves the picture empty.
                     try {

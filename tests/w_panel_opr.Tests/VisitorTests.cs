@@ -77,6 +77,9 @@ namespace w_panel_opr.Tests
                 Assert.Equal("YILMAZ", main.textBox76.Text);
                 Assert.Equal("MUHASEBE", main.comboBox5.Text);
 
+                Directory.CreateDirectory(Path.Combine(app.Folder, "ZIYARETCI"));
+                App.Get<PictureBox>(main, "pictureBox28").Image = new System.Drawing.Bitmap(8, 8);
+                main.fotovarmi = 1;                                            // a photo from Form8
                 Enter(main, "12345");
                 object[] visit = app.Rows("SELECT id, ad, personel_ad, grup, cikis_tarih FROM ziyaretci WHERE kartno = 5001").Single();
                 Assert.Equal("12345", visit[0].ToString());
@@ -87,6 +90,7 @@ namespace w_panel_opr.Tests
                 var list = App.Get<DataGridView>(main, "dataGridView15");
                 list.CurrentCell = list.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells[1].Value) == "5001").Cells[1];
                 App.Click(main, "dataGridView15_Click");
+                Assert.NotNull(App.Get<PictureBox>(main, "pictureBox28").Image);
                 App.Click(main, "button7_Click");
                 Assert.NotEqual(DBNull.Value, app.Rows("SELECT cikis_tarih FROM ziyaretci WHERE kartno = 5001").Single()[0]);
                 Assert.Null(panel.FindCard(5001));
