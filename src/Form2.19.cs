@@ -129,6 +129,7 @@ namespace w_panel_opr
                 pictureBox8.Image = null;
                 textBox12.Text = ""; textBox13.Text = "";
                 timer14.Enabled = false;
+                kartlar_oku_ziyaretci();
                 as_getir_ziyaretci();
                 asgrup_oku();
                 ipleri_oku();

@@ -387,6 +387,9 @@ namespace w_panel_opr
             textBox81.Text = "0";
             textBox99.Text = "0";
             textBox123.Text = "0";
+            // The door-group combos (comboBox6, comboBox7) are filled once here; after Form11 the
+            // flags above have them read again on their next drop-down.
+            rota_oku();
             // Captured once at load, so this keeps the working directory as it was at startup, not
             // any later change.
             directorym = System.IO.Directory.GetCurrentDirectory() + System.IO.Path.DirectorySeparatorChar;

@@ -154,14 +154,19 @@ namespace w_panel_opr.Tests
         }
 
         [Fact]
-        public void EachReaderOfTheVisitorPageIsABoxToTick()
+        public void OpeningThePageListsTheReadersAsBoxesToTickTheVisitorsInsideAndTheDoorGroups()
         {
             using (var app = new App())
             using (Site(app))
             {
-                var doors = App.Get<DataGridView>(OpenPage(app), "dataGridView14");
+                app.Execute("INSERT INTO ziyaretci (kartno, giris_tarih, id, ad, soyad, grup) VALUES (5009, @p0, '999', 'AYSE', 'KAYA', 0)", DateTime.Now);
+                app.Execute("INSERT INTO rota (rota_no, tanim) VALUES (1, 'ON KAPI')");
+                Form2 main = OpenPage(app);
+                var doors = App.Get<DataGridView>(main, "dataGridView14");
                 Assert.Equal("GIRIS", doors[1, 0].Value);
                 Assert.IsType<DataGridViewCheckBoxCell>(doors[0, 0]);
+                Assert.Contains(App.Get<DataGridView>(main, "dataGridView15").Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells[1].Value) == "5009");
+                Assert.Equal(new object[] { "ON KAPI" }, App.Get<ComboBox>(main, "comboBox6").Items.Cast<object>());
             }
         }
 
