@@ -1015,7 +1015,7 @@ namespace w_panel_opr
                                 text72 = sqlCeDataReader3[1].ToString();
                                 text73 = sqlCeDataReader3[2].ToString();
                                 text74 = sqlCeDataReader3[3].ToString();
-                                num171 = Convert.ToInt64(sqlCeDataReader3[4]);
+                                num171 = sqlCeDataReader3[4] == DBNull.Value ? 0 : Convert.ToInt64(sqlCeDataReader3[4]);
                                 num173 = 0;
 
                             }

@@ -182,6 +182,7 @@ namespace w_panel_opr.Tests
                 WaitWhile(() => App.Get<Timer>(main, "timer18").Enabled);
                 Assert.Equal(2, App.Get<ListBox>(main, "listBox5").Items.Count);
                 Assert.True(App.Get<Button>(main, "button18").Visible);
+                app.Execute("UPDATE kartlar SET kart_grup = NULL WHERE kartno=@p0", (long)Staff);   // as the card file adds cards
 
                 Click(main, "button18");
                 Assert.Equal(2, File.ReadAllLines(Path.Combine(app.Folder, "kurtar.txt")).Length);
