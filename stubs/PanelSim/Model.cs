@@ -1,6 +1,6 @@
 // Stand-in for the data a door-access panel keeps (cards, doors, event log, operation log,
 // relay/IO rules), as the operator program writes and reads it over the panel protocol.
-// Layouts follow the program's own frame building and parsing (see reference/protocol.md).
+// Layouts follow the program's own frame building and parsing.
 using System;
 using System.Collections.Generic;
 using System.Text;

@@ -2,7 +2,7 @@
 // commands on its own loopback address, keeps what it is sent (cards, doors, IO rules,
 // anti-passback changes), answers reads from that state, records swipes in its event memory and
 // sends its UDP messages (30409) and discovery announcements (30507).
-// Written from the program's sends and parses (reference/protocol.md §1-§5).
+// Written from the program's sends and parses.
 using System;
 using System.Collections.Generic;
 using System.IO;
