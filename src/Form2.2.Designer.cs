@@ -420,7 +420,7 @@ namespace w_panel_opr {
             this.panel12.Controls.Add(this.menuStrip5);
             this.panel12.Location = new System.Drawing.Point(799, 327);
             this.panel12.Name = "panel12";
-            this.panel12.Size = new System.Drawing.Size(310, 36);
+            this.panel12.Size = new System.Drawing.Size(355, 36);
             this.panel12.TabIndex = 158;
             // 
             // menuStrip5
@@ -431,7 +431,7 @@ namespace w_panel_opr {
             this.pARAKONTÖRTARİHGİRİŞRAPORUToolStripMenuItem});
             this.menuStrip5.Location = new System.Drawing.Point(0, 0);
             this.menuStrip5.Name = "menuStrip5";
-            this.menuStrip5.Size = new System.Drawing.Size(310, 36);
+            this.menuStrip5.Size = new System.Drawing.Size(355, 36);
             this.menuStrip5.TabIndex = 130;
             this.menuStrip5.Text = "menuStrip5";
             // 

@@ -172,6 +172,7 @@ namespace w_panel_opr.Tests
             using (var app = new App())
             {
                 Form2 main = Open(app);
+                Assert.Equal(ToolStripItemPlacement.Main, App.Get<ToolStripMenuItem>(main, "pARAKONTÖRTARİHGİRİŞRAPORUToolStripMenuItem").Placement);   // shown in its strip
                 DataGridView grid = Report(main, "toolStripMenuItem4_Click", out Form7 form);
                 Assert.Equal(new object[] { "1001", "ALİ YILMAZ", 10.0, 50.0, "admin" }, new[] { 1, 2, 3, 4, 7 }.Select(c => grid[c, 0].Value));
                 Assert.Equal(1, grid.RowCount);
