@@ -617,14 +617,15 @@ namespace w_panel_opr
             }
 
             textBox2.Text = "";
-            if (textBox1.Text != null && textBox1.Text != "")
+            long as_gno1;
+            if (textBox1.Text != null && textBox1.Text != "" && long.TryParse(textBox1.Text, out as_gno1))
             {
                 using (SqlCeConnection baglan1 = new SqlCeConnection(conString))
                 {
                     baglan1.Open();
                     using (SqlCeCommand cmd1 = new SqlCeCommand("SELECT as_gno,tanim FROM as_grup where as_gno=@as_gno", baglan1))
                     {
-                        cmd1.Parameters.AddWithValue("@as_gno", Convert.ToInt64(textBox1.Text));
+                        cmd1.Parameters.AddWithValue("@as_gno", as_gno1);
                         SqlCeDataReader dr1 = cmd1.ExecuteReader();
                         while (dr1.Read())
                         {
