@@ -60,9 +60,10 @@ namespace w_panel_opr
             }
 
 
-            // The limit is 4294967294, one below the UInt32 maximum. Convert.ToInt64 throws
-            // FormatException here when the text holds anything but an optional sign and digits.
-            if (Convert.ToInt64(textBox1.Text) > 4294967294)
+            // The limit is 4294967294, one below the UInt32 maximum. Text that is not a valid
+            // Int64 is rejected the same way.
+            long kartnoDegeri;
+            if (!Int64.TryParse(textBox1.Text, out kartnoDegeri) || kartnoDegeri > 4294967294)
             {
                 MessageBox.Show(lang18);
                 olumsuz1();
@@ -511,10 +512,11 @@ namespace w_panel_opr
                             if (fotovarmi == 1)
                             {
                                 this.pictureBox16.Image.Save(filem, System.Drawing.Imaging.ImageFormat.Jpeg);
-                                // After Save the image is disposed while pictureBox16 still
-                                // references it. Resetting fotovarmi to 0 keeps a later save from
+                                // After Save the image is disposed and pictureBox16 is cleared.
+                                // Resetting fotovarmi to 0 keeps a later save from
                                 // touching that image again.
                                 this.pictureBox16.Image.Dispose();
+                                this.pictureBox16.Image = null;
                             }
                             kartekler_kaydet();
 
@@ -698,6 +700,7 @@ namespace w_panel_opr
 
                                 this.pictureBox16.Image.Save(filem, System.Drawing.Imaging.ImageFormat.Jpeg);
                                 this.pictureBox16.Image.Dispose();
+                                this.pictureBox16.Image = null;
 
                             }
 
@@ -906,8 +909,9 @@ namespace w_panel_opr
 
         private void textBox5_KeyUp(object sender, KeyEventArgs e)
         {
-            if (textBox5.Text != "")
-                dateTimePicker2.Value = dateTimePicker1.Value.AddDays(Convert.ToInt64(textBox5.Text));
+            long gunSayisi;
+            if (textBox5.Text != "" && Int64.TryParse(textBox5.Text, out gunSayisi))
+                dateTimePicker2.Value = dateTimePicker1.Value.AddDays(gunSayisi);
         }
 
         private void dataGridView5_CurrentCellChanged(object sender, EventArgs e)
