@@ -693,6 +693,7 @@ namespace w_panel_opr
             // Deleting first and then appending amounts to a full rewrite. The file always holds
             // five lines in this order: textBox33, textBox34, textBox32 (set to "8" when empty), a
             // radio flag, and textBox18. All three writers must keep the same order.
+            if (textBox32.Text == "") textBox32.Text = "8";
             string path = directorym + "path.txt";
             if (File.Exists(path))
                 File.Delete(path);
@@ -702,7 +703,6 @@ namespace w_panel_opr
             sw.WriteLine(icerik);
             icerik = textBox34.Text;
             sw.WriteLine(icerik);
-            if (textBox32.Text == "") textBox32.Text = "8";
             icerik = textBox32.Text;
             sw.WriteLine(icerik);
 
@@ -718,6 +718,7 @@ namespace w_panel_opr
 
         private void radioButton15_Click(object sender, EventArgs e)
         {
+            if (textBox32.Text == "") textBox32.Text = "8";
             string path = directorym + "path.txt";
             if (File.Exists(path))
                 File.Delete(path);
@@ -727,7 +728,6 @@ namespace w_panel_opr
             sw.WriteLine(icerik);
             icerik = textBox34.Text;
             sw.WriteLine(icerik);
-            if (textBox32.Text == "") textBox32.Text = "8";
             icerik = textBox32.Text;
             sw.WriteLine(icerik);
 
@@ -760,10 +760,10 @@ namespace w_panel_opr
         private void textBox32_TextChanged(object sender, EventArgs e)
         {
             if (textBox32.Text == "") return;
-            // Each keystroke appends one character, so only the last character is checked for a
-            // digit. Clearing the box below fires this handler again, and the empty check above
-            // ends that second pass.
-            if (!Char.IsNumber(Convert.ToChar(textBox32.Text.Substring((textBox32.Text.Length - 1), 1))))
+            // The whole text must parse as a number. Clearing the box below fires this handler
+            // again, and the empty check above ends that second pass.
+            short deger;
+            if (!Int16.TryParse(textBox32.Text, out deger))
             {
                 MessageBox.Show(lang28, lang9, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 textBox32.Text = "";
