@@ -363,6 +363,7 @@ namespace w_panel_opr
                 }
                 if (MessageBox.Show(lang13, lang14, MessageBoxButtons.OKCancel) == DialogResult.OK)
                 {
+                    if (dataGridView24.CurrentRow == null || dataGridView24.CurrentRow.IsNewRow) return;
                     int sn = dataGridView24.CurrentRow.Index;
                     using (SqlCeConnection conc21c = new SqlCeConnection(conString))
                     {
@@ -674,6 +675,7 @@ namespace w_panel_opr
             {
                 if (MessageBox.Show(lang13, lang14, MessageBoxButtons.OKCancel) == DialogResult.OK)
                 {
+                    if (dataGridView25.CurrentRow == null || dataGridView25.CurrentRow.IsNewRow) return;
                     int sn = dataGridView25.CurrentRow.Index;
                     if (Convert.ToString(dataGridView25[0, sn].Value) == "admin")
                     {
