@@ -939,9 +939,11 @@ namespace w_panel_opr
                         }
 
                         // Takes the last N digits of the 13-digit card field at 22–34. For
-                        // example, with N = 8 it reads from offset 27 for 8 characters. textBox32
-                        // must hold 1 to 13.
-                        num172 = Convert.ToInt64(text30.Substring(22 + (13 - Convert.ToInt16(textBox32.Text)), Convert.ToInt16(textBox32.Text)));
+                        // example, with N = 8 it reads from offset 27 for 8 characters. Any
+                        // textBox32 value other than 1 to 13 takes all 13 digits.
+                        int haneSayisi;
+                        if (!int.TryParse(textBox32.Text, out haneSayisi) || haneSayisi < 1 || haneSayisi > 13) haneSayisi = 13;
+                        num172 = Convert.ToInt64(text30.Substring(22 + (13 - haneSayisi), haneSayisi));
 
 
                         // The offsets follow the listBox12 layout built in timer18_Tick: terminal,
