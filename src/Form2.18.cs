@@ -79,6 +79,7 @@ namespace w_panel_opr
                     if (!tcpClient[nbag].ConnectAsync(tps, port).Wait(1000))
                     {
                         MessageBox.Show(lang32 + " " + tps + " " + lang33, lang4, MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                        timer11.Enabled = true;
                         return;
                     }
                     else
@@ -89,6 +90,7 @@ namespace w_panel_opr
                 catch
                 {
                     MessageBox.Show(lang32 + " " + tps + " " + lang33, lang4, MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                    timer11.Enabled = true;
                     return;
                 }
 
@@ -208,6 +210,7 @@ namespace w_panel_opr
                         if (!tcpClient[nbag].ConnectAsync(tps, port).Wait(1000))
                         {
                             MessageBox.Show(lang32 + " " + tps + " " + lang33, lang4, MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                            timer11.Enabled = true;
                             return;
                         }
                         else
@@ -218,6 +221,7 @@ namespace w_panel_opr
                     catch
                     {
                         MessageBox.Show(lang32 + " " + tps + " " + lang33, lang4, MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                        timer11.Enabled = true;
                         return;
                     }
 
@@ -336,6 +340,7 @@ namespace w_panel_opr
                         if (!tcpClient[nbag].ConnectAsync(tps, port).Wait(1000))
                         {
                             MessageBox.Show(lang32 + " " + tps + " " + lang33, lang4, MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                            timer11.Enabled = true;
                             return;
                         }
                         else
@@ -346,6 +351,7 @@ namespace w_panel_opr
                     catch
                     {
                         MessageBox.Show(lang32 + " " + tps + " " + lang33, lang4, MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                        timer11.Enabled = true;
                         return;
                     }
                    
@@ -461,6 +467,7 @@ namespace w_panel_opr
                         if (!tcpClient[nbag].ConnectAsync(tps, port).Wait(1000))
                         {
                             MessageBox.Show(lang32 + " " + tps + " " + lang33, lang4, MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                            timer11.Enabled = true;
                             return;
                         }
                         else
@@ -471,6 +478,7 @@ namespace w_panel_opr
                     catch
                     {
                         MessageBox.Show(lang32 + " " + tps + " " + lang33, lang4, MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                        timer11.Enabled = true;
                         return;
                     }
                     
