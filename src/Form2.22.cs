@@ -38,6 +38,8 @@ namespace w_panel_opr
                     conn.Open();
 
                     xlUygulama = new Excel.Application();
+                    try
+                    {
                     // The third argument opens the workbook read-only.
                     xlKitap = xlUygulama.Workbooks.Open(textBox89.Text, 0, true, 5, "", "", true, Microsoft.Office.Interop.Excel.XlPlatform.xlWindows, "\t", false, false, 0, true, 1, 0);
                     xlSayfa = xlKitap.Sheets[1];
@@ -200,6 +202,15 @@ namespace w_panel_opr
                         }
                     }
                     
+                    }
+                    catch
+                    {
+                        xlUygulama.Quit();
+                        if (Marshal.IsComObject(xlUygulama)) Marshal.ReleaseComObject(xlUygulama);
+                        xlUygulama = null;
+                        GC.Collect();
+                        throw;
+                    }
                     MessageBox.Show(lang69);
                     olumlu8();
                     kartlar_oku();
@@ -243,7 +254,10 @@ namespace w_panel_opr
                 textBox97.Text = "0";
             // The sum of the two boxes must stay within 0..6500. For example, 6400 + 200 = 6600 is
             // rejected and clears the box.
-            double y = Convert.ToDouble(textBox98.Text) + Convert.ToDouble(textBox97.Text);
+            double a98, a97;
+            if (!double.TryParse(textBox98.Text, out a98) || !double.TryParse(textBox97.Text, out a97))
+                return;
+            double y = a98 + a97;
             if (y > 6500)
             {
                 MessageBox.Show(lang70, lang9, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -271,7 +285,10 @@ namespace w_panel_opr
             {
                 if (textBox37.Text == "")
                     textBox37.Text = "0";
-                double y = Convert.ToDouble(textBox30.Text) + Convert.ToDouble(textBox37.Text);
+                double a30, a37;
+                if (!double.TryParse(textBox30.Text, out a30) || !double.TryParse(textBox37.Text, out a37))
+                    return;
+                double y = a30 + a37;
                 if (y > 250)
                 {
                     MessageBox.Show(lang75, lang9, MessageBoxButtons.OK, MessageBoxIcon.Error);
