@@ -874,9 +874,11 @@ namespace w_panel_opr
         private void textBox104_KeyUp(object sender, KeyEventArgs e)
         {
             // The end date becomes the start date plus the typed day count, for example 30 days
-            // after the start picker's value. Non-numeric text throws FormatException, and a
-            // negative count puts the end before the start.
-            if (textBox104.Text != "") dateTimePicker10.Value = dateTimePicker9.Value.AddDays(Convert.ToInt64(textBox104.Text));
+            // after the start picker's value. Text that is not a whole number, such as a lone
+            // minus sign, leaves the end date as it is, and a negative count puts the end before
+            // the start.
+            long gun;
+            if (textBox104.Text != "" && Int64.TryParse(textBox104.Text, out gun)) dateTimePicker10.Value = dateTimePicker9.Value.AddDays(gun);
         }
 
         private void button27_Click(object sender, EventArgs e)
