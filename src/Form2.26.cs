@@ -168,11 +168,12 @@ namespace w_panel_opr
                     if (i == 4 && (dataGridView29[3, 4].Value == null || Convert.ToString(dataGridView29[3, 4].Value) == "" || Convert.ToString(dataGridView29[3, 4].Value) == "0" || Convert.ToString(dataGridView29[3, 4].Value) == " ")) continue;
                     if (i == 5 && (dataGridView29[3, 5].Value == null || Convert.ToString(dataGridView29[3, 5].Value) == "" || Convert.ToString(dataGridView29[3, 5].Value) == "0" || Convert.ToString(dataGridView29[3, 5].Value) == " ")) continue;
 
-                    // Column 2 may be at most 65000 in rows 0-2, read as an integer, and at most
-                    // 6500 in rows 3-5, read as a double. Only the upper bound is checked.
+                    // Column 2 may be at most 65000 in rows 0-2, whole part only, as it is saved,
+                    // and at most 6500 in rows 3-5, read as a double. Only the upper bound is
+                    // checked.
                     if (i < 3)
                     {
-                        if (65000 < int.Parse(dataGridView29.Rows[i].Cells[2].Value.ToString()))
+                        if (65000 < Math.Truncate(Convert.ToDouble(dataGridView29.Rows[i].Cells[2].Value.ToString())))
                         { MessageBox.Show(lang88); olumsuz17(); return; }
                     }
                     else if (6500 < Convert.ToDouble(dataGridView29.Rows[i].Cells[2].Value.ToString()))
