@@ -64,6 +64,7 @@ namespace w_panel_opr
 
             if (!OpenPanelConnection(row))
             {
+                timer11.Enabled = true;
                 return;
             }
 
@@ -235,7 +236,8 @@ namespace w_panel_opr
             {
                 if (!OpenPanelConnection(row))
                 {
-                    return;
+                    CloseCurrentConnection();
+                    continue;
                 }
 
                 if (textBox137.Text == "" || textBox137.Text == null) textBox137.Text = "0";
@@ -394,7 +396,8 @@ namespace w_panel_opr
             {
                 if (!OpenPanelConnection(row))
                 {
-                    return;
+                    CloseCurrentConnection();
+                    continue;
                 }
 
                 // Command 20 locks every door, and command 21 releases them again.
