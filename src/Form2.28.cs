@@ -1050,6 +1050,7 @@ namespace w_panel_opr
                 if (!tcpClient[nbag].ConnectAsync(tps, port).Wait(1000))
                 {
                     MessageBox.Show(lang32 + " " + tps + " " + lang33, lang4, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    timer11.Enabled = true;
                     return;
                 }
                 tcpClient[nbag].ReceiveBufferSize = 516;
@@ -1057,6 +1058,7 @@ namespace w_panel_opr
             catch
             {
                 MessageBox.Show(lang32 + " " + tps + " " + lang33, lang4, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                timer11.Enabled = true;
                 return;
             }
             // Command 40 with 5 in byte 1 gives checksum 40+5 = 45.
