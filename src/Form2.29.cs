@@ -91,6 +91,7 @@ namespace w_panel_opr
 				if (!tcpClient[nbag].ConnectAsync(tps, port).Wait(1000))
 				{
 					MessageBox.Show(lang32 + " " + tps + " " + lang33, lang4, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+					timer11.Enabled = true;
 					return;
 				}
 				tcpClient[nbag].ReceiveBufferSize = 516;
@@ -98,6 +99,7 @@ namespace w_panel_opr
 			catch
 			{
 				MessageBox.Show(lang32 + " " + tps + " " + lang33, lang4, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				timer11.Enabled = true;
 				return;
 			}
 			ethtx9[0] = 40;
@@ -221,6 +223,7 @@ namespace w_panel_opr
 				if (!tcpClient[nbag].ConnectAsync(tps, port).Wait(1000))
 				{
 					MessageBox.Show(lang32 + " " + tps + " " + lang33, lang4, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+					timer11.Enabled = true;
 					return;
 				}
 				tcpClient[nbag].ReceiveBufferSize = 516;
@@ -228,6 +231,7 @@ namespace w_panel_opr
 			catch
 			{
 				MessageBox.Show(lang32 + " " + tps + " " + lang33, lang4, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				timer11.Enabled = true;
 				return;
 			}
 			ethtx9[0] = 40;
@@ -343,6 +347,7 @@ namespace w_panel_opr
 				if (!tcpClient[nbag].ConnectAsync(tps, port).Wait(1000))
 				{
 					MessageBox.Show(lang32 + " " + tps + " " + lang33, lang4, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+					timer11.Enabled = true;
 					return;
 				}
 				tcpClient[nbag].ReceiveBufferSize = 516;
@@ -350,6 +355,7 @@ namespace w_panel_opr
 			catch
 			{
 				MessageBox.Show(lang32 + " " + tps + " " + lang33, lang4, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				timer11.Enabled = true;
 				return;
 			}
 			ethtx9[0] = 40;
@@ -465,6 +471,7 @@ namespace w_panel_opr
 				if (!tcpClient[nbag].ConnectAsync(tps, port).Wait(1000))
 				{
 					MessageBox.Show(lang32 + " " + tps + " " + lang33, lang4, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+					timer11.Enabled = true;
 					return;
 				}
 				tcpClient[nbag].ReceiveBufferSize = 516;
@@ -472,6 +479,7 @@ namespace w_panel_opr
 			catch
 			{
 				MessageBox.Show(lang32 + " " + tps + " " + lang33, lang4, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				timer11.Enabled = true;
 				return;
 			}
 			ethtx9[0] = 40;
@@ -614,6 +622,7 @@ namespace w_panel_opr
 				if (!tcpClient[nbag].ConnectAsync(tps, port).Wait(1000))
 				{
 					MessageBox.Show(lang32 + " " + tps + " " + lang33, lang4, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+					timer11.Enabled = true;
 					return;
 				}
 				tcpClient[nbag].ReceiveBufferSize = 516;
@@ -621,6 +630,7 @@ namespace w_panel_opr
 			catch
 			{
 				MessageBox.Show(lang32 + " " + tps + " " + lang33, lang4, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				timer11.Enabled = true;
 				return;
 			}
 			ethtx9[0] = 40;
@@ -760,6 +770,7 @@ namespace w_panel_opr
 				if (!tcpClient[nbag].ConnectAsync(tps, port).Wait(1000))
 				{
 					MessageBox.Show(lang32 + " " + tps + " " + lang33, lang4, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+					timer11.Enabled = true;
 					return;
 				}
 				tcpClient[nbag].ReceiveBufferSize = 516;
@@ -767,6 +778,7 @@ namespace w_panel_opr
 			catch
 			{
 				MessageBox.Show(lang32 + " " + tps + " " + lang33, lang4, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				timer11.Enabled = true;
 				return;
 			}
 			ethtx9[0] = 40;
@@ -906,6 +918,7 @@ namespace w_panel_opr
 				if (!tcpClient[nbag].ConnectAsync(tps, port).Wait(1000))
 				{
 					MessageBox.Show(lang32 + " " + tps + " " + lang33, lang4, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+					timer11.Enabled = true;
 					return;
 				}
 				tcpClient[nbag].ReceiveBufferSize = 516;
@@ -913,6 +926,7 @@ namespace w_panel_opr
 			catch
 			{
 				MessageBox.Show(lang32 + " " + tps + " " + lang33, lang4, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				timer11.Enabled = true;
 				return;
 			}
 			ethtx9[0] = 40;
