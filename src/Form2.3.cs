@@ -551,7 +551,7 @@ namespace w_panel_opr
 			no(4);
 			// Only a reply whose first byte is 49 goes on to clear ethhata. Any other reply leaves
 			// the error count as it is.
-			if (bytes1[0] != 49)
+			if (bytes1 == null || bytes1[0] != 49)
 			{
 				return;
 			}
