@@ -694,7 +694,7 @@ namespace w_panel_opr
                 if (System.Windows.Forms.MessageBox.Show(lang13, lang14, MessageBoxButtons.OKCancel) == System.Windows.Forms.DialogResult.OK)
                 {
                     int SelectedIndex = dataGridView2.CurrentRow.Index;
-                    dataGridView2.Rows.RemoveAt(SelectedIndex);
+                    if (!dataGridView2.CurrentRow.IsNewRow) dataGridView2.Rows.RemoveAt(SelectedIndex);
                 }
 
                 tm = " ";
