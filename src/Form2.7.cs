@@ -38,8 +38,8 @@ namespace w_panel_opr
                 Line = Convert.ToString(dataGridView2[4, i].Value);
                 // The part before the first space goes to ip and the rest goes to ip_local.
                 int kpos = Line.IndexOf(" ");
-                string ip = Line.Substring(0, kpos);
-                string ip_local = Line.Substring(kpos + 1);
+                string ip = kpos < 0 ? Line : Line.Substring(0, kpos);
+                string ip_local = kpos < 0 ? "" : Line.Substring(kpos + 1);
                 if (dataGridView2[4, i].Value != null && dataGridView2[4, i].Value != "") //tanımlı ip varsa
                 {
                     // dataGridView28 and both combo boxes get every panel with an address,
@@ -340,6 +340,19 @@ namespace w_panel_opr
                 {
                     cmd_kart.Parameters.AddWithValue("@kartno", lngkart);
                     SqlCeDataReader dr_kart = cmd_kart.ExecuteReader();
+                    for (int i = 0; i < dataGridView19.RowCount; i++)
+                    {
+                        dataGridView19[0, i].Value = false;
+                        dataGridView19[0, i].Selected = false;
+                        dataGridView19[0, i].Style.BackColor = SystemColors.Window;
+                    }
+                    dataGridView19.Visible = false;
+                    pictureBox50.Image = global::w_panel_opr.Properties.Resources.logout;
+                    for (int i = 0; i < dataGridView5.RowCount; i++)
+                    {
+                        dataGridView5[0, i].Value = false;
+                        dataGridView5[0, i].Selected = false;
+                    }
 
                     while (dr_kart.Read())
                     {
