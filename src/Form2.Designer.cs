@@ -559,7 +559,8 @@ namespace w_panel_opr
             if (textBox1.Text != "")
             {
                 int varmi = 0;
-                Int64 tc1 = Convert.ToInt64(textBox1.Text);
+                Int64 tc1;
+                if (!Int64.TryParse(textBox1.Text, out tc1)) { MessageBox.Show(lang82); return; }
 
                 using (SqlCeConnection conn = new SqlCeConnection(conString))
                 {
@@ -662,7 +663,8 @@ namespace w_panel_opr
 
         void textBox113_KeyUp(object sender, KeyEventArgs e)
         {
-            if (textBox113.Text != "") dateTimePicker12.Value = dateTimePicker11.Value.AddDays(System.Convert.ToInt64(textBox113.Text));
+            long gun;
+            if (textBox113.Text != "" && Int64.TryParse(textBox113.Text, out gun)) dateTimePicker12.Value = dateTimePicker11.Value.AddDays(gun);
         }
 
 
