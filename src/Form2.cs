@@ -859,7 +859,7 @@ namespace w_panel_opr
         private void dataGridView2_VisibleChanged(object sender, EventArgs e)
         {
             int sayac = 0;
-            GlobalUDP.UDPClient = new UdpClient();
+            if (GlobalUDP.UDPClient == null || GlobalUDP.UDPClient.Client == null) GlobalUDP.UDPClient = new UdpClient();
             int nm = 0;
             string ln;
             String prc = "";
