@@ -702,6 +702,11 @@ namespace w_panel_opr
                                 cikisid = Convert.ToInt16(oku12[2].ToString());
                                 cikisrd = Convert.ToInt16(oku12[3].ToString());
 
+                                if (fg > 10)
+                                {
+                                    continue;
+                                }
+
                                 kapi_term[fg] = Convert.ToInt16(oku12[0].ToString());
 
                                 kapi_rd[fg] = Convert.ToInt16(oku12[1].ToString());
