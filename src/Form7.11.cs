@@ -77,7 +77,7 @@ namespace w_panel_opr
                 }
 
                 // Ninety-nine '0' characters are used as a flag per terminal number. A ticked
-                // terminal sets its own index to '1', so its number must lie in 0..98.
+                // terminal sets its own index to '1'; a number outside 0..98 sets none.
                 sorgu = "000000000000000000000000000000000000000000000000000000000000000000000000000000000000000000000000000";
                 char[] chr = sorgu.ToCharArray();
                 long k_blmsay = 0;
@@ -133,7 +133,8 @@ namespace w_panel_opr
                         if (Convert.ToBoolean(form2.dataGridView9[0, yb].Value))
                         {
                             int zb = Convert.ToInt32(form2.dataGridView9[1, yb].Value);
-                            chr[zb] = '1';
+                            if (zb >= 0 && zb < chr.Length)
+                                chr[zb] = '1';
                         }
                     }
 
@@ -267,8 +268,8 @@ namespace w_panel_opr
 
                 // Each ticked door reads its entry and exit terminal/reader pairs from the kapi
                 // table. Every row read takes two of the twelve slots, so k_term_id and k_term_rd
-                // hold at most six rows. k_kapi keeps the last ticked door and is the @k_kapi
-                // switch.
+                // hold at most six rows; later rows are left out. k_kapi keeps the last ticked door
+                // and is the @k_kapi switch.
                 int ka = 0; n = 0;
                 for (int j1 = 0; j1 < form2.dataGridView8.RowCount; j1++)
                     if (Convert.ToBoolean(form2.dataGridView8[0, j1].Value))
@@ -286,12 +287,15 @@ namespace w_panel_opr
                                     k_girisrd = Convert.ToInt16(dr1[1].ToString());
                                     k_cikisid = Convert.ToInt16(dr1[2].ToString());
                                     k_cikisrd = Convert.ToInt16(dr1[3].ToString());
-                                    k_term_id[ka] = Convert.ToInt16(dr1[0].ToString());
-                                    k_term_rd[ka] = Convert.ToInt16(dr1[1].ToString());
-                                    ka = ka + 1;
-                                    k_term_id[ka] = Convert.ToInt16(dr1[2].ToString());
-                                    k_term_rd[ka] = Convert.ToInt16(dr1[3].ToString());
-                                    ka = ka + 1;
+                                    if (ka + 1 < k_term_id.Length)
+                                    {
+                                        k_term_id[ka] = Convert.ToInt16(dr1[0].ToString());
+                                        k_term_rd[ka] = Convert.ToInt16(dr1[1].ToString());
+                                        ka = ka + 1;
+                                        k_term_id[ka] = Convert.ToInt16(dr1[2].ToString());
+                                        k_term_rd[ka] = Convert.ToInt16(dr1[3].ToString());
+                                        ka = ka + 1;
+                                    }
 
                                 }
 
@@ -520,7 +524,9 @@ namespace w_panel_opr
                     {
                         if (Convert.ToBoolean(form2.dataGridView9[0, yb].Value))
                         {
-                            chr[Convert.ToInt32(form2.dataGridView9[1, yb].Value)] = '1';
+                            int zb = Convert.ToInt32(form2.dataGridView9[1, yb].Value);
+                            if (zb >= 0 && zb < chr.Length)
+                                chr[zb] = '1';
                         }
                     }
                     int bl = 0;
@@ -579,7 +585,7 @@ namespace w_panel_opr
                         {
                             cmd1.Parameters.AddWithValue("@kapi", k_kapi);
                             SqlCeDataReader dr1 = cmd1.ExecuteReader();
-                            while (dr1.Read())
+                            while (ka + 1 < k_term_id.Length && dr1.Read())
                             {
                                 k_term_id[ka] = Convert.ToInt16(dr1[0].ToString());
                                 k_term_rd[ka] = Convert.ToInt16(dr1[1].ToString());
