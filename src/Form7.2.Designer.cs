@@ -4,9 +4,9 @@ namespace w_panel_opr
     {
         private void Excel()
 {
+    System.Globalization.CultureInfo originalCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
     try
     {
-         System.Globalization.CultureInfo originalCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
                 System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
          //тимчасова зміна локалі                        
 
@@ -357,7 +357,14 @@ namespace w_panel_opr
 
     
 
-    catch {}
+    catch (System.Exception ex)
+    {
+        System.Windows.Forms.MessageBox.Show(ex.Message);
+    }
+    finally
+    {
+        System.Threading.Thread.CurrentThread.CurrentCulture = originalCulture;
+    }
 }
 
 
