@@ -248,9 +248,14 @@ namespace w_panel_opr
                                 x_kapi3 = Convert.ToInt16(myReaderX[2].ToString());
                                 x_kapi4 = Convert.ToInt16(myReaderX[3].ToString());
                                 // Each returned door row fills two slots, entry first and exit
-                                // second, so the 12-slot arrays hold six rows in total across all
-                                // checked doors; a seventh throws IndexOutOfRangeException. x_kapi
-                                // keeps counting across doors and is not reset for each one.
+                                // second, and the arrays are grown when all their slots are
+                                // taken. x_kapi keeps counting across doors and is not reset for
+                                // each one.
+                                if (x_kapi + 2 > x_kapi_id.Length)
+                                {
+                                    Array.Resize(ref x_kapi_id, x_kapi_id.Length * 2);
+                                    Array.Resize(ref x_kapi_tip, x_kapi_tip.Length * 2);
+                                }
                                 x_kapi_id[x_kapi] = Convert.ToInt16(myReaderX[0].ToString()); x_kapi_tip[x_kapi] = Convert.ToInt16(myReaderX[1].ToString()); x_kapi = x_kapi + 1;
                                 x_kapi_id[x_kapi] = Convert.ToInt16(myReaderX[2].ToString()); x_kapi_tip[x_kapi] = Convert.ToInt16(myReaderX[3].ToString()); x_kapi = x_kapi + 1;
                             }
@@ -525,7 +530,7 @@ namespace w_panel_opr
                 temp_dat = 0;
 
                 // temp_dat does the same job here as x_kapi in the lock report: two slots per door
-                // row, so six rows at most.
+                // row, with the arrays grown when full.
                 for (gidis = 0; gidis < form2.dataGridView8.RowCount; gidis++)
                 if (Convert.ToBoolean(form2.dataGridView8[0, gidis].Value) && form2.dataGridView8[1, gidis].Value != null)
                 {
@@ -541,6 +546,11 @@ namespace w_panel_opr
                             x_kapi8 = Convert.ToInt16(myReaderZ[1].ToString());
                             x_kapi9 = Convert.ToInt16(myReaderZ[2].ToString());
                             x_kapi10 = Convert.ToInt16(myReaderZ[3].ToString());
+                            if (temp_dat + 2 > x_kapi_id.Length)
+                            {
+                                Array.Resize(ref x_kapi_id, x_kapi_id.Length * 2);
+                                Array.Resize(ref x_kapi_tip, x_kapi_tip.Length * 2);
+                            }
                             x_kapi_id[temp_dat] = Convert.ToInt16(myReaderZ[0].ToString()); x_kapi_tip[temp_dat] = Convert.ToInt16(myReaderZ[1].ToString()); temp_dat = temp_dat + 1;
                             x_kapi_id[temp_dat] = Convert.ToInt16(myReaderZ[2].ToString()); x_kapi_tip[temp_dat] = Convert.ToInt16(myReaderZ[3].ToString()); temp_dat = temp_dat + 1;
                         }
@@ -834,13 +844,13 @@ namespace w_panel_opr
                     x_kapi6 = 0;
                     // Group filter: a card is kept only if its kart_grup equals the value of a
                     // checked row in dataGridView11. While this filter is active, a card with an
-                    // empty kart_grup makes ToInt64 throw FormatException.
+                    // empty kart_grup matches no row and is dropped.
                     if (kart_grup1 != 0)
                     {
                         for (gidis = 0; gidis < form2.dataGridView11.RowCount; gidis++)
                             if (Convert.ToBoolean(form2.dataGridView11[0, gidis].Value) && form2.dataGridView11[1, gidis].Value != null)
                             {
-                                if (Convert.ToInt64(form2.dataGridView11[1, gidis].Value) == Convert.ToInt64(myReader[5].ToString()))
+                                if (Convert.ToString(myReader[5]) != "" && Convert.ToInt64(form2.dataGridView11[1, gidis].Value) == Convert.ToInt64(myReader[5].ToString()))
                                 {
                                     x_kapi6 = 1;
                                     gidis = form2.dataGridView11.RowCount;
