@@ -97,9 +97,8 @@ namespace w_panel_opr
                         {
                             for (s195 = 0; s195 < form2.dataGridView11.RowCount; s195++)
                             {
-                                // A NULL card group reads as an empty string here, and
-                                // Convert.ToInt64 throws FormatException on it.
-                                if ((Convert.ToBoolean(form2.dataGridView11[0, s195].Value) == true) && form2.dataGridView11[1, s195].Value != null && Convert.ToInt64(form2.dataGridView11[1, s195].Value) == Convert.ToInt64(read184[8].ToString()))
+                                // A NULL card group never matches a checked group row.
+                                if ((Convert.ToBoolean(form2.dataGridView11[0, s195].Value) == true) && form2.dataGridView11[1, s195].Value != null && read184[8] != DBNull.Value && Convert.ToInt64(form2.dataGridView11[1, s195].Value) == Convert.ToInt64(read184[8].ToString()))
                                 {
                                     s194 = "1";
                                     // Setting the index to RowCount ends the scan at the first
@@ -464,7 +463,7 @@ namespace w_panel_opr
                         {
                             for (s185a = 0; s185a < form2.dataGridView11.RowCount; s185a++)
                             {
-                                if ((Convert.ToBoolean(form2.dataGridView11[0, s185a].Value) == true) && form2.dataGridView11[1, s185a].Value != null && Convert.ToInt64(form2.dataGridView11[1, s185a].Value) == Convert.ToInt64(read362[6].ToString()))
+                                if ((Convert.ToBoolean(form2.dataGridView11[0, s185a].Value) == true) && form2.dataGridView11[1, s185a].Value != null && read362[6] != DBNull.Value && Convert.ToInt64(form2.dataGridView11[1, s185a].Value) == Convert.ToInt64(read362[6].ToString()))
                                 {
                                     bulundu = "1";
                                     s185a = form2.dataGridView11.RowCount;
