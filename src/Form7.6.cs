@@ -255,8 +255,8 @@ namespace w_panel_opr
                 string bolum1;
                 int kapi_say = 0;
                 // Each kapi row fills two slots, the entry pair and then the exit pair. The 12
-                // slots therefore hold six rows across all checked doors, and a seventh row would
-                // index past the arrays. Unused slots stay 0.
+                // slots therefore hold six rows across all checked doors, and rows beyond the
+                // sixth are not read. Unused slots stay 0.
                 int[] qciha = new int[12];
                 int[] qrole = new int[12];
                 for (int q = 0; q < 12; q++)
@@ -278,7 +278,7 @@ namespace w_panel_opr
 
                             SqlCeDataReader sqlcer3 = cmd3.ExecuteReader();
 
-                            while (sqlcer3.Read())
+                            while (kapi_say < 12 && sqlcer3.Read())
                             {
                                 giris_id = Convert.ToInt16(sqlcer3[0].ToString());
                                 giris_rd = Convert.ToInt16(sqlcer3[1].ToString());
@@ -588,7 +588,7 @@ namespace w_panel_opr
                     // closes the last card, so its state is listed here.
                     if (ozelsorgu1 != "")
                     {
-                        if (ondalik == 1 && tur == 1)
+                        if (ondalik == 2 && tur == 1)
                         {
                             dataGridView19.Rows.Add();
                             dataGridView19[0, satir].Value = ozelsorgu;
