@@ -224,7 +224,7 @@ namespace w_panel_opr
                         {
                             comm.Parameters.AddWithValue("@kapi", k_kapi);
                             SqlCeDataReader reader = comm.ExecuteReader();
-                            while (reader.Read())
+                            while (r2 + 2 <= r_id.Length && reader.Read())
                             {
                                 r_id[r2] = Convert.ToInt16(reader[0].ToString());
                                 r_rd[r2] = Convert.ToInt16(reader[1].ToString());
