@@ -181,7 +181,7 @@ namespace w_panel_opr
                         {
                             komar.Parameters.AddWithValue("@kapi", sayac5_1);
                             SqlCeDataReader oku1 = komar.ExecuteReader();
-                            while (oku1.Read())
+                            while (j2 + 1 < readers.Length && oku1.Read())
                             {
                                 sayac2 = Convert.ToInt16(oku1[0].ToString());
                                 sayac3 = Convert.ToInt16(oku1[1].ToString());
