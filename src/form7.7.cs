@@ -175,8 +175,7 @@ namespace w_panel_opr
                 int sayikapi = 0;
                 int tanimvar = 0;
                 // There are two slots per door, the entry reader and then the exit reader, feeding
-                // @k_id1/@k_rd1 through @k_id12/@k_rd12. If more than six door rows come back, the
-                // writes below run past the end and throw IndexOutOfRangeException.
+                // @k_id1/@k_rd1 through @k_id12/@k_rd12. Door rows beyond the sixth are not passed.
                 int[] id_dizi = new int[12];
                 int[] rd_dizi = new int[12];
 
@@ -206,6 +205,7 @@ namespace w_panel_opr
                                 reader_id_cikis = Convert.ToInt16(oku254[3].ToString());
                                 // Each door contributes its entry terminal/reader pair first, then
                                 // its exit pair.
+                                if (sayikapi + 1 >= id_dizi.Length) break;
                                 id_dizi[sayikapi] = Convert.ToInt16(oku254[0].ToString()); rd_dizi[sayikapi] = Convert.ToInt16(oku254[1].ToString()); sayikapi++;
                                 id_dizi[sayikapi] = Convert.ToInt16(oku254[2].ToString()); rd_dizi[sayikapi] = Convert.ToInt16(oku254[3].ToString()); sayikapi++;
                             }
