@@ -156,6 +156,8 @@ namespace w_panel_opr
                 }
                 else
                 {
+                    long kartnoDegeri;
+                    if (!Int64.TryParse(textBox1.Text, out kartnoDegeri)) { MessageBox.Show(lang18); return; }
                     kart_oku();
                     kartlar_oku_sifre();
                     kartlar_oku_ek();
