@@ -87,9 +87,11 @@ namespace w_panel_opr
                                 textBox39.Text = "";
                                 // Takes the last n digits of the 13-digit card field, where n is
                                 // the textBox32 setting. With n = 8 this reads Substring(27, 8),
-                                // positions 27–34. A non-numeric setting throws here and ends the
-                                // whole resolving pass.
-                                long kartno = Convert.ToInt64(sira.Substring(22 + (13 - Convert.ToInt16(textBox32.Text)), Convert.ToInt16(textBox32.Text)));
+                                // positions 27–34. Any setting other than 1 to 13 takes all 13
+                                // digits.
+                                int haneSayisi;
+                                if (!int.TryParse(textBox32.Text, out haneSayisi) || haneSayisi < 1 || haneSayisi > 13) haneSayisi = 13;
+                                long kartno = Convert.ToInt64(sira.Substring(22 + (13 - haneSayisi), haneSayisi));
                                 int term_id = Convert.ToInt16(sira.Substring(45, 2));
                                 int okuyucu_id = Convert.ToInt16(sira.Substring(41, 2));
 
