@@ -313,6 +313,7 @@ namespace w_panel_opr
                 if (MessageBox.Show(lang13, lang14,
                   MessageBoxButtons.OKCancel) == DialogResult.OK)
                 {
+                    if (dataGridView27.CurrentRow == null || dataGridView27.CurrentRow.IsNewRow) return;
                     int currentrw = dataGridView27.CurrentRow.Index;
                     // textBox128 is filled with the card number before kartsil_ekler runs, and
                     // kartsils is set to 1 just before the call.
@@ -379,6 +380,7 @@ namespace w_panel_opr
                 if (MessageBox.Show(lang13, lang14,
                   MessageBoxButtons.OKCancel) == DialogResult.OK)
                 {
+                    if (dataGridView26.CurrentRow == null || dataGridView26.CurrentRow.IsNewRow) return;
                     int currentrw = dataGridView26.CurrentRow.Index;
                     textBox128.Text = Convert.ToString(dataGridView26[0, currentrw].Value);
                     long cardsi = Convert.ToInt64(textBox1.Text);
@@ -754,6 +756,7 @@ namespace w_panel_opr
                 if (MessageBox.Show(lang13, lang14,
                   MessageBoxButtons.OKCancel) == DialogResult.OK)
                 {
+                    if (dataGridView26.CurrentRow == null || dataGridView26.CurrentRow.IsNewRow) return;
                     int currentrw = dataGridView26.CurrentRow.Index;
                     textBox128.Text = Convert.ToString(dataGridView26[0, currentrw].Value);
                     long cardsi = Convert.ToInt64(textBox1.Text);
@@ -803,6 +806,7 @@ namespace w_panel_opr
                 if (MessageBox.Show(lang13, lang14,
                   MessageBoxButtons.OKCancel) == DialogResult.OK)
                 {
+                    if (dataGridView27.CurrentRow == null || dataGridView27.CurrentRow.IsNewRow) return;
                     int currentrw = dataGridView27.CurrentRow.Index;
                     textBox128.Text = Convert.ToString(dataGridView27[0, currentrw].Value);
                     long cardsi = Convert.ToInt64(textBox1.Text);
@@ -853,6 +857,7 @@ namespace w_panel_opr
               MessageBoxButtons.OKCancel) == DialogResult.OK)
             {
 
+                if (dataGridView25.CurrentRow == null || dataGridView25.CurrentRow.IsNewRow) return;
                 int currentrw = dataGridView25.CurrentRow.Index;
                 // The exact text "admin" is refused here, and the SQL also excludes it, so that
                 // account is kept by both checks.
