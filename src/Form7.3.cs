@@ -364,9 +364,9 @@ namespace w_panel_opr
                 Int32 kapiSayisi = 0;
 
                 // Each kapi row adds two (terminal, reader) pairs, one for entry and one for exit.
-                // The arrays hold 12 slots, so all checked doors together can supply at most six
-                // kapi rows before IndexOutOfRangeException. Unused slots stay 0 and are still
-                // bound as pairs.
+                // The arrays hold 12 slots, so all checked doors together supply at most six kapi
+                // rows, and later rows are not read. Unused slots stay 0 and are still bound as
+                // pairs.
                 for (s185a = 0; s185a < form2.dataGridView8.RowCount; s185a++)
                     {
                         if ((Convert.ToBoolean(form2.dataGridView8[0, s185a].Value) == true) && form2.dataGridView8[1, s185a].Value != null)
@@ -378,7 +378,7 @@ namespace w_panel_opr
                             {
                                 cmd361.Parameters.AddWithValue("@kapi", kapiNo);
                                 System.Data.SqlServerCe.SqlCeDataReader read361 = cmd361.ExecuteReader();
-                                while (read361.Read())
+                                while (kapiSayisi < 12 && read361.Read())
                                 {
                                     kapiTermId[kapiSayisi] = Convert.ToInt16(read361[0].ToString());
                                     kapiReaderId[kapiSayisi] = Convert.ToInt16(read361[1].ToString());

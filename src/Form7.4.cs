@@ -274,8 +274,8 @@ namespace w_panel_opr
                                 // terminal/reader pairs from kapi. sayi2 ends as the last checked
                                 // door number and is passed as @k_kapi, so the door filter is on
                                 // only when that number is nonzero. Every kapi row adds two slots,
-                                // so more than 25 matching rows overrun the 50-slot arrays with
-                                // IndexOutOfRangeException.
+                                // so the 50-slot arrays take 25 matching rows, and later rows are
+                                // not read.
                                 for (j = 0; j < form2.dataGridView8.RowCount; j++)
                                 {
                                         if (Convert.ToBoolean(form2.dataGridView8[0, (int)j].Value) == true && (form2.dataGridView8[1, (int)j].Value != null))
@@ -286,7 +286,7 @@ namespace w_panel_opr
                                                 {
                                                         cmd6.Parameters.AddWithValue("@kapi", sayi2);
                                                         SqlCeDataReader dr6 = cmd6.ExecuteReader();
-                                                        while (dr6.Read())
+                                                        while (k_sayi < 50 && dr6.Read())
                                                         {
                                                                 // A NULL column gives an empty string from ToString,
                                                                 // and Convert.ToInt16 then throws FormatException.

@@ -202,7 +202,7 @@ namespace w_panel_opr
                 // Each kapi row for a checked door fills two slots: first its entry
                 // terminal/reader, then its exit terminal/reader. For example, giris 2/1 and cikis
                 // 2/2 give numID {2,2} and numRD {1,2}. With twelve slots, all checked doors
-                // together may yield at most six kapi rows. num9 keeps the last checked door and
+                // together yield at most six kapi rows, and later rows are not read. num9 keeps the last checked door and
                 // serves as the door flag, where 0 means no door filter.
                 for (int ssaw = 0; ssaw < form2.dataGridView8.RowCount; ssaw++)
                 {
@@ -213,7 +213,7 @@ namespace w_panel_opr
                         {
                             komut1.Parameters.AddWithValue("@kapi", num9);
                             SqlCeDataReader oku1 = komut1.ExecuteReader();
-                            while (oku1.Read())
+                            while (trys < 12 && oku1.Read())
                             {
                                 num5 = Convert.ToInt16(oku1[0].ToString());
                                 num6 = Convert.ToInt16(oku1[1].ToString());
