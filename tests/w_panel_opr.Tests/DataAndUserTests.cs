@@ -183,6 +183,7 @@ namespace w_panel_opr.Tests
                 Assert.Equal(2, App.Get<ListBox>(main, "listBox5").Items.Count);
                 Assert.True(App.Get<Button>(main, "button18").Visible);
                 app.Execute("UPDATE kartlar SET kart_grup = NULL WHERE kartno=@p0", (long)Staff);   // as the card file adds cards
+                App.Get<TextBox>(main, "textBox32").Text = "";                                      // no digit count: all 13 digits
 
                 Click(main, "button18");
                 Assert.Equal(2, File.ReadAllLines(Path.Combine(app.Folder, "kurtar.txt")).Length);
