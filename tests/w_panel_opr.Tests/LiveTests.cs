@@ -165,6 +165,9 @@ namespace w_panel_opr.Tests
                 Assert.True(site.Shown("pictureBox24"));
                 object[] row = Assert.Single(site.App.Rows("SELECT term_id, reader_id, tanim, kullanici FROM kapi_ac_det"));
                 Assert.Equal(new object[] { 1, 1, "GİRİŞ", "admin" }, row.Select(v => v is long n ? (int)n : v));
+                site[1].Stop();                                                // panel gone: said, and polling goes on
+                App.Click(site.Main, "button19_Click");
+                Assert.True(site.Get<Timer>("timer11").Enabled);
             }
         }
 
@@ -214,6 +217,10 @@ namespace w_panel_opr.Tests
                 App.Click(site.Main, "button44_Click");
                 Assert.False(site[1].IsDoorOpen(8) || site[2].IsDoorOpen(1));
                 Assert.Equal("Tüm Kapıları Aç", site.Get<Button>("button44").Text);
+                site[2].Stop();                                                // one panel gone: the others still open
+                App.Click(site.Main, "button44_Click");
+                Assert.True(site[1].IsDoorOpen(8));
+                Assert.Equal("Tüm Kapıları Kapat", site.Get<Button>("button44").Text);
             }
         }
 
