@@ -98,7 +98,9 @@ namespace w_panel_opr.Tests
             {
                 site.Save("", "A");
                 site.Save("4294967295", "A");
-                Assert.Equal(new[] { "OK KART NUMARASI BOŞ VEYA SIFIR OLAMAZ", "OK KART NUMARASI 4.294.967.294'ten BÜYÜK OLAMAZ" }, site.App.Messages);
+                site.Save("12 3", "A");
+                site.Key("textBox1", Keys.Return);
+                Assert.Equal(new[] { "OK KART NUMARASI BOŞ VEYA SIFIR OLAMAZ", "OK KART NUMARASI 4.294.967.294'ten BÜYÜK OLAMAZ", "OK KART NUMARASI 4.294.967.294'ten BÜYÜK OLAMAZ", "OK KART NUMARASI 4.294.967.294'ten BÜYÜK OLAMAZ" }, site.App.Messages);
                 Assert.Empty(site.App.Rows("SELECT kartno FROM kartlar"));
             }
         }
@@ -354,6 +356,14 @@ namespace w_panel_opr.Tests
                 site.Click("pictureBox53_Click");
                 Assert.Equal("6006", site.Get<TextBox>("textBox1").Text);
                 Assert.Equal("OKUTULAN", site.Get<TextBox>("textBox4").Text);
+                Assert.True(Convert.ToBoolean(site.Get<DataGridView>("dataGridView19")[0, 0].Value));
+                site.Panel.Swipe(1, 7007);                                     // a card not yet saved shows no doors or group
+                site.Click("pictureBox1_Click");
+                App.Pump(1500);
+                site.Click("pictureBox53_Click");
+                Assert.Equal("7007", site.Get<TextBox>("textBox1").Text);
+                Assert.False(Convert.ToBoolean(site.Get<DataGridView>("dataGridView19")[0, 0].Value));
+                Assert.False(Convert.ToBoolean(site.Get<DataGridView>("dataGridView5")[0, 0].Value));
             }
         }
 
