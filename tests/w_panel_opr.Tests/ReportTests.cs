@@ -221,6 +221,17 @@ namespace w_panel_opr.Tests
                 main.textBox11.Text = "14:00";
                 grid = Report(main, "toolStripMenuItem8_Click", out form);
                 Assert.Equal(new[] { "ARKA KAPI" }, Column(grid, 4));
+
+                // Seven gate rows ticked: the movement report runs on the first six, as its query has slots for.
+                for (int kapi = 3; kapi <= 7; kapi++)
+                    app.Execute("INSERT INTO kapi(kapi,tanim,giris_id,giris_rd,cikis_id,cikis_rd) VALUES (@p0,'YAN KAPI',9,9,9,9)", kapi);
+                App.Get<TextBox>(main, "textBox52").Text = "1";
+                App.Call(main, "dataGridView8_MouseDown", main.dataGridView8, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                foreach (DataGridViewRow row in main.dataGridView8.Rows)
+                    row.Cells[0].Value = true;
+                main.textBox10.Text = main.textBox11.Text = "";
+                grid = Report(main, "hAREKETRAPORUToolStripMenuItem_Click", out form);
+                Assert.Equal("Geçiş Sayısı : 6", Total(form));
             }
         }
 
