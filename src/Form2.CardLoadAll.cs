@@ -422,7 +422,7 @@ namespace w_panel_opr
                                             a99 = (i18 / 2) + 1;
                                             for (int i20 = 0; i20 < dataGridView19.RowCount; i20++)
                                             {
-                                                if (a99 == Convert.ToInt16(Convert.ToInt16(dataGridView19[2, i20].Value)))
+                                                if (a99 == Convert.ToInt16(dataGridView19[2, i20].Value))
                                                 {
                                                     hexkapidizin = zaman[i18].ToString();
                                                     ikilik = string.Join(string.Empty,
@@ -458,7 +458,7 @@ namespace w_panel_opr
                                             a99 = (i18 / 2) + 1;
                                             for (int i20 = 0; i20 < dataGridView19.RowCount; i20++)
                                             {
-                                                if (a99 == Convert.ToInt16(Convert.ToInt16(dataGridView19[2, i20].Value)))
+                                                if (a99 == Convert.ToInt16(dataGridView19[2, i20].Value))
                                                 {
                                                     hexkapidizin = zaman[i18 + 1].ToString();
                                                     ikilik = string.Join(string.Empty,

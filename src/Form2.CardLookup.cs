@@ -438,7 +438,7 @@ namespace w_panel_opr
                                 yererki = (i / 2) + 1;
                                 for (int iki = 0; iki < dataGridView19.RowCount; iki++)
                                 {
-                                    if (yererki == Convert.ToInt16(Convert.ToInt16(dataGridView19[2, iki].Value)))
+                                    if (yererki == Convert.ToInt16(dataGridView19[2, iki].Value))
                                     {
                                         Line = hgst[i].ToString();
                                         hexValue = string.Join(String.Empty,
@@ -464,7 +464,7 @@ namespace w_panel_opr
                                 yererki = (i / 2) + 1;
                                 for (int iki = 0; iki < dataGridView19.RowCount; iki++)
                                 {
-                                    if (yererki == Convert.ToInt16(Convert.ToInt16(dataGridView19[2, iki].Value)))
+                                    if (yererki == Convert.ToInt16(dataGridView19[2, iki].Value))
                                     {
                                         Line = hgst[i + 1].ToString();
                                         hexValue = string.Join(String.Empty,

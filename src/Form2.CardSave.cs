@@ -134,7 +134,7 @@ namespace w_panel_opr
 
                 // Math.Truncate cuts the top-up to one decimal toward zero, with no rounding. For
                 // example, 12.37 becomes 123.7, then 123, then 12.3, and -1.25 becomes -1.2.
-                textBox98.Text = (Convert.ToDouble(Math.Truncate(Convert.ToDouble(textBox98.Text) * 10) / 10)).ToString();
+                textBox98.Text = (Math.Truncate(Convert.ToDouble(textBox98.Text) * 10) / 10).ToString();
 
                 textBox97.Text = Convert.ToString(Convert.ToDouble(textBox98.Text) + Convert.ToDouble(textBox97.Text));
                 textBox37.Text = Convert.ToString(Convert.ToDouble(textBox30.Text) + Convert.ToDouble(textBox37.Text));

@@ -606,8 +606,8 @@ namespace w_panel_opr
                                 // Bytes 10-12 and 13-15 are day, month and two-digit year, parsed
                                 // as dd-MM-20yy. Column 6 is 1 when bit 7 of byte 21 is set,
                                 // otherwise 2.
-                                dataGridView31[4, sira].Value = Convert.ToDateTime(DateTime.ParseExact(bytes[10].ToString("00") + "-" + bytes[11].ToString("00") + "-20" + bytes[12].ToString("00"), "dd-MM-yyyy", culture));
-                                dataGridView31[5, sira].Value = Convert.ToDateTime(DateTime.ParseExact(bytes[13].ToString("00") + "-" + bytes[14].ToString("00") + "-20" + bytes[15].ToString("00"), "dd-MM-yyyy", culture));
+                                dataGridView31[4, sira].Value = DateTime.ParseExact(bytes[10].ToString("00") + "-" + bytes[11].ToString("00") + "-20" + bytes[12].ToString("00"), "dd-MM-yyyy", culture);
+                                dataGridView31[5, sira].Value = DateTime.ParseExact(bytes[13].ToString("00") + "-" + bytes[14].ToString("00") + "-20" + bytes[15].ToString("00"), "dd-MM-yyyy", culture);
                                 if ((bytes[21] & 128) == 128) dataGridView31[6, sira].Value = 1; else dataGridView31[6, sira].Value = 2;
                                 
                             }

@@ -99,7 +99,7 @@ namespace w_panel_opr
                 if (Convert.ToString(dataGridView29[5, 3].Value) == "" || dataGridView29[5, 3].Value == null) dataGridView29[5, 3].Value = "0";
                 // One decimal place is kept by truncating, not rounding: 3.47 * 10 = 34.7, which
                 // truncates to 34 and gives 3.4.
-                deger_pk = Convert.ToDouble(Math.Truncate(Convert.ToDouble(dataGridView29[2, 3].Value) * 10) / 10);
+                deger_pk = Math.Truncate(Convert.ToDouble(dataGridView29[2, 3].Value) * 10) / 10;
                 id_pk = Convert.ToInt16(dataGridView29[3, 3].Value);
                 pgrup_pk = Convert.ToInt16(dataGridView29[4, 3].Value);
                 if (Convert.ToString(dataGridView29[5, 3].Value) == "***") { sure_pk = 251; }
@@ -119,7 +119,7 @@ namespace w_panel_opr
                 if (Convert.ToString(dataGridView29[3, 4].Value) == "" || dataGridView29[3, 4].Value == null) dataGridView29[3, 4].Value = "0";
                 if (Convert.ToString(dataGridView29[4, 4].Value) == "" || dataGridView29[4, 4].Value == null) dataGridView29[4, 4].Value = "0";
                 if (Convert.ToString(dataGridView29[5, 4].Value) == "" || dataGridView29[5, 4].Value == null) dataGridView29[5, 4].Value = "0";
-                deger_pe = Convert.ToDouble(Math.Truncate(Convert.ToDouble(dataGridView29[2, 4].Value) * 10) / 10);
+                deger_pe = Math.Truncate(Convert.ToDouble(dataGridView29[2, 4].Value) * 10) / 10;
                 id_pe = Convert.ToInt16(dataGridView29[3, 4].Value);
                 pgrup_pe = Convert.ToInt16(dataGridView29[4, 4].Value);
                 if (Convert.ToString(dataGridView29[5, 4].Value) == "***") { sure_pe = 251; }
@@ -139,7 +139,7 @@ namespace w_panel_opr
                 if (Convert.ToString(dataGridView29[3, 5].Value) == "" || dataGridView29[3, 5].Value == null) dataGridView29[3, 5].Value = "0";
                 if (Convert.ToString(dataGridView29[4, 5].Value) == "" || dataGridView29[4, 5].Value == null) dataGridView29[4, 5].Value = "0";
                 if (Convert.ToString(dataGridView29[5, 5].Value) == "" || dataGridView29[5, 5].Value == null) dataGridView29[5, 5].Value = "0";
-                deger_pb = Convert.ToDouble(Math.Truncate(Convert.ToDouble(dataGridView29[2, 5].Value) * 10) / 10);
+                deger_pb = Math.Truncate(Convert.ToDouble(dataGridView29[2, 5].Value) * 10) / 10;
                 id_pb = Convert.ToInt16(dataGridView29[3, 5].Value);
                 pgrup_pb = Convert.ToInt16(dataGridView29[4, 5].Value);
                 if (Convert.ToString(dataGridView29[5, 5].Value) == "***") { sure_pb = 251; }

@@ -96,7 +96,7 @@ namespace w_panel_opr {
                             if (determined_char[a].ToString() != "0") {
                                 j =a/2 + 1;
                                 for (int v = 0; v < dataGridView14.RowCount; v++) {
-                                    if (j == Convert.ToInt16(Convert.ToInt16(dataGridView14[2, v].Value))) {
+                                    if (j == Convert.ToInt16(dataGridView14[2, v].Value)) {
                                         ethtx1t = determined_char[a].ToString();
                                         // Turns one hex digit into four binary characters, e.g.
                                         // '5' becomes "0101".
@@ -111,7 +111,7 @@ namespace w_panel_opr {
                             if (determined_char[a + 1].ToString() != "0") {
                                 j = a / 2 + 1;
                                 for (int v = 0; v < dataGridView14.RowCount; v++) {
-                                    if (j == Convert.ToInt16(Convert.ToInt16(dataGridView14[2, v].Value))) {
+                                    if (j == Convert.ToInt16(dataGridView14[2, v].Value)) {
                                         ethtx1t = determined_char[a + 1].ToString();
                                         ethtx1a = string.Join(string.Empty, ethtx1t.Select(c => Convert.ToString(Convert.ToInt32(c.ToString(), 16), 2).PadLeft(4, '0')));
                                         if (ethtx1a.Substring(0, 1) == "1" && Convert.ToInt16(dataGridView14[3, v].Value) == 4) { dataGridView14[0, v].Value = true; dataGridView14[0, v].Selected = true; }

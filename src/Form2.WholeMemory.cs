@@ -931,7 +931,7 @@ namespace w_panel_opr
 
                             // The first 20 characters, "dd-MM-20yy  HH:mm:ss", match this format.
                             // A record with an impossible date is skipped.
-                            dateTime = Convert.ToDateTime(DateTime.ParseExact(text30.Substring(0, 20), "dd-MM-yyyy  HH:mm:ss", culture));
+                            dateTime = DateTime.ParseExact(text30.Substring(0, 20), "dd-MM-yyyy  HH:mm:ss", culture);
                         }
                         catch
                         {

@@ -103,9 +103,9 @@ namespace w_panel_opr
                                                 // into cd, so it must be non-negative and below
                                                 // cd.Length, or the assignment throws
                                                 // IndexOutOfRangeException.
-                                                if (Convert.ToBoolean(form2.dataGridView9[0, (int)j].Value) == true)
+                                                if (Convert.ToBoolean(form2.dataGridView9[0, j].Value) == true)
                                                 { // seçili ise
-                                                        i = Convert.ToInt32(form2.dataGridView9[1, (int)j].Value);
+                                                        i = Convert.ToInt32(form2.dataGridView9[1, j].Value);
                                                         cd[i] = '1';
                                                 }
                                         }
@@ -240,9 +240,9 @@ namespace w_panel_opr
                                 // of dataGridView10.
                                 for (j = 0; j < form2.dataGridView10.RowCount; j++)
                                 {
-                                        if (Convert.ToBoolean(form2.dataGridView10[0, (int)j].Value) == true && (form2.dataGridView10[1, (int)j].Value != null))
+                                        if (Convert.ToBoolean(form2.dataGridView10[0, j].Value) == true && (form2.dataGridView10[1, j].Value != null))
                                         {
-                                                kartno = Convert.ToInt64(form2.dataGridView10[1, (int)j].Value);
+                                                kartno = Convert.ToInt64(form2.dataGridView10[1, j].Value);
                                         }
                                 }
 
@@ -251,9 +251,9 @@ namespace w_panel_opr
                                 // every checked row, not just this one.
                                 for (j = 0; j < form2.dataGridView11.RowCount; j++)
                                 {
-                                        if (Convert.ToBoolean(form2.dataGridView11[0, (int)j].Value) == true && (form2.dataGridView11[1, (int)j].Value != null))
+                                        if (Convert.ToBoolean(form2.dataGridView11[0, j].Value) == true && (form2.dataGridView11[1, j].Value != null))
                                         {
-                                                kart_grup = Convert.ToInt64(form2.dataGridView11[1, (int)j].Value);
+                                                kart_grup = Convert.ToInt64(form2.dataGridView11[1, j].Value);
                                         }
                                 }
 
@@ -262,9 +262,9 @@ namespace w_panel_opr
                                 // holding an empty string leaves it empty and the check off.
                                 for (j = 0; j < form2.dataGridView12.RowCount; j++)
                                 {
-                                        if (Convert.ToBoolean(form2.dataGridView12[0, (int)j].Value) == true && (form2.dataGridView12[1, (int)j].Value != null))
+                                        if (Convert.ToBoolean(form2.dataGridView12[0, j].Value) == true && (form2.dataGridView12[1, j].Value != null))
                                         {
-                                                k_bolum = Convert.ToString(form2.dataGridView12[1, (int)j].Value);
+                                                k_bolum = Convert.ToString(form2.dataGridView12[1, j].Value);
                                         }
                                 }
 
@@ -278,9 +278,9 @@ namespace w_panel_opr
                                 // not read.
                                 for (j = 0; j < form2.dataGridView8.RowCount; j++)
                                 {
-                                        if (Convert.ToBoolean(form2.dataGridView8[0, (int)j].Value) == true && (form2.dataGridView8[1, (int)j].Value != null))
+                                        if (Convert.ToBoolean(form2.dataGridView8[0, j].Value) == true && (form2.dataGridView8[1, j].Value != null))
                                         {
-                                                sayi2 = Convert.ToInt16(form2.dataGridView8[1, (int)j].Value);
+                                                sayi2 = Convert.ToInt16(form2.dataGridView8[1, j].Value);
 
                                                 using (SqlCeCommand cmd6 = new SqlCeCommand("SELECT giris_id,giris_rd,cikis_id,cikis_rd FROM kapi where kapi = @kapi ", con))
                                                 {
@@ -468,9 +468,9 @@ namespace w_panel_opr
                                                 {
                                                         for (j = 0; j < form2.dataGridView11.RowCount; j++)
                                                         {
-                                                                if (Convert.ToBoolean(form2.dataGridView11[0, (int)j].Value) == true && (form2.dataGridView11[1, (int)j].Value != null))
+                                                                if (Convert.ToBoolean(form2.dataGridView11[0, j].Value) == true && (form2.dataGridView11[1, j].Value != null))
                                                                 {
-                                                                        if (Convert.ToInt64(form2.dataGridView11[1, (int)j].Value) == Convert.ToInt64((dr2[6].ToString()))) { on_ok = 1; j = form2.dataGridView11.RowCount; }
+                                                                        if (Convert.ToInt64(form2.dataGridView11[1, j].Value) == Convert.ToInt64((dr2[6].ToString()))) { on_ok = 1; j = form2.dataGridView11.RowCount; }
                                                                 }
                                                         }
                                                         if (on_ok == 1) { }
@@ -486,9 +486,9 @@ namespace w_panel_opr
                                                         ogretmen_ad = Convert.ToString(dr2[5]); ;
                                                         for (j = 0; j < form2.dataGridView12.RowCount; j++)
                                                         {
-                                                                if (Convert.ToBoolean(form2.dataGridView12[0, (int)j].Value) == true && (form2.dataGridView12[1, (int)j].Value != null))
+                                                                if (Convert.ToBoolean(form2.dataGridView12[0, j].Value) == true && (form2.dataGridView12[1, j].Value != null))
                                                                 {
-                                                                        if (Convert.ToString(form2.dataGridView12[1, (int)j].Value) == ogretmen_ad) { on_ok = 1; j = form2.dataGridView12.RowCount; }
+                                                                        if (Convert.ToString(form2.dataGridView12[1, j].Value) == ogretmen_ad) { on_ok = 1; j = form2.dataGridView12.RowCount; }
                                                                 }
                                                         }
                                                         if (on_ok == 1) { }
@@ -503,9 +503,9 @@ namespace w_panel_opr
                                                 {
                                                         for (j = 0; j < form2.dataGridView10.RowCount; j++)
                                                         {
-                                                                if (Convert.ToBoolean(form2.dataGridView10[0, (int)j].Value) == true && (form2.dataGridView10[1, (int)j].Value != null))
+                                                                if (Convert.ToBoolean(form2.dataGridView10[0, j].Value) == true && (form2.dataGridView10[1, j].Value != null))
                                                                 {
-                                                                        if (Convert.ToInt64(form2.dataGridView10[1, (int)j].Value) == Convert.ToInt64((dr2[0].ToString()))) { on_ok = 1; j = form2.dataGridView10.RowCount; }
+                                                                        if (Convert.ToInt64(form2.dataGridView10[1, j].Value) == Convert.ToInt64((dr2[0].ToString()))) { on_ok = 1; j = form2.dataGridView10.RowCount; }
                                                                 }
                                                         }
                                                         if (on_ok == 1) { }
