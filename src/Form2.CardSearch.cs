@@ -759,6 +759,16 @@ namespace w_panel_opr
             path = 1;
         }
 
+        /// <summary>
+        /// The number of card digits set in textBox32, 1 to 13; any other text means all 13.
+        /// </summary>
+        private int kart_hane_sayisi()
+        {
+            int haneSayisi;
+            if (!int.TryParse(textBox32.Text, out haneSayisi) || haneSayisi < 1 || haneSayisi > 13) haneSayisi = 13;
+            return haneSayisi;
+        }
+
         private void textBox32_TextChanged(object sender, EventArgs e)
         {
             if (textBox32.Text == "") return;

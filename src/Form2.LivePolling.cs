@@ -89,8 +89,7 @@ namespace w_panel_opr
                                 // the textBox32 setting. With n = 8 this reads Substring(27, 8),
                                 // positions 27–34. Any setting other than 1 to 13 takes all 13
                                 // digits.
-                                int haneSayisi;
-                                if (!int.TryParse(textBox32.Text, out haneSayisi) || haneSayisi < 1 || haneSayisi > 13) haneSayisi = 13;
+                                int haneSayisi = kart_hane_sayisi();
                                 long kartno = Convert.ToInt64(sira.Substring(22 + (13 - haneSayisi), haneSayisi));
                                 int term_id = Convert.ToInt16(sira.Substring(45, 2));
                                 int okuyucu_id = Convert.ToInt16(sira.Substring(41, 2));

@@ -941,8 +941,7 @@ namespace w_panel_opr
                         // Takes the last N digits of the 13-digit card field at 22–34. For
                         // example, with N = 8 it reads from offset 27 for 8 characters. Any
                         // textBox32 value other than 1 to 13 takes all 13 digits.
-                        int haneSayisi;
-                        if (!int.TryParse(textBox32.Text, out haneSayisi) || haneSayisi < 1 || haneSayisi > 13) haneSayisi = 13;
+                        int haneSayisi = kart_hane_sayisi();
                         num172 = Convert.ToInt64(text30.Substring(22 + (13 - haneSayisi), haneSayisi));
 
 
