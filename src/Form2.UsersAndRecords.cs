@@ -567,7 +567,7 @@ namespace w_panel_opr
                     using (SqlCeCommand cmd5 = new SqlCeCommand("INSERT INTO kullanici(kullanici,sifre,tarih,sistemler,aciklama) VALUES (@kullanici,@sifre,@tarih,@sistemler,@aciklama)", con1))
                     {
                         cmd5.Parameters.AddWithValue("@kullanici", dataGridView25[0, i].Value);
-                        cmd5.Parameters.AddWithValue("@sifre", dataGridView25[1, i].Value);
+                        cmd5.Parameters.AddWithValue("@sifre", Form1.sifre_ozet(Convert.ToString(dataGridView25[1, i].Value)));
                         cmd5.Parameters.AddWithValue("@tarih", DateTime.Now);
                         cmd5.Parameters.AddWithValue("@aciklama", dataGridView25[15, i].Value + " ");
                         cmd5.Parameters.AddWithValue("@sistemler", abc);
@@ -602,7 +602,7 @@ namespace w_panel_opr
                                     using (SqlCeCommand cmd2 = new SqlCeCommand("UPDATE kullanici SET  aciklama = @aciklama , sistemler = @sistemler , sifre = @sifre WHERE kullanici = @kullanici", con1))
                                     {
                                         cmd2.Parameters.AddWithValue("@kullanici", dataGridView25[0, i].Value);
-                                        cmd2.Parameters.AddWithValue("@sifre", dataGridView25[1, i].Value);
+                                        cmd2.Parameters.AddWithValue("@sifre", Form1.sifre_ozet(Convert.ToString(dataGridView25[1, i].Value)));
                                         cmd2.Parameters.AddWithValue("@aciklama", dataGridView25[15, i].Value + " ");
                                         cmd2.Parameters.AddWithValue("@sistemler", abc);
                                         try

@@ -279,6 +279,7 @@ namespace w_panel_opr.Tests
                 Click(main, "btnkaydetkullanici");
                 Assert.Equal("10001000000000000000", app.Rows("SELECT sistemler FROM kullanici WHERE kullanici='ali'")[0][0]);
                 Assert.Equal("01000000001000000000", app.Rows("SELECT sistemler FROM kullanici WHERE kullanici='veli'")[0][0]);
+                Assert.NotEqual("1", app.Rows("SELECT sifre FROM kullanici WHERE kullanici='ali'")[0][0]);   // not stored as typed
                 Assert.Equal(3, users.RowCount - 1);
 
                 var login = new Form1 { baglantı = app.ConnectionString };
