@@ -60,7 +60,7 @@ namespace w_panel_opr
                     if (Convert.ToBoolean(dataGridView3[2, i].Value) == true)
                     {
                         tps = Convert.ToString(dataGridView3[3, i].Value);
-                        port = Convert.ToInt16(dataGridView3[4, i].Value);
+                        port = Convert.ToInt32(dataGridView3[4, i].Value);
                         tcpClient[nbag] = new System.Net.Sockets.TcpClient();
                         baglanti = 2;
                         try

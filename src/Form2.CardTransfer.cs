@@ -72,9 +72,7 @@ namespace w_panel_opr
 				this.nbag++;
 				tcpClient[this.nbag] = new TcpClient();
 				tps = Convert.ToString(this.dataGridView28[1, matchIndex].Value);
-				// Convert.ToInt16 limits the port to 32767. A larger value throws
-				// OverflowException, and this line is outside any try.
-				port = Convert.ToInt16(this.dataGridView28[2, matchIndex].Value);
+				port = Convert.ToInt32(this.dataGridView28[2, matchIndex].Value);
 				try
 				{
 					// The connect waits at most 1000 ms. A timeout or a connect exception shows
@@ -375,7 +373,7 @@ namespace w_panel_opr
 				{
 					tcpClient[this.nbag] = new TcpClient();
 					tps = Convert.ToString(this.dataGridView1[1, this.nbag].Value);
-					port = Convert.ToInt16(this.dataGridView1[2, this.nbag].Value);
+					port = Convert.ToInt32(this.dataGridView1[2, this.nbag].Value);
 					try
 					{
 						if (!tcpClient[this.nbag].ConnectAsync(tps, port).Wait(1000))
@@ -536,7 +534,7 @@ namespace w_panel_opr
 				}
 				tcpClient[this.nbag] = new TcpClient();
 				tps = Convert.ToString(this.dataGridView1[1, this.nbag].Value);
-				port = Convert.ToInt16(this.dataGridView1[2, this.nbag].Value);
+				port = Convert.ToInt32(this.dataGridView1[2, this.nbag].Value);
 				try
 				{
 					if (!tcpClient[this.nbag].ConnectAsync(tps, port).Wait(1000))
@@ -702,7 +700,7 @@ namespace w_panel_opr
 						}
 						tcpClient[this.nbag] = new TcpClient();
 						tps = Convert.ToString(this.dataGridView4[5, this.nbag].Value);
-						port = Convert.ToInt16(this.dataGridView4[14, this.nbag].Value);
+						port = Convert.ToInt32(this.dataGridView4[14, this.nbag].Value);
 						bool connected;
 						try
 						{
@@ -870,7 +868,7 @@ namespace w_panel_opr
 						}
 						tcpClient[this.nbag] = new TcpClient();
 						tps = Convert.ToString(this.dataGridView4[5, this.nbag].Value);
-						port = Convert.ToInt16(this.dataGridView4[14, this.nbag].Value);
+						port = Convert.ToInt32(this.dataGridView4[14, this.nbag].Value);
 						bool connected;
 						try
 						{
@@ -1034,7 +1032,7 @@ namespace w_panel_opr
 						}
 						tcpClient[this.nbag] = new TcpClient();
 						tps = Convert.ToString(this.dataGridView4[5, this.nbag].Value);
-						port = Convert.ToInt16(this.dataGridView4[14, this.nbag].Value);
+						port = Convert.ToInt32(this.dataGridView4[14, this.nbag].Value);
 						bool connected;
 						try
 						{
@@ -1183,7 +1181,7 @@ namespace w_panel_opr
 					if (this.label105.Text == Convert.ToString(this.dataGridView1[1, i].Value))
 					{
 						tps = Convert.ToString(this.dataGridView1[1, i].Value);
-						port = Convert.ToInt16(this.dataGridView1[2, i].Value);
+						port = Convert.ToInt32(this.dataGridView1[2, i].Value);
 						break;
 					}
 				}

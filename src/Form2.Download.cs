@@ -86,7 +86,7 @@ namespace w_panel_opr
 				object kodoku;
 
 				kodoku = dataGridView1[1, nbag].Value;
-				port = Convert.ToInt16(dataGridView1[2, nbag].Value);
+				port = Convert.ToInt32(dataGridView1[2, nbag].Value);
 
 				tpsonl = System.Convert.ToString(kodoku);
 

@@ -291,7 +291,7 @@ ATLA:;
 
             object aa = dataGridView1[1, nbag].Value;
             // Grid columns are: 0 enabled, 1 host, 2 port, 3 terminal id.
-            port = Convert.ToInt16(dataGridView1[2, nbag].Value);
+            port = Convert.ToInt32(dataGridView1[2, nbag].Value);
             tpsonl = Convert.ToString(aa);
             if (tpsonl == "") goto PASS;
             terminalid = Convert.ToInt16(dataGridView1[3, nbag].Value);

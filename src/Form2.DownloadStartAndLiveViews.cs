@@ -127,7 +127,7 @@ namespace w_panel_opr
             nbag = 40;
             tcpClient[nbag] = new System.Net.Sockets.TcpClient();
             tps = Convert.ToString(dataGridView28[1, ixd].Value);
-            port = Convert.ToInt16(dataGridView28[2, ixd].Value);
+            port = Convert.ToInt32(dataGridView28[2, ixd].Value);
 
             try
             {
@@ -710,7 +710,7 @@ namespace w_panel_opr
             }
 
             string tt = Convert.ToString(dataGridView28[1, ixd].Value);
-            port = Convert.ToInt16(dataGridView28[2, ixd].Value);
+            port = Convert.ToInt32(dataGridView28[2, ixd].Value);
             kahveid = Convert.ToString(dataGridView28[3, ixd].Value);
             // Downloads use slot 33, which is separate from slot 40 used by comboBox12.
             nbag = 33;
@@ -1044,7 +1044,7 @@ namespace w_panel_opr
             nbag++;
             tcpClient[nbag] = new System.Net.Sockets.TcpClient();
             tps = Convert.ToString(dataGridView28[1, sayar1].Value);
-            port = Convert.ToInt16(dataGridView28[2, sayar1].Value);
+            port = Convert.ToInt32(dataGridView28[2, sayar1].Value);
             try
             {
                 if (!tcpClient[nbag].ConnectAsync(tps, port).Wait(1000))

@@ -70,7 +70,7 @@ namespace w_panel_opr
                 tcpClient[nbag] = new TcpClient();
 
                 tps = Convert.ToString(dataGridView28[1, kld2].Value);
-                port = Convert.ToInt16(dataGridView28[2, kld2].Value);
+                port = Convert.ToInt32(dataGridView28[2, kld2].Value);
 
                 try
                 {
@@ -203,7 +203,7 @@ namespace w_panel_opr
                     tcpClient[nbag] = new TcpClient();
 
                     tps = Convert.ToString(dataGridView28[1, kld2].Value);
-                    port = Convert.ToInt16(dataGridView28[2, kld2].Value);
+                    port = Convert.ToInt32(dataGridView28[2, kld2].Value);
 
                     try
                     {
@@ -333,7 +333,7 @@ namespace w_panel_opr
                     tcpClient[nbag] = new TcpClient();
 
                     tps = Convert.ToString(dataGridView28[1, kld2].Value);
-                    port = Convert.ToInt16(dataGridView28[2, kld2].Value);
+                    port = Convert.ToInt32(dataGridView28[2, kld2].Value);
 
                     try
                     {
@@ -460,7 +460,7 @@ namespace w_panel_opr
                     tcpClient[nbag] = new TcpClient();
 
                     tps = Convert.ToString(dataGridView28[1, kld2].Value);
-                    port = Convert.ToInt16(dataGridView28[2, kld2].Value);
+                    port = Convert.ToInt32(dataGridView28[2, kld2].Value);
 
                     try
                     {
@@ -797,7 +797,7 @@ namespace w_panel_opr
                         tps = Convert.ToString(dataGridView4[5, nbag].Value);
                         // The port comes from column 14 here, while the door buttons read it from
                         // column 2 of dataGridView28.
-                        port = Convert.ToInt16(dataGridView4[14, nbag].Value);
+                        port = Convert.ToInt32(dataGridView4[14, nbag].Value);
 
                         bool baglandi = true;
                         try
@@ -1030,7 +1030,7 @@ namespace w_panel_opr
             try { if (tcpClient[nbag] != null) tcpClient[nbag].Close(); } catch { }
             tcpClient[nbag] = new TcpClient();
             tps = Convert.ToString(dataGridView4[5, nbag].Value);
-            port = Convert.ToInt16(dataGridView4[14, nbag].Value);
+            port = Convert.ToInt32(dataGridView4[14, nbag].Value);
             bool baglandi = false;
             try
             {

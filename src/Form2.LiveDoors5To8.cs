@@ -81,9 +81,7 @@ namespace w_panel_opr
 			tcpClient[nbag] = new TcpClient();
 			// If no row matches, num5 stays 0 and the first row's address and port are used.
 			tps = Convert.ToString(dataGridView28[1, num5].Value);
-			// The port cell must convert to Int16, so values above 32767 throw here, outside the
-			// try.
-			port = Convert.ToInt16(dataGridView28[2, num5].Value);
+			port = Convert.ToInt32(dataGridView28[2, num5].Value);
 			try
 			{
 				// Blocks the UI thread for up to 1000 ms. A timeout and a connect exception show
@@ -217,7 +215,7 @@ namespace w_panel_opr
 			nbag++;
 			tcpClient[nbag] = new TcpClient();
 			tps = Convert.ToString(dataGridView28[1, num5].Value);
-			port = Convert.ToInt16(dataGridView28[2, num5].Value);
+			port = Convert.ToInt32(dataGridView28[2, num5].Value);
 			try
 			{
 				if (!tcpClient[nbag].ConnectAsync(tps, port).Wait(1000))
@@ -341,7 +339,7 @@ namespace w_panel_opr
 			nbag++;
 			tcpClient[nbag] = new TcpClient();
 			tps = Convert.ToString(dataGridView28[1, num5].Value);
-			port = Convert.ToInt16(dataGridView28[2, num5].Value);
+			port = Convert.ToInt32(dataGridView28[2, num5].Value);
 			try
 			{
 				if (!tcpClient[nbag].ConnectAsync(tps, port).Wait(1000))
@@ -465,7 +463,7 @@ namespace w_panel_opr
 			nbag++;
 			tcpClient[nbag] = new TcpClient();
 			tps = Convert.ToString(dataGridView28[1, num5].Value);
-			port = Convert.ToInt16(dataGridView28[2, num5].Value);
+			port = Convert.ToInt32(dataGridView28[2, num5].Value);
 			try
 			{
 				if (!tcpClient[nbag].ConnectAsync(tps, port).Wait(1000))
@@ -616,7 +614,7 @@ namespace w_panel_opr
 			nbag++;
 			tcpClient[nbag] = new TcpClient();
 			tps = Convert.ToString(dataGridView28[1, num5].Value);
-			port = Convert.ToInt16(dataGridView28[2, num5].Value);
+			port = Convert.ToInt32(dataGridView28[2, num5].Value);
 			try
 			{
 				if (!tcpClient[nbag].ConnectAsync(tps, port).Wait(1000))
@@ -764,7 +762,7 @@ namespace w_panel_opr
 			nbag++;
 			tcpClient[nbag] = new TcpClient();
 			tps = Convert.ToString(dataGridView28[1, num5].Value);
-			port = Convert.ToInt16(dataGridView28[2, num5].Value);
+			port = Convert.ToInt32(dataGridView28[2, num5].Value);
 			try
 			{
 				if (!tcpClient[nbag].ConnectAsync(tps, port).Wait(1000))
@@ -912,7 +910,7 @@ namespace w_panel_opr
 			nbag++;
 			tcpClient[nbag] = new TcpClient();
 			tps = Convert.ToString(dataGridView28[1, num5].Value);
-			port = Convert.ToInt16(dataGridView28[2, num5].Value);
+			port = Convert.ToInt32(dataGridView28[2, num5].Value);
 			try
 			{
 				if (!tcpClient[nbag].ConnectAsync(tps, port).Wait(1000))

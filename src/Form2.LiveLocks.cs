@@ -130,7 +130,7 @@ namespace w_panel_opr
             nbag++;
             tcpClient[nbag] = new TcpClient();
             tps = Convert.ToString(dataGridView28[1, row].Value);
-            port = Convert.ToInt16(dataGridView28[2, row].Value);
+            port = Convert.ToInt32(dataGridView28[2, row].Value);
             try
             {
                 // The connection attempt is given one second before the panel is reported

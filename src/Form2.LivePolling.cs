@@ -272,7 +272,7 @@ namespace w_panel_opr
                 if (Convert.ToBoolean(dataGridView13[0, nbag].Value))
                 {
                     object kullanici = dataGridView13[1, nbag].Value;
-                    port = Convert.ToInt16(dataGridView13[2, nbag].Value);
+                    port = Convert.ToInt32(dataGridView13[2, nbag].Value);
                     tpsonl = Convert.ToString(kullanici);
                     if (tpsonl == "") haberles = false;
                     else

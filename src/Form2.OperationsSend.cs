@@ -75,7 +75,7 @@ namespace w_panel_opr
                 // be connected again.
                 tcpClient[nbag] = new TcpClient();
                 tps = Convert.ToString(dataGridView4[5, nbag].Value);
-                port = Convert.ToInt16(dataGridView4[14, nbag].Value);
+                port = Convert.ToInt32(dataGridView4[14, nbag].Value);
                 try
                 {
                     // The connect gets at most 1000 ms. A timeout is logged and the controller
@@ -511,7 +511,7 @@ namespace w_panel_opr
 
                 tcpClient[nbag] = new TcpClient();
                 tps = Convert.ToString(dataGridView1[0, nbag].Value);
-                port = Convert.ToInt16(dataGridView1[1, nbag].Value);
+                port = Convert.ToInt32(dataGridView1[1, nbag].Value);
         
                 try
                 {

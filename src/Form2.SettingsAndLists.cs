@@ -104,7 +104,7 @@ namespace w_panel_opr
 
                 Object tps = dataGridView1[1, nbag].Value;
 
-                port = Convert.ToInt16(dataGridView1[2, nbag].Value);
+                port = Convert.ToInt32(dataGridView1[2, nbag].Value);
 
                 tpsonl = Convert.ToString(tps);
 

@@ -374,7 +374,7 @@ namespace w_panel_opr
 
 
                     tps = Convert.ToString(dataGridView4[5, nbag].Value);
-                    port = Convert.ToInt16(dataGridView4[14, nbag].Value);
+                    port = Convert.ToInt32(dataGridView4[14, nbag].Value);
                     try
                     {
                         // The connect attempt waits one second. A timeout or a wrapped connect

@@ -531,7 +531,7 @@ namespace w_panel_opr {
                 try { if (tcpClient[nbag] != null) tcpClient[nbag].Close(); } catch { }
                 tcpClient[nbag] = new TcpClient();
                 tps = Convert.ToString(dataGridView4[5, nbag].Value);
-                port = Convert.ToInt16(dataGridView4[14, nbag].Value);
+                port = Convert.ToInt32(dataGridView4[14, nbag].Value);
                 bool baglandi = false;
                 try {
                     if (tcpClient[nbag].ConnectAsync(tps, port).Wait(1000)) {
@@ -874,7 +874,7 @@ namespace w_panel_opr {
                         } else { try {tcpClient[nbag].Close();} catch {}}
                         tcpClient[nbag] = new TcpClient();
                         tps = Convert.ToString(dataGridView4[5, nbag].Value);  
-                        port = Convert.ToInt16(dataGridView4[14, nbag].Value); 
+                        port = Convert.ToInt32(dataGridView4[14, nbag].Value); 
                         bool baglandi = false;
                         try {
                             // Waits at most 1000 ms for the connection. A timeout and a failed

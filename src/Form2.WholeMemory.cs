@@ -487,7 +487,7 @@ namespace w_panel_opr
                     if (tusaktif == 0)
                     {
                         string ipaddress = Convert.ToString(dataGridView1[1, xCoard].Value);
-                        port = Convert.ToInt16(dataGridView1[2, xCoard].Value);
+                        port = Convert.ToInt32(dataGridView1[2, xCoard].Value);
 
                         kahveid = Convert.ToString(dataGridView1[3, xCoard].Value);
 
@@ -609,7 +609,7 @@ namespace w_panel_opr
                     nbag = 40;
                     tcpClient[nbag] = new TcpClient();
                     tps = Convert.ToString(dataGridView1[1, xCoard].Value);
-                    port = Convert.ToInt16(dataGridView1[2, xCoard].Value);
+                    port = Convert.ToInt32(dataGridView1[2, xCoard].Value);
                     try
                     {
                         // Waits at most one second for the connection.
@@ -756,7 +756,7 @@ namespace w_panel_opr
                     nbag = 40;
                     tcpClient[nbag] = new TcpClient();
                     tps = Convert.ToString(dataGridView1[1, xCoard].Value);
-                    port = Convert.ToInt16(dataGridView1[2, xCoard].Value);
+                    port = Convert.ToInt32(dataGridView1[2, xCoard].Value);
                     try
                     {
 
