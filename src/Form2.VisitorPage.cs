@@ -439,6 +439,7 @@ namespace w_panel_opr
                             {
                                 pictureBox28.Image.Save(kresimy, System.Drawing.Imaging.ImageFormat.Jpeg);
                                 pictureBox28.Image.Dispose();
+                                pictureBox28.Image = null;
                             }
                             olumlu6();
                             // The picker takes the new entry time so the elevator rows written
@@ -495,6 +496,7 @@ namespace w_panel_opr
                               }
                               pictureBox28.Image.Save(kresimy, System.Drawing.Imaging.ImageFormat.Jpeg);
                               pictureBox28.Image.Dispose();
+                              pictureBox28.Image = null;
                           }
                           olumlu6(); fotovarmi = 0;
                       }

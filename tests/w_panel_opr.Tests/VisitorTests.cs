@@ -12,19 +12,19 @@ namespace w_panel_opr.Tests
         const string Address = "127.0.11.1";
 
         /// <summary>
-        /// A panel at 127.0.11.1 (id 1) in the program's panel list and settings, with two readers
-        /// and a pass group; a staff card 7001; the stand-in plays the panel.
+        /// A panel at 127.0.11.1 (id 1, on the given port) in the program's panel list and settings,
+        /// with two readers and a pass group; a staff card 7001; the stand-in plays the panel.
         /// </summary>
-        static Panel Site(App app)
+        static Panel Site(App app, int port = 9747)
         {
-            File.WriteAllText(Path.Combine(app.Folder, "ipler.txt"), Address + ";9747;PANEL1;00-00-00-00-00-01;1 PANEL1; ; ;STATIK IP;E;;;;\n");
-            app.Execute("INSERT INTO ipler (id_no, ip_no, tanim, port, tur, fonk) VALUES (1, @p0, 'PANEL1', 9747, '', 0)", Address);
+            File.WriteAllText(Path.Combine(app.Folder, "ipler.txt"), Address + ";" + port + ";PANEL1;00-00-00-00-00-01;1 PANEL1; ; ;STATIK IP;E;;;;\n");
+            app.Execute("INSERT INTO ipler (id_no, ip_no, tanim, port, tur, fonk) VALUES (1, @p0, 'PANEL1', @p1, '', 0)", Address, port);
             app.Execute("INSERT INTO terminal (term_id, tanim) VALUES (1, 'PANEL1')");
             app.Execute("INSERT INTO reader (r_termid, r_id, r_grup, tanim, fonk, giris_kont) VALUES (1, 1, 0, 'GIRIS', 0, 0)");
             app.Execute("INSERT INTO reader (r_termid, r_id, r_grup, tanim, fonk, giris_kont) VALUES (1, 2, 0, 'CIKIS', 0, 0)");
             app.Execute("INSERT INTO kart_grubu (kart_grup, tanim) VALUES (1, 'ZIYARETCI')");
             app.Execute("INSERT INTO kartlar (kartno, ad, soyad, bolum, kart_grup) VALUES (7001, 'AHMET', 'YILMAZ', 'MUHASEBE', 1)");
-            var panel = new Panel(1, Address) { Output = null, AnnounceOnStart = false };
+            var panel = new Panel(1, Address, port) { Output = null, AnnounceOnStart = false };
             panel.Start();
             return panel;
         }
@@ -62,7 +62,7 @@ namespace w_panel_opr.Tests
         public void VisitorEntryIsSavedAndItsCardLoadedIntoThePanelThenSignedOut()
         {
             using (var app = new App())
-            using (Panel panel = Site(app))
+            using (Panel panel = Site(app, 40000))                             // a port above 32767
             {
                 Form2 main = OpenPage(app);
                 DefineCard(main, "5001", "12345");
@@ -86,6 +86,7 @@ namespace w_panel_opr.Tests
                 Assert.Equal("AHMET", visit[2]);
                 Assert.Equal(DBNull.Value, visit[4]);
                 Assert.NotNull(panel.FindCard(5001));
+                Assert.Null(App.Get<PictureBox>(main, "pictureBox28").Image);  // the saved photo is let go of, not left disposed
 
                 var list = App.Get<DataGridView>(main, "dataGridView15");
                 list.CurrentCell = list.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells[1].Value) == "5001").Cells[1];
