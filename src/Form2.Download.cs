@@ -683,6 +683,7 @@ namespace w_panel_opr
 							if (ayy != 0 || aay != 0 || gun != 0 || saat != 0 || dakika != 0)
 							{
 								Int64 hzb4i = b2;
+								hzb4i <<= 32;
 
 								Int64 hzb1i = b1;
 								hzb1i <<= 24;
@@ -693,9 +694,8 @@ namespace w_panel_opr
 								Int64 hzb3i = b3;
 								hzb3i <<= 8;
 
-								// This layout differs from timer5: b1, b0, b3 fill the upper
-								// bytes, and b2 and mp are both added at the lowest position, so
-								// their sum can carry.
+								// This layout differs from timer5: a five-byte number with b2 as
+								// the top byte, then b1, b0, b3 and mp as the lowest.
 								Int64 b4l = hzb4i + hzb1i + hzb0i + hzb3i + mp;
 
 								string stcek11 = ayy.ToString("00") + "-" + aay.ToString("00") + "-20" + gun.ToString("00") + "  " + saat.ToString("00") + ":" + dakika.ToString("00") + ":" + san.ToString("00") + "  " + b4l.ToString("0000000000000") + "  " + hg.ToString("00") + "  " + terminalid.ToString("00");

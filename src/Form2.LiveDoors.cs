@@ -1046,7 +1046,7 @@ namespace w_panel_opr
                 // The card number is built from reply bytes 1-5 as timer12_Tick builds it.
                 if ((bytes[0] == 49 || bytes[0] == 50) && !(bytes[1] == 0 && bytes[2] == 0 && bytes[3] == 0 && bytes[4] == 0 && bytes[5] == 0))
                 {
-                    long kart = (long)bytes[1] + ((long)bytes[2] << 24) + ((long)bytes[3] << 16) + ((long)bytes[4] << 8) + bytes[5];
+                    long kart = ((long)bytes[1] << 32) + ((long)bytes[2] << 24) + ((long)bytes[3] << 16) + ((long)bytes[4] << 8) + bytes[5];
                     textBox1.Text = kart.ToString();
                     kart_oku();
                     kartlar_oku_sifre();

@@ -360,11 +360,12 @@ namespace w_panel_opr
 
                         string zors = "00000";
                         string zort = "00000";
-                        // Builds the card number from reply bytes 1–5: byte 2 shifted by 24, byte
-                        // 3 by 16 and byte 4 by 8, with bytes 1 and 5 added unshifted. Example:
-                        // byte 1 = 0 and bytes 2–5 = 1, 2, 3, 4 give 16777216 + 131072 + 768 + 4 =
-                        // 16909060. The total stays under 2^32 + 255, so long cannot overflow.
+                        // Builds the card number from reply bytes 1–5, byte 1 the highest: byte 1
+                        // shifted by 32, byte 2 by 24, byte 3 by 16 and byte 4 by 8, with byte 5
+                        // added unshifted. Example: byte 1 = 0 and bytes 2–5 = 1, 2, 3, 4 give
+                        // 16777216 + 131072 + 768 + 4 = 16909060. The total stays under 2^40.
                         long ka = (long)buty;
+                        ka <<= 32;
                         long ka1 = (long)kk1;
                         ka1 <<= 24;
                         long ka2 = (long)kk2;
