@@ -830,7 +830,8 @@ namespace w_panel_opr
             // button16_Click reads them back the same way.
             if (checkBox5.Checked == true) sak24 = "1";
             if (checkBox4.Checked == true) sak25 = "1";
-            // sak27 is "1" when radioButton1 is not the selected option.
+            // sak27 is "1" when radioButton1 is not the selected option, that is when its
+            // only other option in panel2, radioButton2, is.
             if (radioButton1.Checked != true) sak27 = "1";
             if (checkBox8.Checked == true) sak28 = "1";
             if (checkBox7.Checked == true) sak29 = "1";
@@ -871,7 +872,7 @@ namespace w_panel_opr
             checkBox8.Checked = true;
             checkBox7.Checked = true;
             if (sak26 == "0") checkBox2.Checked = false;
-            if (sak27 == "0") radioButton1.Checked = true;
+            if (sak27 == "1") radioButton2.Checked = true;
             if (sak28 == "0") checkBox8.Checked = false;
             if (sak29 == "0") checkBox7.Checked = false;
             if (sak23 == "0") checkBox3.Checked = false;

@@ -185,12 +185,14 @@ namespace w_panel_opr.Tests
             {
                 site.Get<TextBox>("textBox29").Text = "4";
                 site.Get<CheckBox>("checkBox2").Checked = false;
+                site.Get<RadioButton>("radioButton2").Checked = true;
                 site.Get<DataGridView>("dataGridView5")[0, 0].Value = true;
                 site.Click("button15_Click");
                 site.Click("button2_Click_1");
                 site.Click("button16_Click");
                 Assert.Equal("4", site.Get<TextBox>("textBox29").Text);
                 Assert.False(site.Get<CheckBox>("checkBox2").Checked);
+                Assert.True(site.Get<RadioButton>("radioButton2").Checked);
                 Assert.Equal(true, site.Get<DataGridView>("dataGridView5")[0, 0].Value);
             }
         }
