@@ -31,10 +31,12 @@ namespace w_panel_opr
                 this.textBox1.Text = Convert.ToString(this.dataGridView7[0, rowIndex].Value);
                 if (MessageBox.Show(this.textBox1.Text + " " + this.lang63, this.lang64, MessageBoxButtons.OKCancel) == DialogResult.OK)
                 {
-                    // Sub-cards are processed before the main card. An early return inside
-                    // eklersil does not stop this method, which still resets kartsils and goes on
-                    // with the main card.
+                    // Sub-cards are processed before the main card. A sub-card that is not
+                    // removed from the panels leaves kartsils at 0, and eklersil has then shown
+                    // lang111, so the main card and the database rows are left as they are.
+                    this.kartsils = 1;
                     this.eklersil();
+                    if (this.kartsils == 0) return;
                     this.kartsils = 1;
                     // kartsil reports through kartsils: it is set to 1 just before the call, and a
                     // 0 afterwards stops here with lang111 before any database row is touched.
