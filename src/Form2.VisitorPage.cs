@@ -450,9 +450,11 @@ namespace w_panel_opr
                         catch (SqlCeException ex)
                         {
                             // A duplicate key on the insert (native error 25016) falls through to
-                            // the update. Any other SqlCeException is also swallowed here and
-                            // reaches the update label too.
+                            // the update. Any other SqlCeException is shown and ends the save.
                             if (ex.NativeError == 25016) goto update;
+                            olumsuz6();
+                            MessageBox.Show("insert " + ex.NativeError.ToString());
+                            goto teem;
                         }
                     }
                 update:
@@ -674,6 +676,7 @@ namespace w_panel_opr
 
         private void dataGridView15_Click(object sender, EventArgs e)
         {
+            if (dataGridView15.CurrentRow == null) return;
             int syut = dataGridView15.CurrentRow.Index;
             if (dataGridView15[1, syut].Value == "" || dataGridView15[1, syut].Value == null) { }
             else

@@ -151,6 +151,12 @@ namespace w_panel_opr.Tests
                 App.Click(main, "shappedButton11_Click");
                 Assert.Contains(app.Messages, m => m.Contains(App.Get<string>(main, "lang59")));
                 Assert.Single(app.Rows("SELECT id FROM ziyaretci WHERE kartno = 5003"));
+
+                DefineCard(main, "5004", "555");                               // an insert error other than a duplicate
+                app.Execute("CREATE TRIGGER hata BEFORE INSERT ON ziyaretci BEGIN SELECT RAISE(ABORT, 'hata'); END");
+                Enter(main, "555");
+                Assert.Contains(app.Messages, m => m.Contains("insert 19"));
+                Assert.Empty(app.Rows("SELECT id FROM ziyaretci WHERE kartno = 5004"));
             }
         }
 
@@ -166,7 +172,10 @@ namespace w_panel_opr.Tests
                 var doors = App.Get<DataGridView>(main, "dataGridView14");
                 Assert.Equal("GIRIS", doors[1, 0].Value);
                 Assert.IsType<DataGridViewCheckBoxCell>(doors[0, 0]);
-                Assert.Contains(App.Get<DataGridView>(main, "dataGridView15").Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells[1].Value) == "5009");
+                var visits = App.Get<DataGridView>(main, "dataGridView15");
+                Assert.Contains(visits.Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells[1].Value) == "5009");
+                visits.CurrentCell = null;                                     // a click on the list with no current row
+                App.Click(main, "dataGridView15_Click");
                 Assert.Equal(new object[] { "ON KAPI" }, App.Get<ComboBox>(main, "comboBox6").Items.Cast<object>());
             }
         }
