@@ -134,6 +134,10 @@ namespace w_panel_opr {
         }
 
         private void button7_Click(object sender, EventArgs e) {
+            if (dataGridView15.CurrentRow == null) {
+                MessageBox.Show(lang60);
+                return;
+            }
             var i = dataGridView15.CurrentRow.Index;
             if (dataGridView15[1, i].Value == null) {
                 MessageBox.Show(lang60);

@@ -176,6 +176,8 @@ namespace w_panel_opr.Tests
                 Assert.Contains(visits.Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells[1].Value) == "5009");
                 visits.CurrentCell = null;                                     // a click on the list with no current row
                 App.Click(main, "dataGridView15_Click");
+                App.Click(main, "button7_Click");                              // and the exit button with none
+                Assert.Contains(app.Messages, m => m.Contains(App.Get<string>(main, "lang60")));
                 Assert.Equal(new object[] { "ON KAPI" }, App.Get<ComboBox>(main, "comboBox6").Items.Cast<object>());
             }
         }
