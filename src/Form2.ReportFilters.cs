@@ -37,8 +37,7 @@ namespace w_panel_opr
                     this.kartsils = 1;
                     this.eklersil();
                     if (this.kartsils == 0) return;
-                    this.kartsils = 1;
-                    // kartsil reports through kartsils: it is set to 1 just before the call, and a
+                    // kartsil reports through kartsils: it is still 1 from before eklersil, and a
                     // 0 afterwards stops here with lang111 before any database row is touched.
                     this.kartsil();
                     if (this.kartsils == 0)
