@@ -769,10 +769,11 @@ namespace w_panel_opr
 
                 // The terminal's name is the panel's name, which dataGridView1 holds in column 4
                 // beside its id (column 3, terminalid), as the settings window stores it.
+                string tanim = Convert.ToString(dataGridView1[4, nbag].Value);
                 using (SqlCeCommand ekle = new SqlCeCommand("INSERT INTO terminal(term_id,tanim) VALUES (@termid,@tanim)", cnn))
                 {
                     ekle.Parameters.AddWithValue("@termid", terminalid);
-                    ekle.Parameters.AddWithValue("@tanim", Convert.ToString(dataGridView1[4, nbag].Value));
+                    ekle.Parameters.AddWithValue("@tanim", tanim);
 
                     try { ekle.ExecuteNonQuery(); }
 
@@ -785,7 +786,7 @@ namespace w_panel_opr
                             using (SqlCeCommand cmdguncelle = new SqlCeCommand("UPDATE terminal SET  tanim = @tanim WHERE term_id = @termid ", cnn))
                             {
                                 cmdguncelle.Parameters.AddWithValue("@termid", terminalid);
-                                cmdguncelle.Parameters.AddWithValue("@tanim", Convert.ToString(dataGridView1[4, nbag].Value));
+                                cmdguncelle.Parameters.AddWithValue("@tanim", tanim);
 
                                 cmdguncelle.ExecuteNonQuery();
                             }
